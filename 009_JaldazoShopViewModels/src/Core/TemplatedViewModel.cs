@@ -1,0 +1,6 @@
+namespace Jaldazo.Shop.ViewModels.Core
+{
+    public class TemplatedViewModel : ViewModelBase
+    {
+    }
+}

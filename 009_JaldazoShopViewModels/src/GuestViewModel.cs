@@ -1,0 +1,6 @@
+namespace Jaldazo.Shop.ViewModels
+{
+    public class GuestViewModel : RegisterUserViewModel
+    {
+    }
+}

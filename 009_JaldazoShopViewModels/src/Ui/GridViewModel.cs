@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Jaldazo.Shop.ViewModels.Ui
+{
+    public class GridViewModel : BaseControlViewModel
+    {
+        public string Rows { get; set; }
+        public string Columns { get; set; }
+        public IList<BaseControlViewModel> Controls { get; set; }
+    }
+}

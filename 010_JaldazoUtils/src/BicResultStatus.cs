@@ -1,0 +1,8 @@
+public enum BicResultStatus
+{
+   IbanNotValid,
+   AccountNotFound,
+   BankCodeNotFound,
+   BicNotFound,
+   Ok
+}

@@ -1,0 +1,94 @@
+using Jaldazo.Utils.Base.Services;
+using Jaldazo.XamarinApp.Core;
+using FreshMvvm;
+using Microsoft.AppCenter.Crashes;
+using System;
+using System.Windows.Input;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Shop = Jaldazo.Shop.ViewModels;
+
+namespace Jaldazo.XamarinApp.Controls
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class JaldazoSingleProduct : ContentView
+    {
+        public event EventHandler<EventArgs> Tapped;
+
+
+        public static readonly BindableProperty TappedCommandProperty =
+            BindableProperty.Create(
+                propertyName: "TappedCommand",
+                returnType: typeof(ICommand),
+                declaringType: typeof(JaldazoSingleProduct),
+                defaultValue: null);
+        public ICommand TappedCommand
+        {
+            get { return (ICommand)GetValue(TappedCommandProperty); }
+            set { SetValue(TappedCommandProperty, value); }
+        }
+
+        public static readonly BindableProperty TappedCommandParameterProperty =
+            BindableProperty.Create(
+                propertyName: "TappedCommandParameter",
+                returnType: typeof(object),
+                declaringType: typeof(JaldazoSingleProduct),
+                defaultValue: null);
+        public object TappedCommandParameter
+        {
+            get { return GetValue(TappedCommandParameterProperty); }
+            set { SetValue(TappedCommandParameterProperty, value); }
+        }
+
+        public JaldazoSingleProduct()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception ex)
+            {
+                // A failed InitializeComponent is reported to App Center rather than thrown, so
+                // the tap gesture below is still attached to a tile that may have no content.
+                Crashes.TrackError(ex);
+            }
+
+            var tapGestureRecognizer = new TapGestureRecognizer();
+            GestureRecognizers.Add(tapGestureRecognizer);
+            tapGestureRecognizer.Tapped += TapGestureRecogniser_Tapped;
+        }
+
+        void TapGestureRecogniser_Tapped(object sender, EventArgs e)
+        {
+            var bindingContext = BindingContext;
+            // Execute runs only when a command is bound and CanExecute accepts the current
+            // BindingContext, so a null command or a refusing CanExecute skips it without
+            // throwing.
+            if (TappedCommand?.CanExecute(bindingContext) ?? false)
+            {
+                TappedCommand?.Execute(bindingContext);
+            }
+
+            // The event is raised after the command and whether or not the command ran; Product is
+            // null when the BindingContext is not a ProductViewModel.
+            Tapped?.Invoke(this, new ProductTappedEventArgs { Product = bindingContext as Shop.ProductViewModel });
+        }
+
+        public bool IsPremium
+        {
+            get
+            {
+                // The null check on CurrentUser guards only the first clause; CurrentOrder is read
+                // through a second Resolve call and is dereferenced without a check.
+                return FreshIOC.Container.Resolve<IApplicationContext>().CurrentUser != null &&
+                    FreshIOC.Container.Resolve<IApplicationContext>().CurrentOrder.ContainsPremiumSubscription;
+            }
+        }
+
+        /// <summary>
+        /// Resolved on every read, so the XAML binding to Translations always goes through the
+        /// container's current instance.
+        /// </summary>
+        public ILanguageService LanguageService => FreshIOC.Container.Resolve<ILanguageService>();
+    }
+}

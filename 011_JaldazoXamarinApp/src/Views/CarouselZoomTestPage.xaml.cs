@@ -1,0 +1,14 @@
+using Xamarin.Forms.Xaml;
+
+namespace Jaldazo.XamarinApp.Views
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class CarouselZoomTestPage : PageBase
+	{
+		public CarouselZoomTestPage() : base(activeConnectionCheck: false, toolBarItems: false, hasDynamicContent: false)
+		{
+			// Creates the carousel, whose items come from Images on the page's BindingContext.
+			InitializeComponent();
+		}
+	}
+}

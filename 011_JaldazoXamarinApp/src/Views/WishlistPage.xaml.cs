@@ -1,0 +1,22 @@
+using System.ComponentModel;
+using FreshMvvm;
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+
+using Jaldazo.XamarinApp.Controls;
+using Jaldazo.XamarinApp.Controls.Badge;
+using Jaldazo.XamarinApp.ViewModels;
+
+namespace Jaldazo.XamarinApp.Views
+{
+    [DesignTimeVisible(false)]
+    public partial class WishlistPage : PageBase
+    {
+        public WishlistPage() : base(false, false, false)
+        {
+            // Builds the controls from WishlistPage.xaml; the tab badge and both panels exist only
+            // after this call.
+            InitializeComponent();
+        }
+    }
+}

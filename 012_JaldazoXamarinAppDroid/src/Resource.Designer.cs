@@ -1,0 +1,11 @@
+#pragma warning disable 1591
+
+namespace Jaldazo.XamarinApp.Droid {
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.0.5")]
+	public partial class Resource {
+		static Resource() {
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+	}
+}
