@@ -19,6 +19,12 @@ namespace Jaldazo.Utils.Enums
 		Unspecific = 0,     // Wenn Translation Root-Id, oder DE verwendet wird
 
 		/// <summary>
+		/// Content for every language: the other name of Unspecific. GetFlags yields it for every value, so
+		/// CmsLanguage leaves it out of the bases and matches it by equality.
+		/// </summary>
+		All = Unspecific,
+
+		/// <summary>
 		/// Every country takes its own power of two, with Czech Republic at 65536 as the highest,
 		/// so each new country needs the next free bit.
 		/// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Jaldazo.Utils.Reflection;
 using System.Diagnostics;
-using Jaldazo.Utils.Drawing;
 using System.Text.RegularExpressions;
 
 namespace Jaldazo.Utils.Extensions
