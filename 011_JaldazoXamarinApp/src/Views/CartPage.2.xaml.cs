@@ -1,30 +1,22 @@
 using System.Collections.Generic;
+using Jaldazo.Shop.ViewModels;
 using Jaldazo.Shop.ViewModels.ViewModels.Cart;
 using Jaldazo.XamarinApp.Controls;
 using Jaldazo.XamarinApp.Controls.Badge;
 using Jaldazo.XamarinApp.Core;
+using Jaldazo.XamarinApp.ViewModels;
 using PropertyChanged;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Jaldazo.XamarinApp.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     [AddINotifyPropertyChangedInterface]
     public partial class CartPage : PageBase
     {
         private CartPage _page;
         private ScrollView CartScrollView;
         private JaldazoStackLayout _rows;
-
-        #region Constructors
-
-        public CartPage()
-        {
-            InitializeComponent();
-        }
-
-        #endregion
 
         /// <summary>
         /// Page resources win over application resources with the same key.
@@ -269,6 +261,149 @@ namespace Jaldazo.XamarinApp.Views
             CartScrollView = new ScrollView();
             CartScrollView.Content = pageLayout;
             Content = CartScrollView;
+        }
+
+        /// <summary>
+        /// Loaders of the row templates that InitializeComponent registers; each creates the row
+        /// view that the page's matching Create...Template method describes.
+        /// </summary>
+        private abstract class RowTemplateLoader
+        {
+            internal object[] parentValues;
+            internal CartPage root;
+        }
+
+        private sealed class OrderPositionRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateProductCardTemplate().CreateContent();
+        }
+
+        private sealed class IncentiveRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateIncentivePositionTemplate().CreateContent();
+        }
+
+        private sealed class SampleRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateFreeSamplesCardTemplate().CreateContent();
+        }
+
+        private sealed class CouponInputRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateCouponsControlTemplate().CreateContent();
+        }
+
+        private sealed class PlaceholderRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreatePlaceholderRowTemplate().CreateContent();
+        }
+
+        private sealed class HintRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateHintRowTemplate().CreateContent();
+        }
+
+        private sealed class IncentiveInfoCartTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate() => root.CreateIncentiveInfoCardTemplate().CreateContent();
+        }
+
+        private sealed class ToastRowTemplate : RowTemplateLoader
+        {
+            internal object LoadDataTemplate()
+            {
+                var toast = new JaldazoToast();
+                toast.SetBinding(JaldazoToast.HintProperty, new Binding("."));
+                return toast;
+            }
+        }
+
+        /// <summary>
+        /// Loader of the DefaultRowViewModelTemplateCart rows; its converters come from the
+        /// resources of the elements in parentValues, here the page.
+        /// </summary>
+        private sealed class DefaultRowTemplate : RowTemplateLoader
+        {
+            /// <summary>
+            /// Builds one cart row in code and binds each property to the matching member of the
+            /// entry that is the row's binding context.
+            /// </summary>
+            internal object LoadDataTemplate()
+            {
+                JaldazoDefaultRow row = new JaldazoDefaultRow();
+
+                row.SetBinding(VisualElement.BackgroundColorProperty,
+                    new Binding("BackgroundColor", converter: FindConverter("colorConverter")));
+                // DividerType drives three properties below through different converters: color,
+                // margin and ShowDivider.
+                row.SetBinding(JaldazoDefaultRow.DividerColorProperty,
+                    new Binding("DividerType", converter: FindConverter("dividerColorConverter")));
+                row.SetBinding(JaldazoDefaultRow.DividerMarginProperty,
+                    new Binding("DividerType", converter: FindConverter("dividerMarginConverter")));
+                row.SetBinding(JaldazoDefaultRow.LeftImageProperty,
+                    new Binding("LeftImageUrl", converter: FindConverter("ImageUrlConverter")));
+                row.SetBinding(JaldazoDefaultRow.LeftTextProperty, new Binding("LeftText"));
+                row.SetBinding(JaldazoDefaultRow.LeftText2Property, new Binding("LeftText2"));
+                row.SetBinding(JaldazoDefaultRow.LeftText2MarginProperty,
+                    new Binding("LeftText2Margin", converter: FindConverter("StringToThicknessConverter")));
+                row.SetBinding(JaldazoDefaultRow.LeftText2StyleProperty,
+                    new Binding("LeftText2Style", converter: FindConverter("StringToStyleConverter")));
+                row.SetBinding(JaldazoDefaultRow.LeftTextStyleProperty,
+                    new Binding("LeftTextStyle", converter: FindConverter("StringToStyleConverter")));
+                row.SetBinding(JaldazoDefaultRow.RightImageProperty,
+                    new Binding("RightImageUrl", converter: FindConverter("ImageUrlConverter")));
+                // The command is looked up on the nearest ancestor whose binding context is a
+                // CartPageModel, not on the entry itself, so every row runs the same page command.
+                row.SetBinding(JaldazoDefaultRow.RightImageClickedCommandProperty,
+                    new Binding("RightImageTappedCommand",
+                        source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(CartPageModel))));
+                row.SetBinding(JaldazoDefaultRow.RightTextProperty, new Binding("RightText"));
+                row.SetBinding(JaldazoDefaultRow.RightTextStyleProperty,
+                    new Binding("RightTextStyle", converter: FindConverter("StringToStyleConverter")));
+                // Padding uses the same converter key as the margin.
+                row.SetBinding(JaldazoDefaultRow.RowMarginProperty,
+                    new Binding("MarginType", converter: FindConverter("MarginTypeToThicknessConverter")));
+                row.SetBinding(JaldazoDefaultRow.RowPaddingProperty,
+                    new Binding("PaddingType", converter: FindConverter("MarginTypeToThicknessConverter")));
+                row.SetBinding(JaldazoDefaultRow.ShowDividerProperty,
+                    new Binding("DividerType", converter: FindConverter("dividerConverter")));
+
+                return row;
+            }
+
+            /// <summary>
+            /// Searches the parent elements' resources first and then the application's, and
+            /// returns the first entry found under the key; this returns null when the key is
+            /// missing or the entry is not an IValueConverter, and the binding then passes values
+            /// through unconverted.
+            /// </summary>
+            private IValueConverter FindConverter(string key)
+            {
+                if (parentValues != null)
+                {
+                    foreach (object parent in parentValues)
+                    {
+                        if (parent is VisualElement element
+                            && element.Resources != null
+                            && element.Resources.TryGetValue(key, out object value))
+                        {
+                            // Stops at the first parent that holds the key, even if the value is
+                            // not a converter, so a later parent or the application is never
+                            // asked.
+                            return value as IValueConverter;
+                        }
+                    }
+                }
+
+                if (Application.Current != null
+                    && Application.Current.Resources != null
+                    && Application.Current.Resources.TryGetValue(key, out object appValue))
+                {
+                    return appValue as IValueConverter;
+                }
+
+                return null;
+            }
         }
     }
 }
