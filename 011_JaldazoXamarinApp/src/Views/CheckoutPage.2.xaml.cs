@@ -10,6 +10,9 @@ namespace Jaldazo.XamarinApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CheckoutPage : PageBase
     {
+        private CheckoutPage _page;
+        private JaldazoStackLayout _rows;
+
         /// <summary>
         /// Resources are added before anything reads them, because the template selector and later
         /// rows fetch them through GetStaticResource. Adding a key twice throws.
@@ -157,6 +160,41 @@ namespace Jaldazo.XamarinApp.Views
             content.Children.Add(backButton);
 
             Content = new ScrollView { Content = content };
+        }
+
+        // Contents of the row templates registered in InitializeComponent; each builds the same
+        // view as the matching row delegate in OnBindingContextChanged.
+        private object LoadApiOrderPositionRowViewModelTemplate()
+        {
+            var productCard = new JaldazoProductCard { Margin = new Thickness(-16, 0, -16, 0) };
+            productCard.MoreInfoTapped += JaldazoProductCard_OnMoreInfoTapped;
+            return productCard;
+        }
+
+        private object LoadApiIncentiveRowViewModelTemplate() => new JaldazoIncentivePosition();
+
+        private object LoadApiSampleRowViewModelTemplate()
+        {
+            var freeSamplesCard = new JaldazoFreeSamplesCard();
+            freeSamplesCard.SetBinding(JaldazoFreeSamplesCard.FreeSamplesCommandProperty, new Binding("BindingContext.RemoveFreeSamplesTappedCommand", source: _page));
+            return freeSamplesCard;
+        }
+
+        private object LoadApiCouponInputRowViewModelTemplate()
+        {
+            var couponsCell = new JaldazoCouponsControl { Margin = new Thickness(0, 0, 8, 16), ShowHint = false };
+            couponsCell.SetBinding(JaldazoCouponsControl.PendingCouponCodeProperty, new Binding("BindingContext.PendingCouponCode", source: _page));
+            couponsCell.SetBinding(JaldazoCouponsControl.RemoveButtonClickCommandProperty, new Binding("BindingContext.RemoveCouponTappedCommand", source: _page));
+            couponsCell.SetBinding(JaldazoCouponsControl.SaveButtonClickCommandProperty, new Binding("BindingContext.AddCouponTappedCommand", source: _page));
+            couponsCell.SetBinding(JaldazoCouponsControl.SaveButtonClickCommandParameterProperty, new Binding("."));
+            return couponsCell;
+        }
+
+        private object LoadApiHintRowViewModelTemplate()
+        {
+            var hintRow = new JaldazoHintRow();
+            hintRow.SetBinding(JaldazoHintRow.HintProperty, new Binding("."));
+            return hintRow;
         }
 
         /// <summary>
