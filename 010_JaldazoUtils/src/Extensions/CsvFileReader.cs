@@ -6,13 +6,15 @@ using System.Text;
 namespace Jaldazo.Utils.Extensions
 {
     /// <summary>
-    /// Reads CSV rows field by field. A quoted field may hold delimiters, line breaks and doubled
-    /// quotes. Empty lines are handled as EmptyLineBehavior says.
+    /// Reads CSV rows field by field. A field that starts with the quote char may hold
+    /// delimiters, line breaks and doubled quotes. Empty lines are handled as EmptyLineBehavior
+    /// says.
     /// </summary>
     public class CsvFileReader : CsvFileCommon, IDisposable
     {
         private readonly TextReader _reader;
         private readonly EmptyLineBehavior _emptyLineBehavior;
+        private bool _endOfFile;
 
         public CsvFileReader(string path, Encoding encoding, EmptyLineBehavior emptyLineBehavior = EmptyLineBehavior.NoColumns)
             : this(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read), encoding, emptyLineBehavior)
@@ -37,9 +39,9 @@ namespace Jaldazo.Utils.Extensions
             }
 
             columns.Clear();
-            string line;
-            while ((line = _reader.ReadLine()) == string.Empty)
+            while (!_endOfFile && IsLineBreak(_reader.Peek()))
             {
+                ReadLineBreak(_reader.Read());
                 switch (_emptyLineBehavior)
                 {
                     case EmptyLineBehavior.NoColumns:
@@ -48,71 +50,73 @@ namespace Jaldazo.Utils.Extensions
                         columns.Add(string.Empty);
                         return true;
                     case EmptyLineBehavior.EndOfFile:
-                        return false;
+                        _endOfFile = true;
+                        break;
                 }
             }
 
-            if (line == null)
+            if (_endOfFile || _reader.Peek() == -1)
             {
                 return false;
             }
 
             var field = new StringBuilder();
-            var pos = 0;
+            var quoted = false;
+            var atFieldStart = true;
             while (true)
             {
-                if (pos < line.Length && line[pos] == Quote)
+                var c = _reader.Read();
+                if (quoted && c != -1)
                 {
-                    // Quoted field: runs to the next single quote char, over line breaks.
-                    pos++;
-                    while (true)
+                    if (c != Quote)
                     {
-                        if (pos >= line.Length)
-                        {
-                            var nextLine = _reader.ReadLine();
-                            if (nextLine == null)
-                            {
-                                break;
-                            }
-
-                            field.Append('\n');
-                            line = nextLine;
-                            pos = 0;
-                            continue;
-                        }
-
-                        if (line[pos] == Quote)
-                        {
-                            if (pos + 1 < line.Length && line[pos + 1] == Quote)
-                            {
-                                field.Append(Quote);
-                                pos += 2;
-                                continue;
-                            }
-
-                            pos++;
-                            break;
-                        }
-
-                        field.Append(line[pos++]);
+                        field.Append((char)c);
+                    }
+                    else if (_reader.Peek() == Quote)
+                    {
+                        field.Append((char)_reader.Read());
+                    }
+                    else
+                    {
+                        quoted = false;
                     }
                 }
-
-                // Unquoted text, or what follows a closing quote, runs to the delimiter.
-                while (pos < line.Length && line[pos] != Delimiter)
+                else if (c == -1 || IsLineBreak(c))
                 {
-                    field.Append(line[pos++]);
-                }
-
-                columns.Add(field.ToString());
-                field.Clear();
-
-                if (pos >= line.Length)
-                {
+                    ReadLineBreak(c);
+                    columns.Add(field.ToString());
                     return true;
                 }
+                else if (c == Delimiter)
+                {
+                    columns.Add(field.ToString());
+                    field.Clear();
+                    atFieldStart = true;
+                }
+                else if (c == Quote && atFieldStart)
+                {
+                    quoted = true;
+                    atFieldStart = false;
+                }
+                else
+                {
+                    field.Append((char)c);
+                    atFieldStart = false;
+                }
+            }
+        }
 
-                pos++;
+        private static bool IsLineBreak(int c)
+        {
+            return c == '\r' || c == '\n';
+        }
+
+        // A CR LF pair is one line break.
+        private void ReadLineBreak(int c)
+        {
+            if (c == '\r' && _reader.Peek() == '\n')
+            {
+                _reader.Read();
             }
         }
 
