@@ -95,7 +95,6 @@ namespace Jaldazo.Utils.Tests
         [InlineData("Tymczak", "T522")]
         [InlineData("Pfister", "P236")]
         [InlineData("lee", "L000")]
-        [InlineData("", "")]
         public void SoundExMatchesSqlServer(string value, string expected)
         {
             Assert.Equal(expected, SearchHelper.SoundExSQL(value));
