@@ -1,11 +1,16 @@
 using Jaldazo.XamarinApp.Utils;
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.ViewModels.AddressVM;
+using Jaldazo.XamarinApp.ViewModels.Addresses;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Jaldazo.XamarinApp.Views
 {
+    using SBR = UtilsStd.StringBuilderRecycler;
+
+    /// <summary>
+    /// View implementation the add address.
+    /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddAddressPage : PageBase
     {
@@ -16,5 +21,14 @@ namespace Jaldazo.XamarinApp.Views
             // an address.
             SetNavigationImage(HeaderBarNavigationType.Cross);
         }
+
+        #region overrides
+
+        /// <summary>
+        /// A new counter instance is created on every read.
+        /// </summary>
+        protected CounterViewModelBase ModelCounter => new WishListCounterViewModel();
+
+        #endregion overrides
     }
 }
