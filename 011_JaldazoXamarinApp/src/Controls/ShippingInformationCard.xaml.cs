@@ -1,5 +1,5 @@
-using Jaldazo.Utils.Base.Services;
 using System.Windows.Input;
+using Jaldazo.Utils.Base.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -8,8 +8,14 @@ namespace Jaldazo.XamarinApp.Controls
   [XamlCompilation(XamlCompilationOptions.Compile)]
   public partial class ShippingInformationCard : ContentView
   {
+    /// <summary>
+    /// Builds the card's controls from its compiled markup; call before accessing named
+    /// elements.
+    /// </summary>
     public ShippingInformationCard()
     {
+      // Builds the XAML tree and its resources, including the template selector; named
+      // elements do not exist before this call.
       InitializeComponent();
     }
 
@@ -27,6 +33,28 @@ namespace Jaldazo.XamarinApp.Controls
       get => (ICommand)GetValue(ContactButtonCommandProperty);
       set => SetValue(ContactButtonCommandProperty, value);
     }
+
+    /// <summary>
+    /// TwoWay by default, so a command set on the card is also written back to the page's bound
+    /// source, not only read from it.
+    /// </summary>
+    public static readonly BindableProperty TrackingLinkCommandProperty =
+      BindableProperty.Create(
+        propertyName: nameof(TrackingLinkCommand),
+        returnType: typeof(ICommand),
+        declaringType: typeof(ShippingInformationCard),
+        defaultBindingMode: BindingMode.TwoWay);
+
+    /// <summary>
+    /// The registered name comes from nameof, so renaming the ContactButtonCommand property
+    /// also renames the property that XAML bindings target.
+    /// </summary>
+    public static readonly BindableProperty ContactButtonCommandProperty =
+      BindableProperty.Create(
+        propertyName: nameof(ContactButtonCommand),
+        returnType: typeof(ICommand),
+        declaringType: typeof(ShippingInformationCard),
+        defaultBindingMode: BindingMode.TwoWay);
 
     /// <summary>
     /// Resolves from the FreshMvvm container on every read rather than caching, so XAML bindings
