@@ -9,12 +9,6 @@ namespace Java.Interop
 		JniObjectReference PeerReference { get; }
 	}
 
-	/// <summary>The Java.Interop flavour of IJavaObject (002's IClientServiceApi derives from it).</summary>
-	public interface IJavaObject
-	{
-		IntPtr Handle { get; }
-	}
-
 	public struct JniObjectReference
 	{
 		public JniObjectReference (IntPtr handle) { Handle = handle; }

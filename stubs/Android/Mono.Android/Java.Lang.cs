@@ -8,7 +8,7 @@ using Java.Interop;
 namespace Java.Lang
 {
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
-	public class Object : Android.Runtime.IJavaObject, Java.Interop.IJavaObject, IJavaPeerable, IDisposable
+	public class Object : Android.Runtime.IJavaObject, IJavaPeerable, IDisposable
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 		IntPtr handle;
