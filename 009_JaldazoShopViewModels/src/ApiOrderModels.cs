@@ -33,5 +33,7 @@ namespace Jaldazo.Shop.ViewModels
 
         public AddressBaseViewModel BillingAddress { get; set; }
         public AddressBaseViewModel ShippingAddress { get; set; }
+
+        public List<RowBaseViewModel> OrderPoOrderRows { get; set; }
     }
 }

@@ -55,7 +55,7 @@ namespace Jaldazo.Shop.ViewModels
         public string FormattedUvp { get; set; }
         public bool RenderDiscountBatch
         {
-            get { return ProductVM != null && ProductVM.PriceDisplayFlags.HasFlag(PriceDisplayFlags.ShowDiscount) && !string.IsNullOrEmpty(Discount); }
+            get { return ProductVM != null && ProductVM.PriceDisplayFlags.HasFlag(PriceDisplayFlags.NearPriceDiscountBadge) && !string.IsNullOrEmpty(Discount); }
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Jaldazo.BL.DataAccess.Domain;
-using Jaldazo.UiServices;
 using Jaldazo.Utils.Money;
 
 namespace Jaldazo.Shop.ViewModels

@@ -20,7 +20,7 @@ namespace Jaldazo.Shop.ViewModels
 
         public override AddressTypes Type
         {
-            get { return AddressTypes.AustrianPackingstation; }
+            get { return AddressTypes.AustrianPackingStation; }
         }
 
         public string ReferenceString

@@ -20,7 +20,7 @@ namespace Jaldazo.Shop.ViewModels
 
         public override AddressTypes Type
         {
-            get { return AddressTypes.AustrianPostoffice; }
+            get { return AddressTypes.AustrianPostOffice; }
         }
 
         public string ReferenceString

@@ -1,6 +1,7 @@
 using Jaldazo.Shop.ViewModels.Localization;
 using Jaldazo.Utils.Base.Services;
 using Jaldazo.Shop.ViewModels.Validation;
+using FluentValidation;
 
 namespace Jaldazo.Shop.ViewModels
 {

@@ -1,4 +1,3 @@
-using Jaldazo.Shop.ViewModels.Extensions;
 using Jaldazo.Utils.Base.Services;
 using FluentValidation;
 using System.Text.RegularExpressions;

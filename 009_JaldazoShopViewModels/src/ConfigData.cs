@@ -1,5 +1,3 @@
-using Jaldazo.UiServices;
-using Jaldazo.Utils.Base.Services.Facade;
 
 namespace Jaldazo.Shop.ViewModels
 {

@@ -6,7 +6,7 @@ namespace Jaldazo.Shop.ViewModels
     {
         private string _street;
         private string _paketShopNumber;
-        public override AddressTypes Type => AddressTypes.Hermes;
+        public override AddressTypes Type => AddressTypes.HermesShop;
 
         public string Street
         {

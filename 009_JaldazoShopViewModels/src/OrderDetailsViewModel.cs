@@ -7,6 +7,8 @@ namespace Jaldazo.Shop.ViewModels
     {
         public ShippingInformationCardViewModel ShippingInformationCardVM { get; set; }
 
+        public List<RowBaseViewModel> OrderPoOrderRows { get; set; }
+
         /// <summary>
         /// Builds a new list on each read and keeps only the order position rows from
         /// OrderPoOrderRows; any other row types are skipped.

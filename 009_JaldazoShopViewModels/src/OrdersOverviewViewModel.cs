@@ -42,33 +42,33 @@ namespace Jaldazo.Shop.ViewModels
 
             switch (OrderStatuts)
             {
-                case OrderState.Ordered:
+                case OrderState.Offen:
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Ordered");
                     OrderStateColor = "#6db324";
                     DeliveryStateIcon = "document";
                     StateBox = StateBox.Ordered;
                     return;
-                case OrderState.Paid:
+                case OrderState.Bezahlt:
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Paid");
                     OrderStateColor = "#bbd8de";
                     DeliveryStateIcon = "Bezahlt";
                     StateBox = StateBox.Ordered;
                     return;
-                case OrderState.ReadyForShipping:
+                case OrderState.Versandbereit:
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Ready");
                     OrderStateColor = "#fe5695";
                     DeliveryStateIcon = "ready_for_delivery";
                     StateBox = StateBox.Ordered;
                     return;
-                case OrderState.Canceled:
-                case OrderState.Rejected:
+                case OrderState.AbbruchDurchKunde:
+                case OrderState.AbbruchDurchInhaber:
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Canceled");
                     OrderStateColor = "#c32f40";
                     DeliveryStateIcon = "close";
                     StateBox = StateBox.Canceled;
                     return;
-                case OrderState.Shipped:
-                case OrderState.Delivered:
+                case OrderState.Versendet:
+                case OrderState.Abgeschlossen:
                     // With the sent date on 1 March and a "de" address, ShippingDate is 4 March;
                     // from that moment on the order counts as delivered.
                     if (ShippingDate.HasValue && ShippingDate.Value <= DateTime.Now)
@@ -88,7 +88,7 @@ namespace Jaldazo.Shop.ViewModels
                     DeliveryStateIcon = "transport";
                     // A missing address or a non-standard address type falls through to
                     // SentExternalPostShop.
-                    if (ShippingAddress != null && ShippingAddress.Type == AddressTypes.Standard)
+                    if (ShippingAddress != null && ShippingAddress.Type == AddressTypes.Default)
                     {
                         StateBox = StateBox.Sent;
                         return;

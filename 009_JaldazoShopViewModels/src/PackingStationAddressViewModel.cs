@@ -9,7 +9,7 @@ namespace Jaldazo.Shop.ViewModels
         private string _postNumber;
         private string _packStationNumber;
 
-        public override AddressTypes Type => AddressTypes.Packstation;
+        public override AddressTypes Type => AddressTypes.PackingStation;
 
         public string PostNumber
         {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Jaldazo.Shop.ViewModels.Localization;
-using Jaldazo.UiServices;
 using Jaldazo.UtilsStd.Enums;
 
 namespace Jaldazo.Shop.ViewModels

@@ -9,7 +9,7 @@ namespace Jaldazo.Shop.ViewModels
         private string _postNumber;
         private string _postOfficeNumber;
    
-        public override AddressTypes Type => AddressTypes.Postoffice;
+        public override AddressTypes Type => AddressTypes.PostOffice;
 
         public string PostNumber
         {

@@ -1,6 +1,4 @@
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.Shop.ViewModels.Controls.Checkout;
-using Jaldazo.Shop.ViewModels.Extensions;
 using Jaldazo.Shop.ViewModels.Localization;
 using Jaldazo.Shop.ViewModels.Validation;
 using Jaldazo.UtilsStd.Enums;

@@ -3,7 +3,6 @@ using FluentValidation.Validators;
 
 namespace Jaldazo.Shop.API.Controllers.Validation
 {
-    using Jaldazo.UiServices;
     using Jaldazo.Shop.ViewModels;
     using Jaldazo.Shop.ViewModels.Localization;
     using Jaldazo.Shop.ViewModels.Validation;
