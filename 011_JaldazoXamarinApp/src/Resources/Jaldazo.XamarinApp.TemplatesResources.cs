@@ -719,6 +719,13 @@ namespace Jaldazo.XamarinApp.Resources {
         }
 
         /// <summary>
+        /// Loads the dictionary from the XAML that the resource loader or file provider supplies.
+        /// </summary>
+        private void __InitComponentRuntime() {
+            this.LoadFromXaml(typeof(TemplatesResources));
+        }
+
+        /// <summary>
         /// Maps the XAML prefixes to CLR namespaces for type resolution during StaticResource
         /// evaluation. A prefix missing here cannot be resolved.
         /// </summary>
