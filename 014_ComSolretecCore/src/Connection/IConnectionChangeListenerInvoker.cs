@@ -54,7 +54,7 @@ namespace Com.Solretec.Core.Connection
         static IntPtr Validate(IntPtr handle)
         {
             if (!global::Android.Runtime.JNIEnv.IsInstanceOf(handle, java_class_ref))
-                throw new InvalidCastException($"Unable to convert instance of type '{global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle)}' to type 'com.solretec.core.connection.ConnectionChangeListener'.");
+                throw new InvalidCastException($"Unable to convert instance of type '{(global::Android.Runtime.JNIEnv.GetClassNameFromInstance(handle))}' to type 'com.solretec.core.connection.ConnectionChangeListener'.");
             return handle;
         }
 

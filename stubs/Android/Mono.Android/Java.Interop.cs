@@ -40,6 +40,14 @@ namespace Java.Interop
 		public JniArgumentValue (IJavaPeerable value) : this () { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
 	}
 
+	/// <summary>The arguments of a constructor call: a binding passes its stackalloc'ed arguments, or null
+	/// (which some constructors outside an unsafe context do).</summary>
+	public sealed unsafe class JniArgumentValues
+	{
+		internal JniArgumentValue* Values;
+		public static implicit operator JniArgumentValues (JniArgumentValue* values) => values == null ? null : new JniArgumentValues { Values = values };
+	}
+
 	public sealed class JniType
 	{
 		internal JniType (string name) { Name = name; }
@@ -90,16 +98,16 @@ namespace Java.Interop
 
 			/// <summary>Makes the Java-side object: of this class, or of the managed subclass's own class
 			/// (then Java sees the managed object), and runs a registered constructor.</summary>
-			public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+			public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValues parameters)
 			{
 				var own = declaringType == null || declaringType == members.ManagedPeerType;
 				var obj = new JavaSideObject (own ? members.ClassName : JavaSide.RegisteredName (declaringType)) { ManagedBorn = !own };
 				var member = "<init>." + constructorSignature;
-				JavaSide.Invoke (members.ClassName, member, obj, JavaSide.Arguments (member, parameters));
+				JavaSide.Invoke (members.ClassName, member, obj, JavaSide.Arguments (member, parameters == null ? null : parameters.Values));
 				return new JniObjectReference (JavaSide.NewHandle (obj));
 			}
 
-			public unsafe void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValues parameters) { }
 
 			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => members.Call (encodedMember, self, parameters);
 			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Value<bool> (members.Call (encodedMember, self, parameters));
