@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Android.Webkit
 {
 	[Register ("android/webkit/WebView", DoNotGenerateAcw = true)]
-	public partial class WebView : Java.Lang.Object
+	public partial class WebView : Android.Views.ViewGroup
 	{
 		protected WebView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
