@@ -32,7 +32,7 @@ namespace Jaldazo.XamarinApp.Resources
         /// Resolved from the FreshIOC container on every read, never cached, so the language
         /// service must be registered before templates bind to it.
         /// </summary>
-        public Utils.Base.Services.ILanguageService LanguageService => FreshIOC.Container.Resolve<Utils.Base.Services.ILanguageService>();
+        public ILanguageService LanguageService => FreshIOC.Container.Resolve<ILanguageService>();
 
         public DataTemplate EmptyDataTemplate => new DataTemplate(() =>
         {

@@ -43,12 +43,12 @@ namespace Jaldazo.XamarinApp.Views
             Resources.Add("RowViewModelTemplateSelector", rowTemplateSelector);
 
             var content = new JaldazoStackLayout();
-            content.SetValue(Layout.PaddingProperty, new Thickness(16, 0, 16, 0));
+            content.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16, 0, 16, 0));
             content.BackgroundColor = (Color)GetStaticResource("ColorBeige");
 
             var steps = new JaldazoStepsControl();
             steps.SetValue(View.MarginProperty, new Thickness(-16, 0, -16, 0));
-            steps.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 24));
+            steps.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 24));
             steps.BackgroundColor = (Color)GetStaticResource("ColorBeige");
             content.Children.Add(steps);
 
@@ -62,7 +62,7 @@ namespace Jaldazo.XamarinApp.Views
 
             content.Children.Add(CreateAddGrid("MustSetShippingShippingProvider", "AddShippingProviderCommand", "Checkout_Shipping"));
             var shippingProviderDivider = CreateDivider("MustSetShippingShippingProvider");
-            shippingProviderDivider.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 16));
+            shippingProviderDivider.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 16));
             content.Children.Add(shippingProviderDivider);
 
             content.Children.Add(CreateAddressRow("MustSetShippingAddress", "Checkout_Address", "ShippingAddress", trueToImageConverter));
@@ -130,7 +130,7 @@ namespace Jaldazo.XamarinApp.Views
 
             var buyContainer = new JaldazoStackLayout();
             buyContainer.SetValue(View.MarginProperty, new Thickness(-16, 0, -16, 0));
-            buyContainer.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 24));
+            buyContainer.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 24));
             buyContainer.BackgroundColor = (Color)GetStaticResource("ColorWhite");
 
             var buyButton = new JaldazoButtonWithBusyIndicator();
@@ -208,7 +208,7 @@ namespace Jaldazo.XamarinApp.Views
             // A negative horizontal margin cancels the 16-unit side padding of the parent stack,
             // so the white background runs edge to edge.
             grid.SetValue(View.MarginProperty, new Thickness(-16, 0, -16, 0));
-            grid.SetValue(Layout.PaddingProperty, new Thickness(16, 0, 16, 0));
+            grid.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16, 0, 16, 0));
             grid.BackgroundColor = (Color)GetStaticResource("ColorWhite");
             grid.SetValue(Grid.ColumnDefinitionsProperty, new ColumnDefinitionCollection
             {
@@ -254,7 +254,7 @@ namespace Jaldazo.XamarinApp.Views
         {
             var row = new JaldazoDefaultRow();
             row.SetValue(View.MarginProperty, new Thickness(-16, 0, -16, 0));
-            row.SetValue(Layout.PaddingProperty, new Thickness(8, 16, 8, 32));
+            row.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(8, 16, 8, 32));
             row.SetValue(JaldazoDefaultRow.DividerMarginProperty, new Thickness(-16, 16, -16, 0));
             row.SetBinding(VisualElement.IsVisibleProperty, new Binding(mustSetPath, converter: (IValueConverter)GetStaticResource("inverseBooleanConverter")));
             row.SetBinding(JaldazoDefaultRow.RightImageProperty, new Binding("IsEditable", converter: trueToImageConverter, converterParameter: "arrow_right"));
