@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Com.Solretec.Config;
-using Java.Interop;
 
 namespace Com.Solretec.Config {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.config']/interface[@name='ConfigApi']"

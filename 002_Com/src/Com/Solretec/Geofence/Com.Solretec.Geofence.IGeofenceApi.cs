@@ -1,6 +1,5 @@
 using Android.Runtime;
 using Com.Solretec.Geofence;
-using Java.Interop;
 
 namespace Com.Solretec.Geofence {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.geofence']/interface[@name='GeofenceApi']"

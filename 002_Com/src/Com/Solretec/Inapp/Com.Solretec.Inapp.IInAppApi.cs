@@ -1,6 +1,5 @@
 using Android.Runtime;
 using Com.Solretec.Inapp;
-using Java.Interop;
 
 namespace Com.Solretec.Inapp {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.inapp']/interface[@name='InAppApi']"

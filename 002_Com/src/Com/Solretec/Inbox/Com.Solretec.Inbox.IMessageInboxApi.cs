@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Com.Solretec.Inbox;
-using Java.Interop;
 
 namespace Com.Solretec.Inbox {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.inbox']/interface[@name='MessageInboxApi']"

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using Com.Solretec.Predict;
-using Java.Interop;
 
 namespace Com.Solretec.Predict {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.predict']/interface[@name='PredictApi']"

@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Com.Solretec.Predict;
-using Java.Interop;
 
 namespace Com.Solretec.Predict {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.predict']/interface[@name='PredictRestrictedApi']"

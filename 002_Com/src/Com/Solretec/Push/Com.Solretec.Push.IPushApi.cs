@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Com.Solretec.Push;
-using Java.Interop;
 
 namespace Com.Solretec.Push {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.solretec.push']/interface[@name='PushApi']"

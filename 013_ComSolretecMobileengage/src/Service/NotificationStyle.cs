@@ -1,0 +1,40 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Solretec.Mobileengage.Service {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.solretec.mobileengage.service']/class[@name='NotificationStyle']"
+	/// <summary>
+	/// Base of the notification styles (DefaultStyle, BigTextStyle, BigPictureStyle); only they
+	/// derive from it.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/solretec/mobileengage/service/NotificationStyle", DoNotGenerateAcw=true)]
+	public abstract class NotificationStyle : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/solretec/mobileengage/service/NotificationStyle", typeof (NotificationStyle));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal NotificationStyle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
