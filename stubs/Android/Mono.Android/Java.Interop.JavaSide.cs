@@ -40,6 +40,12 @@ namespace Java.Interop
 		static readonly List<KeyValuePair<string, string>> methodIds = new List<KeyValuePair<string, string>> ();
 		static long next = 0x10000;
 
+		/// <summary>The app's own Java classes are there from the start, as in its package.</summary>
+		static JavaSide ()
+		{
+			SolretecJavaSide.Register ();
+		}
+
 		/// <summary>What the Java-side classes wrote to the log, in order.</summary>
 		public static readonly List<string> Log = new List<string> ();
 
