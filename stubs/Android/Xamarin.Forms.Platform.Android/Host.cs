@@ -1,0 +1,167 @@
+// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing), the renderers of its elements, dialogs, opened links; the launcher reads and answers these.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms.Platform.Android
+{
+	/// <summary>An alert or action sheet waiting for an answer.</summary>
+	public sealed class HostDialog
+	{
+		readonly Action<int> answer;
+
+		internal HostDialog (string title, string message, IEnumerable<string> buttons, Action<int> answer)
+		{
+			Title = title;
+			Message = message;
+			Buttons = buttons.Where (b => b != null).ToList ();
+			this.answer = answer;
+		}
+
+		public string Title { get; }
+		public string Message { get; }
+		public IReadOnlyList<string> Buttons { get; }
+
+		/// <summary>Presses the button at the index; run it on the main loop.</summary>
+		public void Answer (int index)
+		{
+			Host.Dialogs.Remove (this);
+			answer (index);
+		}
+	}
+
+	public static class Host
+	{
+		static readonly object subscriber = new object ();
+		static readonly ConditionalWeakTable<ItemsView, Realized> realized = new ConditionalWeakTable<ItemsView, Realized> ();
+		static List<Page> shown = new List<Page> ();
+
+		/// <summary>Dialogs waiting for an answer, the newest last.</summary>
+		public static List<HostDialog> Dialogs { get; } = new List<HostDialog> ();
+
+		public static event Action<HostDialog> DialogShown;
+		public static event Action<Uri> UriOpened;
+		/// <summary>Raised on the main loop after each update of the screen: the page in front is shown and
+		/// its elements have their renderers.</summary>
+		public static event Action Updated;
+		/// <summary>Raised when the app asks to quit.</summary>
+		public static event Action QuitRequested;
+
+		/// <summary>The page in front: the top modal page or the main page, down through navigation, tabs and flyout.</summary>
+		public static Page VisiblePage => shown.LastOrDefault ();
+
+		internal static void OnUriOpened (Uri uri) => UriOpened?.Invoke (uri);
+
+		internal static void Quit () => QuitRequested?.Invoke ();
+
+		internal static void SubscribeDialogs ()
+		{
+			MessagingCenter.Subscribe<Page, AlertArguments> (subscriber, Page.AlertSignalName, (page, a) =>
+				Show (new HostDialog (a.Title, a.Message, new [] { a.Accept, a.Cancel }, i => a.SetResult (a.Accept != null && i == 0))));
+			MessagingCenter.Subscribe<Page, ActionSheetArguments> (subscriber, Page.ActionSheetSignalName, (page, a) => {
+				var buttons = (a.Buttons ?? Enumerable.Empty<string> ()).Concat (new [] { a.Destruction, a.Cancel }).Where (b => b != null).ToList ();
+				Show (new HostDialog (a.Title, null, buttons, i => a.SetResult (i >= 0 && i < buttons.Count ? buttons [i] : a.Cancel)));
+			});
+		}
+
+		static void Show (HostDialog dialog)
+		{
+			Dialogs.Add (dialog);
+			DialogShown?.Invoke (dialog);
+		}
+
+		/// <summary>The pages shown, from the application's root page to the page in front.</summary>
+		public static List<Page> VisibleChain (Application app)
+		{
+			var chain = new List<Page> ();
+			var page = app?.MainPage;
+			var modal = page?.Navigation.ModalStack.LastOrDefault ();
+			for (page = modal ?? page; page != null;) {
+				chain.Add (page);
+				page = page is NavigationPage n ? n.CurrentPage
+					: page is TabbedPage t ? t.CurrentPage
+					: page is CarouselPage c ? c.CurrentPage
+					: page is FlyoutPage f ? f.Detail
+					: null;
+			}
+			return chain;
+		}
+
+		/// <summary>Shows what the app shows now, as the platform does after each pass of the main loop:
+		/// pages that left the screen disappear, those now on it appear, and every element on it gets its
+		/// renderer (with its effects attached). Returns whether the page in front changed.</summary>
+		internal static bool Update (Application app, global::Android.Content.Context context)
+		{
+			var chain = VisibleChain (app);
+			var changed = VisiblePage != chain.LastOrDefault ();
+			foreach (var gone in shown.AsEnumerable ().Reverse ().Where (p => !chain.Contains (p)))
+				((IPageController) gone).SendDisappearing ();
+			shown = chain;
+			foreach (var page in chain)
+				((IPageController) page).SendAppearing ();
+			if (chain.Count > 0)
+				Realize (chain [0], context);
+			Updated?.Invoke ();
+			return changed;
+		}
+
+		static void Realize (Element element, global::Android.Content.Context context)
+		{
+			if (element is VisualElement visual && Platform.GetRenderer (visual) == null)
+				Platform.SetRenderer (visual, Platform.CreateRendererWithContext (visual, context));
+			foreach (var child in Children (element))
+				if (!(child is Page) || shown.Contains (child))
+					Realize (child, context);
+		}
+
+		/// <summary>An element's children as shown: its logical children, and for lists and collection
+		/// views the items realised from their templates.</summary>
+		public static IEnumerable<Element> Children (Element element)
+		{
+			switch (element) {
+			case ListView list:
+				foreach (var cell in ((IEnumerable) ((ITemplatedItemsView<Cell>) list).TemplatedItems).OfType<Cell> ())
+					yield return cell is ViewCell vc ? (Element) vc.View : cell;
+				break;
+			case ItemsView items:
+				foreach (var view in realized.GetValue (items, _ => new Realized ()).Views (items))
+					yield return view;
+				break;
+			default:
+				foreach (var child in ((IElementController) element).LogicalChildren)
+					yield return child;
+				break;
+			}
+		}
+
+		/// <summary>The views made from an items view's template for its items, made again when the items change.</summary>
+		sealed class Realized
+		{
+			List<object> items = new List<object> ();
+			List<View> views = new List<View> ();
+
+			public List<View> Views (ItemsView owner)
+			{
+				var now = owner.ItemsSource?.Cast<object> ().ToList () ?? new List<object> ();
+				if (now.SequenceEqual (items))
+					return views;
+				var old = items.Select ((item, i) => (item, views [i])).ToList ();
+				items = now;
+				views = now.Select (item => old.FirstOrDefault (o => ReferenceEquals (o.item, item)).Item2 ?? Make (owner, item)).ToList ();
+				return views;
+			}
+
+			static View Make (ItemsView owner, object item)
+			{
+				var template = owner.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, owner) : owner.ItemTemplate;
+				var view = template?.CreateContent () as View ?? new Label { Text = item?.ToString () };
+				view.BindingContext = item;
+				owner.AddLogicalChild (view);
+				return view;
+			}
+		}
+	}
+}

@@ -1,0 +1,147 @@
+// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries and list items (numbered for tap and type), and the dialogs.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace AndroidHost
+{
+	sealed class Screen
+	{
+		readonly List<Action> taps = new List<Action> ();
+		readonly List<Action<string>> typing = new List<Action<string>> ();
+		string shown;
+
+		public DateTime LastChange { get; private set; } = DateTime.UtcNow;
+
+		/// <summary>Prints the page again when what it shows has changed.</summary>
+		public void Update ()
+		{
+			var text = Render ();
+			if (text == shown)
+				return;
+			shown = text;
+			LastChange = DateTime.UtcNow;
+			Console.Write (text);
+		}
+
+		public void Print () => Console.Write (shown = Render ());
+
+		public void PrintDialog (HostDialog dialog)
+		{
+			LastChange = DateTime.UtcNow;
+			Console.WriteLine ("--- " + (dialog.Message == null ? "action sheet" : "alert") + ": " + dialog.Title + " ---");
+			if (!string.IsNullOrEmpty (dialog.Message))
+				Console.WriteLine (dialog.Message);
+			Console.WriteLine (string.Join ("  ", dialog.Buttons.Select ((b, i) => "(" + (i + 1) + ") " + b)) + "   [answer N]");
+		}
+
+		public void Tap (int n)
+		{
+			if (n < 1 || n > taps.Count)
+				Console.WriteLine ("? nothing numbered " + n);
+			else
+				taps [n - 1] ();
+		}
+
+		public void Type (int n, string text)
+		{
+			if (n < 1 || n > typing.Count || typing [n - 1] == null)
+				Console.WriteLine ("? no entry numbered " + n);
+			else
+				typing [n - 1] (text);
+		}
+
+		string Render ()
+		{
+			taps.Clear ();
+			typing.Clear ();
+			var page = Host.VisiblePage;
+			var chain = Host.VisibleChain (Application.Current);
+			var text = new StringBuilder ();
+			if (page == null)
+				return "";
+			text.AppendLine ("=== " + page.GetType ().Name + (string.IsNullOrEmpty (page.Title) ? "" : ": " + page.Title) + (page.IsBusy ? " (busy)" : "") + " ===");
+			foreach (var tabs in chain.OfType<TabbedPage> ())
+				text.AppendLine ("tabs: " + string.Join ("  ", tabs.Children.Select (t => Number (() => tabs.CurrentPage = t) + (t == tabs.CurrentPage ? "*" : "") + Name (t))));
+			foreach (var item in page.ToolbarItems)
+				text.AppendLine (Number (() => ((IMenuItemController) item).Activate ()) + "toolbar: " + item.Text);
+			Walk (page, text, 0);
+			return text.ToString ();
+		}
+
+		static string Name (Page p) => !string.IsNullOrEmpty (p.Title) ? p.Title : p.IconImageSource is FileImageSource f ? f.File : p.GetType ().Name;
+
+		string Number (Action tap, Action<string> type = null)
+		{
+			taps.Add (tap);
+			typing.Add (type);
+			return "[" + taps.Count + "] ";
+		}
+
+		void Walk (Element element, StringBuilder text, int depth)
+		{
+			if (element is VisualElement v && !v.IsVisible)
+				return;
+			var line = Describe (element);
+			if (line != null)
+				text.Append (' ', 2 * Math.Min (depth, 6)).AppendLine (line);
+			if (element is Button || element is Entry || element is Editor || element is SearchBar || element is Label)
+				return;
+			foreach (var child in Host.Children (element))
+				if (!(child is Page))
+					Walk (child, text, line != null ? depth + 1 : depth);
+		}
+
+		/// <summary>One line for an element the user sees or uses; null for layouts and the like.</summary>
+		string Describe (Element element)
+		{
+			if (element is View item && item.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
+				return Number (() => items.SelectedItem = item.BindingContext) + "item: " + Line (element);
+			return Line (element);
+		}
+
+		string Line (Element element)
+		{
+			switch (element) {
+			case Label label:
+				var s = label.FormattedText?.ToString () ?? label.Text;
+				return string.IsNullOrWhiteSpace (s) ? null : Tappable (label) + s.Trim ();
+			case Button button:
+				return Number (() => ((IButtonController) button).SendClicked ()) + "button: " + (button.Text ?? (button.ImageSource as FileImageSource)?.File);
+			case ImageButton imageButton:
+				return Number (() => ((IButtonController) imageButton).SendClicked ()) + "button: " + ((imageButton.Source as FileImageSource)?.File ?? "image");
+			case SearchBar search:
+				return Number (() => ((ISearchBarController) search).OnSearchButtonPressed (), t => search.Text = t) + "search: " + Value (search.Text, search.Placeholder);
+			case Entry entry:
+				return Number (() => ((IEntryController) entry).SendCompleted (), t => entry.Text = t) + "entry: " + Value (entry.IsPassword && !string.IsNullOrEmpty (entry.Text) ? new string ('*', entry.Text.Length) : entry.Text, entry.Placeholder);
+			case Editor editor:
+				return Number (() => { }, t => editor.Text = t) + "editor: " + Value (editor.Text, editor.Placeholder);
+			case Switch sw:
+				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
+			case CheckBox check:
+				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
+			case View view when view.Parent is ViewCell cell && cell.Parent is ListView list:
+				return Number (() => list.NotifyRowTapped (list.TemplatedItems.GetGlobalIndexOfItem (view.BindingContext), cell)) + "item:";
+			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
+				return Tappable (view) + "(tappable)";
+			default:
+				return null;
+			}
+		}
+
+		/// <summary>A number when the view has a tap gesture: tapping raises it.</summary>
+		string Tappable (View view)
+		{
+			var tap = view.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault ();
+			if (tap == null)
+				return "";
+			return Number (() => typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (tap, new object [] { view }));
+		}
+
+		static string Value (string text, string placeholder) => string.IsNullOrEmpty (text) ? "(" + placeholder + ")" : "\"" + text + "\"";
+	}
+}
