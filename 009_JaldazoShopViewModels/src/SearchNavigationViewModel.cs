@@ -156,5 +156,13 @@ namespace Jaldazo.Shop.ViewModels
         }
 
         public Uri AppLinkUri { get; set; }
+
+        /// <summary>
+        /// A deep copy, so changes to the copy's filters leave this search as it is.
+        /// </summary>
+        public SearchNavigationViewModel Clone()
+        {
+            return Jaldazo.Utils.Helpers.CloneHelper.Clone(this);
+        }
     }
 }

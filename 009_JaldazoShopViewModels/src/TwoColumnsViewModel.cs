@@ -37,7 +37,7 @@ namespace Jaldazo.Shop.ViewModels
         /// Transforms a list of elements into a new one with two columns
         /// </summary>
         /// <param name="addOddNumberOfItems">If true add an entry to <paramref name="targetList"/> with <see cref="Left"/> != null and <see cref="Right"/> == null if <paramref name="sourceList"/> has an odd number of elements</param>
-        public static void BuildList(IEnumerable<T> sourceList, IList<TwoColumnsViewModel<T>> targetList, bool addOddNumberOfItems)
+        public static void BuildList(IEnumerable<T> sourceList, IList<TwoColumnsViewModel<T>> targetList, bool addOddNumberOfItems = true)
         {
             var item = new TwoColumnsViewModel<T>();
             foreach (var entry in sourceList)
