@@ -28,7 +28,13 @@ namespace AndroidHost
 				Console.Error.WriteLine ("No activity has [Activity(MainLauncher = true)].");
 				return 2;
 			}
-			Instrumentation.ActivityStarting += (sender, intent) => loop.Post (() => Launch (intent));
+			// An intent for another app (a store page, a browser link) leaves this app's screen as it is.
+			Instrumentation.ActivityStarting += (sender, intent) => loop.Post (() => {
+				if (intent.Component != null)
+					Launch (intent);
+				else
+					Console.WriteLine ("[opened outside the app] " + intent.Data);
+			});
 			Host.Updated += () => { screen.Update (); FinishIfAsked (); };
 			Host.DialogShown += screen.PrintDialog;
 			Host.UriOpened += uri => Console.WriteLine ("[opened outside the app] " + uri);

@@ -49,10 +49,14 @@ namespace Android.App
 		/// <summary>Raised when an activity or context asks to start another activity.</summary>
 		public static event EventHandler<Intent> ActivityStarting;
 
+		/// <summary>The package of the app the launcher runs.</summary>
+		public static string PackageName { get; private set; }
+
 		internal static void Starting (object sender, Intent intent) => ActivityStarting?.Invoke (sender, intent);
 
 		public Activity NewActivity (Type type, Intent intent)
 		{
+			PackageName = PackageName ?? type.Assembly.GetName ().Name.ToLowerInvariant ();
 			var a = (Activity) Activator.CreateInstance (type);
 			a.Intent = intent;
 			return a;

@@ -9,17 +9,25 @@ namespace Android.Content
 	public abstract partial class Context
 	{
 		public const string InputMethodService = "input_method";
+		public const string TelephonyService = "phone";
 		static InputMethodManager inputMethodManager;
+		static ContentResolver contentResolver;
 
+		/// <summary>The app's package: as Xamarin.Android names it by default, its launcher assembly's name in lower case.</summary>
+		public virtual string PackageName => Android.App.Instrumentation.PackageName;
 		public virtual Resources Resources => Resources.System;
+		public virtual ContentResolver ContentResolver => contentResolver ?? (contentResolver = new ContentResolver ());
 
-		/// <summary>The system service by its name; the host has the input method manager only.</summary>
+		/// <summary>The system service by its name; the host has the input method and telephony managers.</summary>
 		public virtual Java.Lang.Object GetSystemService (string name)
-			=> name == InputMethodService ? inputMethodManager ?? (inputMethodManager = new InputMethodManager ()) : null;
+			=> name == InputMethodService ? inputMethodManager ?? (inputMethodManager = new InputMethodManager ())
+				: name == TelephonyService ? new Android.Telephony.TelephonyManager () : null;
 
 		/// <summary>Asks the system (the launcher) to start the activity the intent names.</summary>
 		public virtual void StartActivity (Intent intent) => Android.App.Instrumentation.Starting (this, intent);
 	}
+
+	public class ContentResolver : Java.Lang.Object { }
 
 	public partial class Intent
 	{

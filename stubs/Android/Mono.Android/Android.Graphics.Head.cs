@@ -51,6 +51,9 @@ namespace Android.Graphics
 		}
 	}
 
+	/// <summary>Named by the head (an alias), not used.</summary>
+	public class Point : Java.Lang.Object { }
+
 	public class Canvas : Java.Lang.Object
 	{
 		public Canvas (Bitmap bitmap) { Bitmap = bitmap; }

@@ -21,6 +21,8 @@ namespace Android.Widget
 		/// <summary>Letter spacing in ems.</summary>
 		public float LetterSpacing { get; set; }
 		public IMovementMethod MovementMethod { get; set; }
+		/// <summary>The drawable of the text cursor (API 29).</summary>
+		public Drawable TextCursorDrawable { get; set; }
 		public Color LinkTextColor { get; private set; }
 		public bool IncludeFontPadding { get; private set; } = true;
 
