@@ -8,6 +8,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.RangeSlider;
 
+[assembly: ExportEffect(typeof(Jaldazo.XamarinApp.Droid.Effects.RangeSliderEffect), "RangeSliderEffect")]
+
 namespace Jaldazo.XamarinApp.Droid.Effects
 {
     /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using PlatformEffect = Xamarin.Forms.Platform.Android.PlatformEffect;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(Jaldazo.XamarinApp.Droid.Effects.TintImageImpl), "TintImage")]
+
 namespace Jaldazo.XamarinApp.Droid.Effects
 {
     /// <summary>

@@ -18,6 +18,8 @@ using AView = Android.Views.View;
 using Android.Util;
 using Java.Lang;
 
+[assembly: ExportRenderer(typeof(HyperlinkLabel), typeof(Jaldazo.XamarinApp.Droid.Renderers.HyperlinkLabelRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class HyperlinkLabelRenderer : LabelRenderer

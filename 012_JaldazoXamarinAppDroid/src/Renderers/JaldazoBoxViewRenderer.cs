@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using Point = Xamarin.Forms.Point;
 using AView = Android.Views.View;
 
+[assembly: ExportRenderer(typeof(JaldazoBoxView), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoBoxViewRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class JaldazoBoxViewRenderer : BoxRenderer, AView.IOnTouchListener

@@ -14,6 +14,8 @@ using Xamarin.Forms.Platform.Android;
 
 using JaldazoEditor = Jaldazo.XamarinApp.Controls.JaldazoEditor;
 
+[assembly: ExportRenderer(typeof(JaldazoEditor), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoEditorRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public partial class JaldazoEditorRenderer : EditorRenderer

@@ -14,6 +14,8 @@ using Xamarin.Forms.Platform.Android;
 
 using Point = Xamarin.Forms.Point;
 
+[assembly: ExportRenderer(typeof(JaldazoIcon), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoIconRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class JaldazoIconRenderer : ImageRenderer

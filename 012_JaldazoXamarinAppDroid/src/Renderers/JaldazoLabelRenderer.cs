@@ -14,6 +14,8 @@ using Xamarin.Forms.Platform.Android;
 using Label = Xamarin.Forms.Label;
 using JaldazoLabel = Jaldazo.XamarinApp.Controls.JaldazoLabel;
 
+[assembly: ExportRenderer(typeof(JaldazoLabel), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoLabelRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class JaldazoLabelRenderer : LabelRenderer

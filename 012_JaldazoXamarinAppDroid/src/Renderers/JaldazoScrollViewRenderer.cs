@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using Point = Android.Graphics.Point;
 
 
+[assembly: ExportRenderer(typeof(JaldazoScrollView), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoScrollViewRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class JaldazoScrollViewRenderer : ScrollViewRenderer

@@ -9,6 +9,8 @@ using Jaldazo.XamarinApp.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(JaldazoWebView), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoWebViewRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
 	public class JaldazoWebViewRenderer : WebViewRenderer

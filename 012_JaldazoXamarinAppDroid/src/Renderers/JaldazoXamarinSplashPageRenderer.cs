@@ -3,6 +3,8 @@ using Android.Content;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Jaldazo.XamarinApp.JaldazoXamarinSplashPage), typeof(Jaldazo.XamarinApp.Droid.Renderers.JaldazoXamarinSplashPageRenderer))]
+
 namespace Jaldazo.XamarinApp.Droid.Renderers
 {
     public class JaldazoXamarinSplashPageRenderer : PageRenderer
