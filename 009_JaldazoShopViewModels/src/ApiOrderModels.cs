@@ -31,9 +31,12 @@ namespace Jaldazo.Shop.ViewModels
         [JsonIgnore]
         public ShippingProviderViewModel SelectedShippingProvider { get => PossibleShippingProviders?.FirstOrDefault(sp => sp.ShippingProviderType == ShippingProvider); }
 
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel BillingAddress { get; set; }
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel ShippingAddress { get; set; }
 
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public List<RowBaseViewModel> OrderPoOrderRows { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System.Collections.Generic;
 
 namespace Jaldazo.Shop.ViewModels
@@ -12,8 +13,10 @@ namespace Jaldazo.Shop.ViewModels
         public string HeaderImage { get; set; }
 
         public bool HasFilter { get; set; }
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public List<RowControlBaseViewModel> HeaderItems { get; set; }
 
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public List<RowControlBaseViewModel> Items { get; set; }
     }
 }

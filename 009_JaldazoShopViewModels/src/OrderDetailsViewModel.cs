@@ -7,6 +7,7 @@ namespace Jaldazo.Shop.ViewModels
     {
         public ShippingInformationCardViewModel ShippingInformationCardVM { get; set; }
 
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public List<RowBaseViewModel> OrderPoOrderRows { get; set; }
 
         /// <summary>

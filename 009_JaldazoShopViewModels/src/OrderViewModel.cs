@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using Jaldazo.BL.DataAccess.Domain;
@@ -14,6 +15,7 @@ namespace Jaldazo.Shop.ViewModels
             OrderPositions = new List<OrderPositionBaseModel>();
         }
 
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public IList<OrderPositionBaseModel> OrderPositions { get; set; }
 
         /// <summary>
@@ -73,8 +75,10 @@ namespace Jaldazo.Shop.ViewModels
         public decimal ShippingCosts { get; set; }
         public OrderState OrderStatuts { get; set; }
 
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel ShippingAddress { get; set; }
 
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel BillingAddress { get; set; }
     }
 }

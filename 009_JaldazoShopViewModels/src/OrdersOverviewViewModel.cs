@@ -256,6 +256,7 @@ namespace Jaldazo.Shop.ViewModels
             }
         }
 
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel ShippingAddress
         {
             get => _shippingAddress;
@@ -266,6 +267,7 @@ namespace Jaldazo.Shop.ViewModels
             }
         }
 
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel BillingAddress { get; set; }
 
         public bool CanReturnWholeOrder { get; set; }

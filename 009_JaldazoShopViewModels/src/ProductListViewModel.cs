@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 
@@ -19,6 +20,7 @@ namespace Jaldazo.Shop.ViewModels
 
         public string HeaderBarImage { get; set; }
 
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public RowBaseViewModel[] HeaderRows { get; set; }
 
         public override string ToString()

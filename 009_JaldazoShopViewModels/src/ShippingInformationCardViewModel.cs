@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace Jaldazo.Shop.ViewModels
 {
     public class ShippingInformationCardViewModel : ViewModelBase
@@ -118,6 +120,7 @@ namespace Jaldazo.Shop.ViewModels
         /// Assigning a different instance replaces the reference. Changes made inside the same
         /// address object are not reported by this property.
         /// </summary>
+        [JsonProperty(TypeNameHandling = TypeNameHandling.Auto)]
         public AddressBaseViewModel ShippingAddress
         {
             get { return _shippingAddress; }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System.Collections.Generic;
 
 namespace Jaldazo.Shop.ViewModels.Ui
@@ -6,6 +7,7 @@ namespace Jaldazo.Shop.ViewModels.Ui
     {
         public string Rows { get; set; }
         public string Columns { get; set; }
+        [JsonProperty(ItemTypeNameHandling = TypeNameHandling.Auto)]
         public IList<BaseControlViewModel> Controls { get; set; }
     }
 }
