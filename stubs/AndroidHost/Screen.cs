@@ -101,6 +101,8 @@ namespace AndroidHost
 		{
 			if (element is View item && item.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
 				return Number (() => items.SelectedItem = item.BindingContext) + "item: " + Line (element);
+			if (element is View row && row.Parent is ViewCell cell && cell.Parent is ListView list && !IsGroupHeader (list, cell))
+				return Number (() => TapRow (list, cell)) + "item: " + Line (element);
 			return Line (element);
 		}
 
@@ -124,8 +126,6 @@ namespace AndroidHost
 				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
 			case CheckBox check:
 				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
-			case View view when view.Parent is ViewCell cell && cell.Parent is ListView list:
-				return Number (() => list.NotifyRowTapped (list.TemplatedItems.GetGlobalIndexOfItem (view.BindingContext), cell)) + "item:";
 			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (view) + "(tappable)";
 			default:
@@ -140,6 +140,19 @@ namespace AndroidHost
 			if (tap == null)
 				return "";
 			return Number (() => typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (tap, new object [] { view }));
+		}
+
+		static bool IsGroupHeader (ListView list, Cell cell)
+			=> list.IsGroupingEnabled && Enumerable.Range (0, list.TemplatedItems.Count).Any (g => ((ITemplatedItemsView<Cell>) list).TemplatedItems.GetGroup (g).HeaderContent == cell);
+
+		static void TapRow (ListView list, Cell cell)
+		{
+			if (!list.IsGroupingEnabled) {
+				list.NotifyRowTapped (list.TemplatedItems.GetGlobalIndexOfItem (cell.BindingContext), cell);
+				return;
+			}
+			var at = list.TemplatedItems.GetGroupAndIndexOfItem (cell.BindingContext);
+			list.NotifyRowTapped (at.Item1, at.Item2, cell);
 		}
 
 		static string Value (string text, string placeholder) => string.IsNullOrEmpty (text) ? "(" + placeholder + ")" : "\"" + text + "\"";

@@ -123,7 +123,10 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			switch (element) {
 			case ListView list:
-				foreach (var cell in ((IEnumerable) ((ITemplatedItemsView<Cell>) list).TemplatedItems).OfType<Cell> ())
+				var rows = ((ITemplatedItemsView<Cell>) list).TemplatedItems;
+				var cells = !list.IsGroupingEnabled ? rows.AsEnumerable ()
+					: Enumerable.Range (0, rows.Count).Select (rows.GetGroup).SelectMany (g => new [] { g.HeaderContent }.Concat (g));
+				foreach (var cell in cells.Where (c => c != null))
 					yield return cell is ViewCell vc ? (Element) vc.View : cell;
 				break;
 			case ItemsView items:
