@@ -26,9 +26,9 @@ namespace Jaldazo.Shop.ViewModels
     public class ProductSliderViewModel : RowControlBaseViewModel
     {
         public ObservableCollection<ProductViewModel> Items { get; set; }
-        public bool ShowItemText { get; set; } = true;
-        public bool ShowItemPrice { get; set; } = true;
-        public bool ShowItemBadge { get; set; } = true;
+        public bool ShowItemText { get; set; }
+        public bool ShowItemPrice { get; set; }
+        public bool ShowItemBadge { get; set; }
 
         public override bool CanBeAlternate() => true;
     }
@@ -60,7 +60,7 @@ namespace Jaldazo.Shop.ViewModels
     public class ImageTextSliderViewModel : RowControlBaseViewModel
     {
         public List<NavigationImage> Items { get; set; }
-        public bool ShowText { get; set; } = true;
+        public bool ShowText { get; set; }
         public string ImageOverlayColor { get; set; }
     }
 
@@ -83,7 +83,7 @@ namespace Jaldazo.Shop.ViewModels
     }
 
     /// <summary>
-    /// Tells that the search for Query found nothing.
+    /// Tells that the search for SearchTerm found nothing.
     /// </summary>
     public class NoResultsFoundViewModel : RowControlBaseViewModel
     {
@@ -91,12 +91,12 @@ namespace Jaldazo.Shop.ViewModels
         {
         }
 
-        public NoResultsFoundViewModel(string query)
+        public NoResultsFoundViewModel(string searchTerm)
         {
-            Query = query;
+            SearchTerm = searchTerm;
         }
 
-        public string Query { get; set; }
+        public string SearchTerm { get; set; }
     }
 
     /// <summary>
