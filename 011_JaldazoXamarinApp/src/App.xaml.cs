@@ -3,12 +3,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
-using Jaldazo.App.Core;
 using Jaldazo.Shop.ViewModels;
 using Jaldazo.Utils.Base.Services;
 using Jaldazo.XamarinApp.Controls;
 using Jaldazo.XamarinApp.Core;
-using Jaldazo.XamarinApp.Core.Configs;
 using Jaldazo.XamarinApp.Enums;
 using Jaldazo.XamarinApp.Services;
 using Jaldazo.XamarinApp.Utils;
@@ -34,7 +32,6 @@ namespace Jaldazo.XamarinApp
         public static int ResourceTimeoutInSeconds = 90;
     }
 
-    [XamlFilePath("App.xaml")]
     public partial class App : Application
     {
         #region fields

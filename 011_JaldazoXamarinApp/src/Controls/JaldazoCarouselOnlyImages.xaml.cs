@@ -1,9 +1,6 @@
 using System;
 using Jaldazo.XamarinApp.Helpers;
-using Jaldazo.XamarinApp.Interfaces;
 using Jaldazo.XamarinApp.Models;
-using Jaldazo.XamarinApp.Models.Content;
-using Jaldazo.XamarinApp.ViewModels.Base;
 using FreshMvvm;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using Jaldazo.Shop.ViewModels.Models;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

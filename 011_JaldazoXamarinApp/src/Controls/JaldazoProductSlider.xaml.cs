@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Jaldazo.Shop.Models;
 using Jaldazo.Shop.ViewModels;
 
 namespace Jaldazo.XamarinApp.Controls

@@ -1,4 +1,3 @@
-using Jaldazo.Shop.Client.ViewModels;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

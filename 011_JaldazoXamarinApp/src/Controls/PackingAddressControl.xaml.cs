@@ -1,7 +1,6 @@
 using Jaldazo.Utils.Base.Services;
 using FreshMvvm;
 using System;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

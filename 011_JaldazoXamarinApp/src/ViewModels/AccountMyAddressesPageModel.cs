@@ -1,4 +1,3 @@
-using Jaldazo.Shop.Api.Enums;
 using Jaldazo.Shop.ViewModels;
 using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Enums;

@@ -6,7 +6,6 @@ using System;
 using Jaldazo.XamarinApp.Helpers;
 using System.ComponentModel;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.Shop.Api.Enums;
 using Jaldazo.Shop.Api;
 using Jaldazo.Utils.Base.Services;
 using Jaldazo.Utils.Extensions;

@@ -9,7 +9,6 @@ using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Extensions;
 using Jaldazo.XamarinApp.Utils;
 using Xamarin.Essentials;
-using Jaldazo.XamarinApp.Services.Data;
 using Jaldazo.XamarinApp.Views;
 using AsyncCommand = Jaldazo.XamarinApp.Core.AsyncCommand;
 using Rg.Plugins.Popup.Services;

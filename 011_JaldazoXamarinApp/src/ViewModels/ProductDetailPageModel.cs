@@ -18,8 +18,6 @@ using Jaldazo.XamarinApp.Utils;
 using Jaldazo.XamarinApp.Extensions;
 
 using Jaldazo.Utils.Base.Services;
-using Jaldazo.Utils.Logging;
-using Jaldazo.Utils.Logging.Services;
 using Jaldazo.Utils.Search;
 using Jaldazo.XamarinApp.Enums;
 using Jaldazo.XamarinApp.Core;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.UtilsStd.PGK;
 using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Extensions;
 using Jaldazo.XamarinApp.Utils;

@@ -11,7 +11,6 @@ using Jaldazo.Shop.ViewModels;
 using System.Linq;
 using Jaldazo.XamarinApp.Services;
 using Jaldazo.XamarinApp.Extensions;
-using Jaldazo.UtilsStd.PGK;
 using Xamarin.Forms;
 
 namespace Jaldazo.XamarinApp.ViewModels

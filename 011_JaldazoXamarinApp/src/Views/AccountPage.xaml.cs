@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Jaldazo.Utils.Base.Services;
 using Jaldazo.XamarinApp.Controls;
-using Jaldazo.XamarinApp.ViewModels.Account;
 using FreshMvvm;
 using Serilog;
 

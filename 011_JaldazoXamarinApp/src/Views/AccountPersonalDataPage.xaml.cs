@@ -1,8 +1,4 @@
-using Jaldazo.Shop.Models;
-using Jaldazo.Shop.Models.Services;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.Shop.ViewModels.Account.Login;
-using Jaldazo.Shop.ViewModels.Account.PersonalData;
 using Jaldazo.XamarinApp.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,10 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.XamarinApp.Validation;
 using Jaldazo.XamarinApp.Services;
 using Jaldazo.XamarinApp.Controls;
-using Jaldazo.Shop.Protocols.Enum;
 using Jaldazo.UtilsStd;
 using Plugin.StoreReview;
 using Jaldazo.XamarinApp.ViewModels;

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Jaldazo.Shop.ViewModels.Checkout.AmazonPay;
 using Jaldazo.XamarinApp.ViewModels;
 
 namespace Jaldazo.XamarinApp.Views

@@ -2,21 +2,11 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Jaldazo.XamarinApp.Services.Shop;
 using Jaldazo.XamarinApp.Controls;
-using Jaldazo.XamarinApp.Helpers.DependencyServices;
 using Jaldazo.XamarinApp.Models;
 using Jaldazo.XamarinApp.Resources;
-using Jaldazo.XamarinApp.Views.Shared.Popups;
-using Jaldazo.XamarinApp.Resources.Localization;
-using Jaldazo.XamarinApp.Messages;
-using Jaldazo.XamarinApp.Services.Translations;
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.ViewModels.Config;
-using Jaldazo.XamarinApp.ViewModels.Localization;
-using Jaldazo.XamarinApp.ViewModels.OnlineCart;
 
-using Jaldazo.XamarinApp.ViewModels.Checkout.CreditCard;
 
 namespace Jaldazo.XamarinApp.Views
 {

@@ -1,5 +1,4 @@
 using Jaldazo.XamarinApp.Controls;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

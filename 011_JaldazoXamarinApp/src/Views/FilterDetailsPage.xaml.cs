@@ -1,5 +1,4 @@
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.ViewModels.Filter;
 using Xamarin.Forms.Xaml;
 
 namespace Jaldazo.XamarinApp.Views

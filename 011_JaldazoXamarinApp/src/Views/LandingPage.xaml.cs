@@ -2,8 +2,6 @@ using System;
 using Jaldazo.Shop.ViewModels;
 using Jaldazo.XamarinApp.Controls;
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.Views.Authentication;
-using Jaldazo.XamarinApp.Views.Base;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

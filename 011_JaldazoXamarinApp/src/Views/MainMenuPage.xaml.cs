@@ -1,4 +1,3 @@
-using Jaldazo.Shop.ViewModels.Products.ProductList;
 using Jaldazo.XamarinApp.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -3,7 +3,6 @@ using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Enums;
 using Jaldazo.XamarinApp.Helpers;
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.ViewModels.Productdetail;
 using FreshMvvm;
 using Rg.Plugins.Popup.Services;
 using System;
