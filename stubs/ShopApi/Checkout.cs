@@ -114,7 +114,7 @@ namespace Jaldazo.Stubs.ShopApi
                 var cart = q.Cart;
                 var method = cart.Payment;
                 PaySession session = null;
-                if (method != null && method != "Sofort" && !method.StartsWith("VorUeberShopWallet") && totals.ToPay > 0)
+                if (method != Views.SofortMethod && !method.StartsWith("VorUeberShopWallet") && totals.ToPay > 0)
                 {
                     var proof = Views.PaymentProof(data.PaymentData);
                     session = proof == null ? null : shop.PaySessions.GetValueOrDefault(proof);
@@ -126,9 +126,9 @@ namespace Jaldazo.Stubs.ShopApi
                 }
                 var user = q.User;
                 var order = shop.Place(user, q.CartKey, cart, totals, Views.AddressOf(user, cart.ShippingAddress), Views.AddressOf(user, cart.BillingAddress));
-                order.State = method == "Sofort" && totals.ToPay > 0 ? "Ordered" : "Paid";
+                order.State = method == Views.SofortMethod && totals.ToPay > 0 ? "Offen" : "Bezahlt";
                 PaySession sofort = null;
-                if (method == "Sofort" && totals.ToPay > 0)
+                if (method == Views.SofortMethod && totals.ToPay > 0)
                 {
                     sofort = shop.NewPaySession("Sofort", q, totals.ToPay);
                     sofort.Token = order.Id.ToString();
@@ -167,7 +167,7 @@ namespace Jaldazo.Stubs.ShopApi
                 throw ApiFailure.Field("BillingAddress", shop.Text("Error_BillingAddress", "Eine Packstation oder Filiale kann keine Rechnungsadresse sein."));
             if (string.IsNullOrEmpty(cart.Payment))
                 throw ApiFailure.Field("PaymentMethod", shop.Text("Error_NoPayment", "Bitte wähle eine Zahlungsart."));
-            if (!shop.Data.PaymentGroups.SelectMany(g => g.Methods).Any(m => m.Method == cart.Payment))
+            if (!shop.Data.PaymentGroups.SelectMany(g => g.Methods).Any(m => Views.Method(m.Method) == cart.Payment))
                 throw ApiFailure.Field("PaymentMethod", shop.Text("Error_PaymentNotAllowed", "Diese Zahlungsart ist nicht möglich."));
             var ship = shop.ShippingFor(cart, shipping.CountryCode.ToString());
             if (ship == null)
@@ -289,7 +289,7 @@ namespace Jaldazo.Stubs.ShopApi
                     var host = Host(Req.From(ctx, shop));
                     if (s == null) return Results.Redirect(host + "/Order/SofortCancel");
                     var order = shop.Users.SelectMany(u => u.Orders).FirstOrDefault(o => o.Id.ToString() == s.Token);
-                    if (order != null) order.State = "Paid";
+                    if (order != null) order.State = "Bezahlt";
                     shop.PaySessions.Remove(s.Id);
                     return Results.Redirect($"{host}/Order/SofortSuccess?order={s.Token}");
                 }

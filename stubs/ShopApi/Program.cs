@@ -22,6 +22,8 @@ namespace Jaldazo.Stubs.ShopApi
         {
             var seedPath = Environment.GetEnvironmentVariable("SHOPAPI_SEED") ?? Path.Combine(AppContext.BaseDirectory, "seed.json");
             var shop = new Shop(Seed.Load(seedPath));
+            // Some DTOs compute their texts (order state, counts) through the static language service: the seed's texts.
+            Jaldazo.Shop.ViewModels.ViewModelBase.LanguageService = new SeedTexts(shop.Data.Texts);
 
             var builder = WebApplication.CreateBuilder(args);
             builder.Logging.SetMinimumLevel(Microsoft.Extensions.Logging.LogLevel.Warning);
@@ -58,10 +60,20 @@ namespace Jaldazo.Stubs.ShopApi
                 }
             });
 
+            app.UseRouting();
             Routes.Map(app, shop);
             Console.WriteLine("ShopApi ready (" + shop.Data.Products.Count + " products)");
             app.Run();
         }
+    }
+
+    public class SeedTexts : Jaldazo.Utils.Base.Services.ILanguageService
+    {
+        public SeedTexts(System.Collections.Generic.IDictionary<string, string> texts) => Translations = texts;
+        public System.Collections.Generic.List<Jaldazo.Utils.Base.Services.AppTranslation> Texts { get; } = new();
+        public System.Collections.Generic.IDictionary<string, string> Translations { get; }
+        public void ReadTexts(System.Collections.Generic.List<int> languages) { }
+        public string GetTranslation(string key) => Translations.TryGetValue(key, out var text) ? text : key;
     }
 
     /// <summary>An answer the app reads as ApiError (status, UI message, field errors).</summary>
@@ -180,7 +192,7 @@ namespace Jaldazo.Stubs.ShopApi
             var error = new Jaldazo.Shop.ViewModels.Api.ApiError
             {
                 ExceptionMessage = message,
-                UIErrorMessages = new System.Collections.Generic.List<string> { message }
+                UIErrorMessages = new[] { message }
             };
             if (fieldErrors != null)
                 error.FieldErrors = fieldErrors;

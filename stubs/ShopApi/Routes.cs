@@ -308,9 +308,9 @@ namespace Jaldazo.Stubs.ShopApi
             });
             r.Get("/address/address-types", q => Views.AddressTypes(shop, q.Q("country"), q.User));
             r.Post<AustrianPackingStationAddressViewModel>("/address/search", (q, s) =>
-                new AustrianPackingStationAddressResponseViewModel { Addresses = new(Views.Pickups(shop, "AustrianPackingstation", s?.SearchText ?? s?.PostCode).Select(Views.AtPackingStation)) });
+                new AustrianPackingStationAddressResponseViewModel { Addresses = new(Views.Pickups(shop, "AustrianPackingStation", s?.SearchText ?? s?.PostCode).Select(Views.AtPackingStation)) });
             r.Post<AustrianPostOfficeAddressViewModel>("/address/search-atpostoffice", (q, s) =>
-                new AustrianPostOfficeAddressResponseViewModel { Addresses = new(Views.Pickups(shop, "AustrianPostoffice", s?.SearchText ?? s?.PostCode).Select(Views.AtPostOffice)) });
+                new AustrianPostOfficeAddressResponseViewModel { Addresses = new(Views.Pickups(shop, "AustrianPostOffice", s?.SearchText ?? s?.PostCode).Select(Views.AtPostOffice)) });
             r.Post<PostNordServicePointAddressViewModel>("/address/search-postnord", (q, s) =>
                 new PostNordServicePointResponseViewModel { Addresses = new(Views.Pickups(shop, "PostNordServicePoint", s?.SearchText ?? s?.PostCode).Select(Views.PostNord)) });
 

@@ -16,7 +16,7 @@ namespace Jaldazo.Stubs.ShopApi
         public bool Newsletter, NewsletterConfirmed;
         public int? LanguageId;
         public bool FreeSamples = true;
-        public List<string> PushTopics = new() { "offers", "orders" };
+        public List<string> PushTopics = new() { "Angebote", "Bestellstatus" };
         public List<AddressBaseViewModel> Addresses = new();
         public int? DefaultShipping, DefaultBilling;
         public List<int> Wishlist = new();
@@ -52,7 +52,7 @@ namespace Jaldazo.Stubs.ShopApi
         public Totals Totals;
         public string Payment, Shipping, Coupon, ReturnState;
         public AddressBaseViewModel ShippingAddress, BillingAddress;
-        public string State = "Ordered";
+        public string State = "Offen";
         public int? ReturnReason;
     }
 
@@ -115,6 +115,8 @@ namespace Jaldazo.Stubs.ShopApi
 
         public SeedVariation Variation(int id) =>
             ByVariation.TryGetValue(id.ToString(), out var p) ? p.Variations.First(v => v.Id == id) : null;
+
+        public int LineId(string line) => Data.Products.Select(p => p.Line).Distinct().ToList().IndexOf(line) + 1;
 
         public SeedProduct Product(int id) => Data.Products.FirstOrDefault(p => p.Id == id);
         public SeedBrand Brand(int id) => Data.Brands.FirstOrDefault(b => b.Id == id);

@@ -29,37 +29,45 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 Id = p.Id,
                 ArticleId = p.Id,
-                Description = p.Name,
                 Text = p.Name,
+                Description = p.Name,
+                AdditionalDescription = p.Variations.Count == 1 ? v.Name : null,
+                DetailedDescription = p.Text,
                 Manufacturer = brand?.Name,
                 ManufacturerId = p.BrandId,
                 BrandImage = shop.Image(brand?.Image),
                 Line = p.Line,
+                LineId = shop.LineId(p.Line),
+                SecondCategory = category?.Name,
+                SecondCategoryId = category?.Id ?? 0,
                 ImageUrl = shop.Image(v.Images.FirstOrDefault()),
-                MediumImages = p.Variations.SelectMany(x => x.Images).Distinct().Select(shop.Image).ToList(),
+                MediumImageUrl = shop.Image(v.Images.FirstOrDefault()),
+                MediumImages = p.Variations.SelectMany(x => x.Images.Select(i => (x.Id, i))).Select((x, i) =>
+                    new ProductImageViewModel { ImageUrl = shop.Image(x.i), DisplayOrder = i, VariationId = x.Id }).ToArray(),
                 DefaultVariationId = v.Id,
                 DefaultVariation = Variation(shop, p, v),
                 VariationsCount = p.Variations.Count,
+                PlusVariationsText = p.Variations.Count > 1 ? "+" + (p.Variations.Count - 1) + " weitere" : null,
+                ArticleRating = (decimal)Shop.Stars(p),
+                ArticleRatingAmount = p.Ratings.Count,
+                ArticleRatingAmountText = "(" + p.Ratings.Count + ")",
                 IsNew = p.IsNew,
                 IsSale = Shop.Discount(p) > 0,
-                ArticleRating = Shop.Stars(p),
-                ArticleRatingAmount = p.Ratings.Count,
-                SecondCategory = category?.Name,
-                SecondCategoryId = category?.Id ?? 0,
-                PlusVariationsText = p.Variations.Count > 1 ? "+" + (p.Variations.Count - 1) + " weitere" : null
+                RenderStrikeThrough = v.OldPrice.HasValue,
+                ReferenceType = ReferenceTypeEnum.Product,
+                SearchNavigation = new SearchNavigationViewModel { Query = p.Id.ToString(), SearchMode = SearchMode.ArticleIds, Limit = 1 }
             };
         }
 
         public static ProductVariationViewModel Variation(Shop shop, SeedProduct p, SeedVariation v) => new ProductVariationViewModel
         {
             Id = v.Id,
-            Description = v.Name,
-            Price = v.Price,
+            Availability = v.Stock > 0 ? Availability.Available : Availability.CentralOrder,
             FormattedPrice = Shop.Money(v.Price),
+            FormattedPricePer100 = v.PricePer100,
             FormattedUvp = v.OldPrice.HasValue ? Shop.Money(v.OldPrice.Value) : null,
-            FormattedPricePer = v.PricePer100,
-            ImageUrl = shop.Image(v.Images.FirstOrDefault()),
-            Availability = v.Stock > 0
+            ThirtyDaysLowestPrice = v.OldPrice.HasValue ? Shop.Money(v.Price) : null,
+            RenderStrikeThrough = v.OldPrice.HasValue
         };
 
         public static ProductDetailsViewModel Details(Shop shop, SeedProduct p) => new ProductDetailsViewModel
@@ -88,12 +96,13 @@ namespace Jaldazo.Stubs.ShopApi
             ArticleDescription = p.Name,
             Manufacturer = shop.Brand(p.BrandId)?.Name,
             ImageUrl = shop.Image(Shop.Cheapest(p).Images.FirstOrDefault()),
-            AverageRating = Shop.Stars(p),
-            Ratings = p.Ratings.Select(r => new RatingViewModel { Author = r.Author, Stars = r.Stars, Text = r.Text, Date = r.Date }).ToList()
+            AverageRating = (decimal)Shop.Stars(p),
+            RatingCount = p.Ratings.Count,
+            Ratings = p.Ratings.Select(r => new RatingViewModel { Stars = r.Stars, Message = r.Text, Date = r.Date, DisplayString = r.Author + ", " + r.Date.ToString("dd.MM.yyyy") }).ToList()
         };
 
         public static int Stars(CreateRatingViewModel r) => r.SelectedStars;
-        public static string RatingText(CreateRatingViewModel r) => r.Text;
+        public static string RatingText(CreateRatingViewModel r) => r.Message;
 
         public static IncentiveViewModel Incentive(Shop shop, SeedIncentive i) => new IncentiveViewModel
         {
@@ -166,7 +175,7 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 Name = f.Group,
                 TranslatedName = f.Group,
-                Attributes = f.Items.Select(i => new SearchNavigationFilterItem { Id = i.Id, Name = i.Name, Count = i.Count, Selected = i.Selected }).ToList()
+                Attributes = f.Items.Select(i => new SearchNavigationFilterItem { Id = i.Id, Name = i.Name, Selected = i.Selected }).ToList()
             }).ToList();
             foreach (var g in nav.AttributeGroups.Where(g => g.AnySelected))
                 nav.SetAttributeGroupFilterOrder(g.Name);
@@ -299,14 +308,14 @@ namespace Jaldazo.Stubs.ShopApi
 
         static Func<SeedPayment, PaymentMethodInfo> PaymentInfo(Shop shop) => m => new PaymentMethodInfo
         {
-            PaymentMethod = Parse<AvailablePayments>(m.Method),
+            PaymentMethod = Parse<AvailablePayments>(Method(m.Method) ?? "NotDefined"),
             Name = m.Name,
             ImageUrl = shop.Image(m.Image),
             IsPaymentAllowed = true,
             ShowInPaymentCloudControl = true
         };
 
-        public static LoginViewModel Login(User u) => new LoginViewModel();
+        public static LoginViewModel Login(User u) => new LoginViewModel { Success = true };
 
         public static ApiUser User(User u) => new ApiUser
         {
@@ -315,7 +324,7 @@ namespace Jaldazo.Stubs.ShopApi
             Forename = u.Forename,
             Name = u.Name,
             Gender = Parse<Jaldazo.UtilsStd.Enums.Genera>(u.Gender),
-            Newsletter = u.Newsletter
+            Newsletter = u.Newsletter ? 1 : 0
         };
 
         public static ResponseModelBase Ok(string message) => new ResponseModelBase { Success = true };
@@ -324,9 +333,11 @@ namespace Jaldazo.Stubs.ShopApi
         {
             LanguageID = u.LanguageId ?? languageId,
             FreeSamplesSetting = u.FreeSamples ? FreeSamplesSetting.PresentOnEveryOrder : FreeSamplesSetting.PresentOnceAfterRemoval,
-            Newsletters = new(new[] { new CheckboxUserSettingViewModel { Id = 1, Text = "Newsletter", IsChecked = u.Newsletter } }),
-            PushNotifications = new(new[] { "offers", "orders" }.Select((t, i) => new CheckboxUserSettingViewModel { Id = i + 1, Text = t == "offers" ? "Angebote" : "Bestellstatus", IsChecked = u.PushTopics.Contains(t) }))
+            Newsletters = new(new[] { new CheckboxUserSettingViewModel { Title = "Newsletter", IsChecked = u.Newsletter } }),
+            PushNotifications = new(PushTopics.Select(t => new CheckboxUserSettingViewModel { Title = t, IsChecked = u.PushTopics.Contains(t) }))
         };
+
+        static readonly string[] PushTopics = { "Angebote", "Bestellstatus" };
 
         public static void ApplySettings(User u, UserSettingsViewModel s)
         {
@@ -335,7 +346,7 @@ namespace Jaldazo.Stubs.ShopApi
             if (s.FreeSamplesSetting.HasValue) u.FreeSamples = s.FreeSamplesSetting == FreeSamplesSetting.PresentOnEveryOrder;
             if (s.Newsletters != null) u.Newsletter = s.Newsletters.Any(n => n.IsChecked);
             if (s.PushNotifications != null)
-                u.PushTopics = s.PushNotifications.Where(n => n.IsChecked).Select(n => n.Id == 1 ? "offers" : "orders").ToList();
+                u.PushTopics = s.PushNotifications.Where(n => n.IsChecked).Select(n => n.Title).ToList();
         }
 
         public static AssetsInfoViewModel Assets(Shop shop, User u)
@@ -346,7 +357,7 @@ namespace Jaldazo.Stubs.ShopApi
                 CouponCardBalance = Shop.Money(cards),
                 CouponAccountBalance = Shop.Money(0),
                 TotalAssets = Shop.Money(cards),
-                UserAssets = cards > 0
+                UserAssets = Shop.Money(cards)
             };
         }
 

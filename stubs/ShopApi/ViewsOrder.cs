@@ -31,13 +31,12 @@ namespace Jaldazo.Stubs.ShopApi
             RowControlBaseViewModel row = r.Type switch
             {
                 "MediaTeaser" => new MediaTeaserViewModel { Text = r.Text, Text2 = r.Text2, ImageUrl = shop.Image(r.Image), HasMargin = true },
-                "ProductSlider" => new ProductSliderViewModel { Text = r.Text, Items = products, ShowItemPrice = true, ShowItemText = true, ShowItemBadge = true },
+                "ProductSlider" => new ProductSliderViewModel { Text = r.Text, Items = new(products), ShowItemPrice = true, ShowItemText = true, ShowItemBadge = true },
                 "TwoProduct" => new TwoProductViewModel { LeftProduct = products.ElementAtOrDefault(0), RightProduct = products.ElementAtOrDefault(1) },
-                "MainMenuRow" => new MainMenuRowViewModel { Text = r.Text },
-                "ImageTextSlider" => new ImageTextSliderViewModel { Text = r.Text, ShowText = true, Items = r.Items.Select(i => Row(shop, i)).ToList() },
+                "ImageTextSlider" => new ImageTextSliderViewModel { Text = r.Text, ShowText = true, Items = SliderItems(shop, r.Items) },
                 "MultiLineText" => new MultiLineTextViewModel { Text = r.Text },
                 "Product" => products.FirstOrDefault(),
-                _ => new DefaultRowViewModel { Text = r.Text, ImageUrl = shop.Image(r.Image) }
+                _ => new MainMenuRowViewModel { Text = r.Text, ImageUrl = shop.Image(r.Image) }
             };
             if (row == null)
                 return null;
@@ -61,9 +60,13 @@ namespace Jaldazo.Stubs.ShopApi
             Items = Rows(shop, page.Rows)
         };
 
+        static List<NavigationImage> SliderItems(Shop shop, IEnumerable<SeedRow> items) =>
+            items.Select(i => new NavigationImage { Text = i.Text, ImageUrl = shop.Image(i.Image), SearchNavigation = i.Link == null ? null : Nav(i.Link, i.Text) }).ToList();
+
         public static ImageTextSliderLargeViewModel Slider(Shop shop, IEnumerable<SeedRow> items) => new ImageTextSliderLargeViewModel
         {
-            Items = items.Select(i => Row(shop, i)).ToList()
+            ShowText = true,
+            Items = SliderItems(shop, items)
         };
 
         // ---------------- cart and order ----------------
@@ -87,8 +90,8 @@ namespace Jaldazo.Stubs.ShopApi
             if (!known && cart.Lines.Count == 0 && posted.OrderPositions != null)
                 foreach (var p in posted.OrderPositions.OfType<OrderPositionViewModel>().Where(p => p.VariationId.HasValue && p.Amount > 0 && q.Shop.Variation(p.VariationId.Value) != null))
                     cart.Lines.Add(new CartLine { VariationId = p.VariationId.Value, Amount = p.Amount, GiftWrap = p.GiftWrapSelected });
-            if (posted.PaymentMethod.HasValue && posted.PaymentMethod.Value != default)
-                cart.Payment = posted.PaymentMethod.Value.ToString();
+            if (posted.PaymentMethod != AvailablePayments.NotDefined)
+                cart.Payment = posted.PaymentMethod.ToString();
             if (posted.ShippingProvider.HasValue)
                 cart.Shipping = posted.ShippingProvider.Value.ToString();
             if (posted.IdShippingUserAddress.HasValue && AddressOf(q.User, posted.IdShippingUserAddress) != null)
@@ -129,7 +132,7 @@ namespace Jaldazo.Stubs.ShopApi
                 RemainingFreeShipping = t.RemainingFreeShipping,
                 HasFreeIncentive = t.Incentives.Count > 0,
                 IdUser = user?.Id ?? 0,
-                PaymentMethod = cart.Payment == null ? null : Parse<AvailablePayments>(cart.Payment),
+                PaymentMethod = cart.Payment == null ? AvailablePayments.NotDefined : Parse<AvailablePayments>(cart.Payment),
                 ShippingProvider = ship == null ? null : Parse<ShippingProviderType>(ship.Type),
                 IdShippingUserAddress = cart.ShippingAddress,
                 PendingCouponCode = cart.PendingCoupon,
@@ -180,8 +183,18 @@ namespace Jaldazo.Stubs.ShopApi
                     ? string.Format(shop.Text("FreeShipping_Remaining", "Noch {0} bis zum Gratis-Versand."), Shop.Money(t.RemainingFreeShipping))
                     : shop.Text("FreeShipping_Reached", "Deine Bestellung wird kostenlos geliefert."), null, HintType.Default));
             foreach (var gc in t.GiftCardUse)
-                vm.OrderPoOrderRows.Add(new ApiHintRowViewModel($"Geschenkkarte {gc.Key}: -{Shop.Money(gc.Value)}", null, HintType.Success));
-            vm.OrderPoOrderRows.Add(new ApiHintRowViewModel(string.Format(shop.Text("Cart_Total", "Gesamtsumme {0}"), Shop.Money(t.ToPay)), null, HintType.Default, HintAlignment.Right));
+                vm.OrderPoOrderRows.Add(new ApiHintRowViewModel(string.Format(shop.Text("GiftCard_Used", "Geschenkkarte {0}: -{1}"), gc.Key, Shop.Money(gc.Value)), null, HintType.Success));
+            void Sum(string text, decimal value, bool always = false)
+            {
+                if (always || value != 0)
+                    vm.OrderPoOrderRows.Add(new DefaultRowViewModel { LeftText = text, RightText = Shop.Money(value) });
+            }
+            Sum(shop.Text("Cart_Positions", "Zwischensumme"), t.Positions, true);
+            Sum(shop.Text("Cart_GiftWrap", "Geschenkverpackung"), t.GiftWrap);
+            Sum(shop.Text("Cart_Discount", "Gutschein"), -t.Discount);
+            Sum(shop.Text("Cart_Shipping", "Versand"), t.Shipping, t.Lines.Count > 0);
+            Sum(shop.Text("Cart_GiftCards", "Geschenkkarten"), -t.GiftCards);
+            Sum(shop.Text("Cart_ToPay", "Gesamtsumme"), t.ToPay, true);
             return new T { Success = true, ApiOrder = order, ViewModel = vm };
         }
 
@@ -243,9 +256,9 @@ namespace Jaldazo.Stubs.ShopApi
                 HeaderText = vm.StatusText ?? o.State,
                 OrderedDate = o.Date.ToString("dd.MM.yyyy"),
                 ShippingAddress = o.ShippingAddress,
-                IsPaidItemVisible = o.State != "Ordered",
-                IsCanceled = o.State == "Canceled",
-                ShippingInformationCardType = o.State == "Paid" ? ShippingInformationCardType.Paid : ShippingInformationCardType.Ordered
+                IsPaidItemVisible = o.State != "Offen",
+                IsCanceled = o.State.StartsWith("Abbruch"),
+                ShippingInformationCardType = o.State == "Bezahlt" ? ShippingInformationCardType.Paid : ShippingInformationCardType.Ordered
             };
             return vm;
         }
@@ -338,7 +351,7 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 var vm = new AddressTypeViewModel(user?.Addresses.Where(a => a.Type.ToString() == t.Type).Select(a => Address(user, a)) ?? Enumerable.Empty<AddressBaseViewModel>())
                 {
-                    AddressType = Parse<Jaldazo.Shop.ViewModels.AddressTypes>(t.Type),
+                    AddressType = Parse<Jaldazo.Utils.Enums.AddressTypes>(t.Type),
                     Name = t.Name,
                     IsExpressAllowed = t.IsExpressAllowed,
                     IsGuest = user == null,
@@ -357,7 +370,7 @@ namespace Jaldazo.Stubs.ShopApi
 
         static T Pickup<T>(SeedPickupPoint p) where T : AddressBaseViewModel, new()
         {
-            var a = new T { PostCode = p.PostCode, City = p.City, Country = p.Country, CountryCode = Parse<CountryCode>(p.Country) };
+            var a = new T { PostCode = p.PostCode, City = p.City, Country = p.Country, CountryCode = Parse<Jaldazo.Utils.Enums.CountryCode>(p.Country) };
             return a;
         }
 
@@ -384,7 +397,13 @@ namespace Jaldazo.Stubs.ShopApi
 
         // ---------------- payment stand-ins ----------------
 
-        public const string PayPalMethod = "Paypal", AmazonMethod = "AmazonPaymentMethodName";
+        /// <summary>seed.json may list aliases ("Creditcard|Visa"): the first name the app's AvailablePayments knows is taken.</summary>
+        public static string Method(string aliases) => aliases.Split('|')
+            .Select(a => Enum.TryParse<AvailablePayments>(a, true, out var v) && Enum.IsDefined(typeof(AvailablePayments), v) ? v.ToString() : null)
+            .FirstOrDefault(x => x != null);
+
+        public static readonly string PayPalMethod = Method("Paypal|PayPal"), AmazonMethod = Method("AmazonPaymentMethodName|AmazonPay"),
+            SofortMethod = Method("Sofort|Sofortueberweisung");
 
         /// <summary>The session id a payment data object proves (PayPal payment id, Telecash oid, Klarna token, Amazon checkout session).</summary>
         public static string PaymentProof(ApiPaymentData data) => data switch
