@@ -124,7 +124,9 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 var user = q.NeedUser();
                 var order = user.Orders.FirstOrDefault(o => o.Id == ret?.IdOrder) ?? throw new ApiFailure(404, shop.Text("Error_OrderNotFound", "Diese Bestellung gibt es nicht."));
-                if (order.ReturnState != null || order.Date < DateTime.Now.AddDays(-shop.Data.ReturnDays))
+                if (order.ReturnState != null)
+                    throw new ApiFailure(400, shop.Text("Error_ReturnExists", "Für diese Bestellung ist bereits eine Rücksendung angemeldet."));
+                if (order.Date < DateTime.Now.AddDays(-shop.Data.ReturnDays))
                     throw new ApiFailure(400, string.Format(shop.Text("Error_ReturnClosed", "Diese Bestellung kann nicht mehr zurückgeschickt werden ({0} Tage Rückgaberecht)."), shop.Data.ReturnDays));
                 order.ReturnState = "WholeReturn";
                 order.ReturnReason = ret.IdReason;

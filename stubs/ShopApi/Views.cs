@@ -6,6 +6,7 @@ using Jaldazo.BL.DataAccess.Domain;
 using Jaldazo.Shop.Api;
 using Jaldazo.Shop.ViewModels;
 using Jaldazo.Shop.ViewModels.Api;
+using Jaldazo.Shop.ViewModels.Ui;
 using Jaldazo.Shop.ViewModels.ViewModels.Products;
 using Jaldazo.Utils.Search;
 
@@ -206,7 +207,11 @@ namespace Jaldazo.Stubs.ShopApi
                 HasFilter = true,
                 HeaderText = nav.HeaderBarText ?? brand?.Name,
                 HeaderImage = brand == null ? null : shop.Image(brand.Image),
-                Items = r.Page.Select(p => (RowControlBaseViewModel)Row(shop, new SeedRow { Type = "Product", Products = { p.Id } })).ToList()
+                // Products two by two, as the list pages count them (a TwoProductViewModel is two products).
+                Items = r.Page.Select((p, i) => (p, i)).GroupBy(x => x.i / 2).Select(g => g.Count() == 2
+                    ? (RowControlBaseViewModel)new TwoProductViewModel { LeftProduct = Product(shop, g.First().p), RightProduct = Product(shop, g.Last().p) }
+                    : Product(shop, g.First().p)).ToList(),
+                HeaderItems = brand?.Text == null ? new List<RowControlBaseViewModel>() : new List<RowControlBaseViewModel> { new MultiLineTextViewModel { Text = brand.Text } }
             };
             if (withImage && brand != null)
                 page.ContentHeaderImage = new ImageViewModel { ImageUrl = shop.Image(brand.Image) };
