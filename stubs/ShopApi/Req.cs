@@ -39,6 +39,8 @@ namespace Jaldazo.Stubs.ShopApi
 
         public Cart Cart => Shop.CartOf(CartKey);
 
+        public System.Collections.Generic.List<int> Wishlist => Shop.WishlistOf(CartKey);
+
         /// <summary>Tokens and user in the response headers AuthService reads; the device's cart joins the user's.</summary>
         public void SignIn(User user)
         {

@@ -149,6 +149,7 @@ namespace Jaldazo.Stubs.ShopApi
                 shop.DropTokens(user);
                 shop.Users.Remove(user);
                 shop.Carts.Remove("u:" + user.Id);
+                shop.Wishlists.Remove("u:" + user.Id);
                 Console.WriteLine($"account {user.Email} deleted: {del?.DeleteAccountReason} {del?.Feedback}");
                 return Api.Empty();
             });
@@ -235,30 +236,27 @@ namespace Jaldazo.Stubs.ShopApi
                 return rating;
             });
 
-            // ---- wishlist ----
-            r.Get("/wishlist", q => Views.Wishlist(shop, q.NeedUser()));
+            // ---- wishlist: the user's, else the device's (joins the user's at login) ----
+            r.Get("/wishlist", q => Views.Wishlist(shop, q.Wishlist));
             r.Post("/wishlist/add", q =>
             {
-                var user = q.NeedUser();
                 var id = q.QInt("idVariation");
                 if (shop.Variation(id) == null) throw new ApiFailure(404, shop.Text("Error_ProductNotFound", "Dieser Artikel ist nicht mehr verfügbar."));
-                if (!user.Wishlist.Contains(id)) user.Wishlist.Insert(0, id);
-                return Views.Wishlist(shop, user);
+                if (!q.Wishlist.Contains(id)) q.Wishlist.Insert(0, id);
+                return Views.Wishlist(shop, q.Wishlist);
             });
             r.Post("/wishlist/remove", q =>
             {
-                var user = q.NeedUser();
                 var id = q.QInt("idVariation");
                 // The app may pass any variation of the article: every entry of that article goes.
                 var article = shop.ByVariation.TryGetValue(id.ToString(), out var p) ? p : null;
-                user.Wishlist.RemoveAll(w => w == id || (article != null && article.Variations.Any(v => v.Id == w)));
-                return Views.Wishlist(shop, user);
+                q.Wishlist.RemoveAll(w => w == id || (article != null && article.Variations.Any(v => v.Id == w)));
+                return Views.Wishlist(shop, q.Wishlist);
             });
             r.Post("/wishlist/clear", q =>
             {
-                var user = q.NeedUser();
-                user.Wishlist.Clear();
-                return Views.Wishlist(shop, user);
+                q.Wishlist.Clear();
+                return Views.Wishlist(shop, q.Wishlist);
             });
 
             // ---- addresses ----

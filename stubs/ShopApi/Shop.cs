@@ -19,7 +19,6 @@ namespace Jaldazo.Stubs.ShopApi
         public List<string> PushTopics = new() { "Angebote", "Bestellstatus" };
         public List<AddressBaseViewModel> Addresses = new();
         public int? DefaultShipping, DefaultBilling;
-        public List<int> Wishlist = new();
         public List<Order> Orders = new();
         public HashSet<string> UsedCoupons = new(StringComparer.OrdinalIgnoreCase);
         public string ReferralCode;
@@ -89,6 +88,7 @@ namespace Jaldazo.Stubs.ShopApi
         public List<User> Users = new();
         public Dictionary<string, int> AuthTokens = new(), RefreshTokens = new();
         public Dictionary<string, Cart> Carts = new();
+        public Dictionary<string, List<int>> Wishlists = new();
         public Dictionary<string, decimal> GiftCardBalance = new(StringComparer.OrdinalIgnoreCase);
         public List<(string To, string Subject, string Body)> Outbox = new();
         public List<string> ClientLogs = new();
@@ -357,9 +357,22 @@ namespace Jaldazo.Stubs.ShopApi
             return cart;
         }
 
-        /// <summary>A guest's cart moves into the user's cart at login (amounts add up).</summary>
+        public List<int> WishlistOf(string key)
+        {
+            if (!Wishlists.TryGetValue(key, out var list))
+                Wishlists[key] = list = new List<int>();
+            return list;
+        }
+
+        /// <summary>A guest's cart and wishlist move into the user's at login (amounts add up).</summary>
         public void MergeCart(string fromKey, string toKey)
         {
+            if (fromKey != null && Wishlists.TryGetValue(fromKey, out var wishes))
+            {
+                var list = WishlistOf(toKey);
+                list.InsertRange(0, wishes.Where(w => !list.Contains(w)).ToList());
+                Wishlists.Remove(fromKey);
+            }
             if (fromKey == null || !Carts.TryGetValue(fromKey, out var from) || from.Lines.Count == 0)
                 return;
             var to = CartOf(toKey);

@@ -366,16 +366,21 @@ namespace Jaldazo.Stubs.ShopApi
             };
         }
 
-        public static WishlistViewModel Wishlist(Shop shop, User u) => new WishlistViewModel
+        public static WishlistViewModel Wishlist(Shop shop, List<int> wishlist)
         {
-            Products = u.Wishlist.Where(id => shop.ByVariation.ContainsKey(id.ToString())).Select(id =>
+            var products = wishlist.Where(id => shop.ByVariation.ContainsKey(id.ToString())).Select(id =>
             {
                 var p = shop.ByVariation[id.ToString()];
                 var vm = Product(shop, p);
                 vm.DefaultVariationId = id;
                 vm.DefaultVariation = Variation(shop, p, shop.Variation(id));
                 return vm;
-            }).ToList()
-        };
+            }).ToList();
+            // Below the list: more of the wished brands, and the sale.
+            var buttons = products.Select(p => p.ManufacturerId).Distinct().Select(shop.Brand).Where(b => b != null)
+                .Select(b => new NavigationBase { Id = b.Id, Text = b.Name, ReferenceType = ReferenceTypeEnum.Brand, SearchNavigation = Nav("brand:" + b.Id, b.Name) })
+                .Append(new NavigationBase { Text = "Sale", ReferenceType = ReferenceTypeEnum.Offers, SearchNavigation = Nav("offers", "Sale") }).ToList();
+            return new WishlistViewModel { Products = products, ButtonVM = new ButtonListViewModel { Buttons = buttons } };
+        }
     }
 }
