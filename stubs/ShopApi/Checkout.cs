@@ -321,6 +321,17 @@ namespace Jaldazo.Stubs.ShopApi
                     return Results.Redirect($"{host}/Order/AmazonPaySuccess?amazonCheckoutSessionId={s.Id}");
                 }
             });
+            // Hermes PaketShop finder (stand-in): a list of shops; picking one (?shopid=) goes to the callback URL the app watches for.
+            app.MapGet("/StandIn/Hermes", (HttpContext ctx) =>
+            {
+                var host = Host(Req.From(ctx, shop));
+                string Callback(SeedPickupPoint p) => $"{host}/StandIn/HermesCallback?street={Uri.EscapeDataString(p.Street + " " + p.HouseNumber)}&shopid={p.Id}&zip={p.PostCode}&city={Uri.EscapeDataString(p.City)}";
+                var shops = Views.Pickups(shop, "HermesShop", ctx.Request.Query["zip"]).ToList();
+                var picked = shops.FirstOrDefault(p => p.Id == ctx.Request.Query["shopid"]);
+                if (picked != null) return Results.Redirect(Callback(picked));
+                return Results.Content("<html><body>" + string.Concat(shops.Select(p => $"<p><a href=\"{Callback(p)}\">{p.Title}, {p.Street} {p.HouseNumber}, {p.PostCode} {p.City}</a></p>")) + "</body></html>", "text/html");
+            });
+            app.MapGet("/StandIn/HermesCallback", () => Results.Content("<html><body>ok</body></html>", "text/html"));
             // Bridge URLs the app watches for; should a web view load one anyway, it gets a short page.
             foreach (var bridge in new[] { "PayPalSuccess", "PayPalCancel", "TelecashSuccess", "TelecashFail", "KlarnaSuccess", "KlarnaError", "SofortSuccess", "SofortCancel",
                          "SuccessfulAmazonPayPayment", "CancelAmazonPayPayment", "AmazonPaySuccess", "AmazonPayError" })

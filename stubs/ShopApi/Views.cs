@@ -305,8 +305,8 @@ namespace Jaldazo.Stubs.ShopApi
                     HotlinePhoneNumber = shop.Data.HotlinePhoneNumber,
                     FreeShippingFromText = string.Format("Gratis Versand ab {0}", Shop.Money(shop.Data.FreeShippingFrom)),
                     ReturnRights = shop.Data.ReturnDays + " Tage Rückgaberecht",
-                    HermesUrl = "https://api.shop.example/StandIn/Hermes",
-                    HermesCallbackUrl = "https://api.shop.example/StandIn/HermesCallback"
+                    HermesUrl = "https://" + q.Ctx.Request.Host + "/StandIn/Hermes",
+                    HermesCallbackUrl = "https://" + q.Ctx.Request.Host + "/StandIn/HermesCallback?"
                 }
             };
         }

@@ -314,7 +314,7 @@ namespace Jaldazo.Stubs.ShopApi
             void Need(string field, string value)
             {
                 if (string.IsNullOrWhiteSpace(value))
-                    throw ApiFailure.Field(field, shop.Text("Error_Required", "Bitte fülle dieses Feld aus."));
+                    throw ApiFailure.Field("Address." + field, shop.Text("Error_Required", "Bitte fülle dieses Feld aus."));
             }
             Need("Forename", a.Forename);
             Need("Name", a.Name);
@@ -323,9 +323,9 @@ namespace Jaldazo.Stubs.ShopApi
             var country = a.CountryCode.ToString().ToUpperInvariant();
             var type = shop.Data.AddressTypes.FirstOrDefault(t => t.Type == a.Type.ToString());
             if (type != null && !type.Countries.Contains(country))
-                throw ApiFailure.Field("Country", shop.Text("Error_AddressCountry", "Diese Adressart gibt es in diesem Land nicht."));
+                throw ApiFailure.Field("Address.Country", shop.Text("Error_AddressCountry", "Diese Adressart gibt es in diesem Land nicht."));
             if ((country == "DE" && a.PostCode.Trim().Length != 5) || (country == "AT" && a.PostCode.Trim().Length != 4) || !a.PostCode.Trim().All(char.IsDigit))
-                throw ApiFailure.Field("PostCode", shop.Text("Error_PostCode", "Bitte gib eine gültige Postleitzahl ein."));
+                throw ApiFailure.Field("Address.PostCode", shop.Text("Error_PostCode", "Bitte gib eine gültige Postleitzahl ein."));
             switch (a)
             {
                 case DefaultAddressViewModel d:
@@ -335,6 +335,9 @@ namespace Jaldazo.Stubs.ShopApi
                 case PackingStationAddressViewModel p:
                     Need("PostNumber", p.PostNumber);
                     Need("PackStationNumber", p.PackStationNumber);
+                    break;
+                case HermesAddressViewModel h:
+                    Need("PaketShopNumber", h.PaketShopNumber);
                     break;
                 case PostOfficeAddressViewModel p:
                     Need("PostNumber", p.PostNumber);
