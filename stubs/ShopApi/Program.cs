@@ -62,7 +62,7 @@ namespace Jaldazo.Stubs.ShopApi
 
             app.UseRouting();
             Routes.Map(app, shop);
-            Console.WriteLine("ShopApi ready (" + shop.Data.Products.Count + " products)");
+            app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine("ShopApi ready (" + shop.Data.Products.Count + " products)"));
             app.Run();
         }
     }

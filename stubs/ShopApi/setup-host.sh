@@ -1,4 +1,3 @@
-#!/usr/bin/env bash
 # Stands in for the shop's web API hosting: points the app's own domains at this machine (hosts entry),
 # makes a self-signed certificate for them and trusts it, so the replacement server answers on https://...:443.
 # Idempotent. Needs root and the apt packages openssl and ca-certificates.
