@@ -23,21 +23,21 @@ namespace Jaldazo.XamarinApp
             {
                 // ForAddressList picks a different billing icon inside the address list than
                 // elsewhere.
-                case AddressTypes.BillingAddress:
+                case AddressTypes.Default:
                     return (ForAddressList) ? "address2" : "address_box";
 
-                case AddressTypes.DHLPackstation:
-                case AddressTypes.DHLPaketankommenachricht:
+                case AddressTypes.PackingStation:
+                case AddressTypes.PostOffice:
                     return "dhl";
 
-                case AddressTypes.HermesCollectionShop:
+                case AddressTypes.HermesShop:
                     return "hermes";
 
-                case AddressTypes.Paketbox:
-                case AddressTypes.Poststation:
+                case AddressTypes.AustrianPackingStation:
+                case AddressTypes.AustrianPostOffice:
                     return "postat";
 
-                case AddressTypes.PostNord:
+                case AddressTypes.PostNordServicePoint:
                     return "postnord";
             }
 

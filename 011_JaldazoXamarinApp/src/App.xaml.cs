@@ -168,7 +168,7 @@ namespace Jaldazo.XamarinApp
             {
                 SearchNavigation = new SearchNavigationViewModel
                 {
-                    SearchMode = Jaldazo.Utils.Search.SearchMode.Name,
+                    SearchMode = Jaldazo.Utils.Search.SearchMode.AppLink,
                     AppLinkUri = uri
                 }
             };
@@ -204,8 +204,8 @@ namespace Jaldazo.XamarinApp
 
                     // Lost network and cancellation only show the connection-lost page and are not
                     // sent to crash tracking. All other errors are tracked.
-                    if (Core.Connectivity.IsNetworkNotAvailableException(exception) ||
-                        !Core.Connectivity.HasNetworkConnectivity() || exception is OperationCanceledException)
+                    if (Utils.Connectivity.IsNetworkNotAvailableException(exception) ||
+                        !Utils.Connectivity.HasNetworkConnectivity() || exception is OperationCanceledException)
                     {
                         await BasePageModel.ShowConnectionLostPage(buttonClickCallback);
                     }
@@ -439,7 +439,7 @@ namespace Jaldazo.XamarinApp
                         SearchNavigation = new SearchNavigationViewModel
                         {
                             HeaderBarText = "Sale",
-                            SearchMode = Jaldazo.Utils.Search.SearchMode.Sale
+                            SearchMode = Jaldazo.Utils.Search.SearchMode.Offers
                         }
                     };
 

@@ -71,7 +71,7 @@ namespace Jaldazo.XamarinApp.Controls
 
             // The event is raised after the command and whether or not the command ran; Product is
             // null when the BindingContext is not a ProductViewModel.
-            Tapped?.Invoke(this, new ProductTappedEventArgs { Product = bindingContext as Shop.ProductViewModel });
+            Tapped?.Invoke(this, new ProductTappedEventArgs { Product = bindingContext as Shop.ViewModels.ProductViewModel });
         }
 
         public bool IsPremium

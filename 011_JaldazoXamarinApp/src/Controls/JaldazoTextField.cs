@@ -122,12 +122,17 @@ namespace Jaldazo.XamarinApp.Controls
 
             _input.IsSpellCheckEnabled = IsTextPredictionEnabled;
             _input.MaxLength = MaxLength;
-            _input.FontSize = TextFontSize;
-            _input.FontFamily = TextFontFamily;
             _input.Margin = new Thickness(HorizontalPadding, 0);
             _input.Keyboard = KeyboardFor(InputType, IsTextPredictionEnabled);
+            if (_input is Editor editor)
+            {
+                editor.FontSize = TextFontSize;
+                editor.FontFamily = TextFontFamily;
+            }
             if (_input is Entry entry)
             {
+                entry.FontSize = TextFontSize;
+                entry.FontFamily = TextFontFamily;
                 entry.IsTextPredictionEnabled = IsTextPredictionEnabled;
                 entry.ReturnType = ReturnType;
                 entry.IsPassword = InputType == TextFieldInputType.Password || InputType == TextFieldInputType.NumericPassword;

@@ -121,52 +121,52 @@ namespace Jaldazo.XamarinApp.Core
             {
                 case "de":
                 case "de-de":
-                    return (int)Languages.German;
+                    return (int)ELanguageCodes.de;
                 case "de-ch":
                 case "fr-ch":
                 case "it-ch":
-                    return (int)Languages.SwissGerman;
+                    return (int)ELanguageCodes.ch;
                 case "sv":
                 case "sv-se":
                 case "sv-fi":
-                    return (int)Languages.Swedish;
+                    return (int)ELanguageCodes.se;
                 case "de-at":
-                    return (int)Languages.Austrian;
+                    return (int)ELanguageCodes.at;
                 case "da":
                 case "da-dk":
-                    return (int)Languages.Danish;
+                    return (int)ELanguageCodes.dk;
                 case "en-gb":
-                    return (int)Languages.EnglishUK;
+                    return (int)ELanguageCodes.uk;
                 case "it":
                 case "it-it":
-                    return (int)Languages.Italian;
+                    return (int)ELanguageCodes.it;
                 case "fr":
                 case "fr-fr":
-                    return (int)Languages.French;
+                    return (int)ELanguageCodes.fr;
                 case "es":
                 case "es-es":
-                    return (int)Languages.Spanish;
+                    return (int)ELanguageCodes.es;
                 case "nl":
-                    return (int)Languages.Dutch;
+                    return (int)ELanguageCodes.nl;
                 case "nl-be":
-                    return (int)Languages.Belgium;
+                    return (int)ELanguageCodes.be;
                 case "en-ie":
-                    return (int)Languages.EnglishIreland;
+                    return (int)ELanguageCodes.ie;
                 case "fi":
                 case "fi-fi":
-                    return (int)Languages.Finnish;
+                    return (int)ELanguageCodes.fi;
                 case "pl":
                 case "pl-pl":
-                    return (int)Languages.Polish;
+                    return (int)ELanguageCodes.pl;
                 case "pt":
                 case "pt-pt":
-                    return (int)Languages.Portuguese;
+                    return (int)ELanguageCodes.pt;
                 case "cs":
                 case "cs-cz":
-                    return (int)Languages.Czech;
+                    return (int)ELanguageCodes.cz;
             }
 
-            return (int)Languages.English;
+            return (int)ELanguageCodes.en;
         }
 
         public async Task<bool> LoadInitialData()

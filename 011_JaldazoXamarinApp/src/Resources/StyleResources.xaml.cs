@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Jaldazo.XamarinApp.Resources
 {
-    [XamlFilePath("Resources\\StyleResources.xaml")]
     public partial class StyleResources : ResourceDictionary
     {
         /// <summary>

@@ -262,7 +262,7 @@ namespace Jaldazo.XamarinApp.Services
 			Task.Run(async () =>
 			{
 				var logged = _clientLog.LogError(message, ex, values, member);
-				if (!logged || !Core.Connectivity.HasNetworkConnectivity())
+				if (!logged || !Utils.Connectivity.HasNetworkConnectivity())
 				{
 					return;
 				}
@@ -273,7 +273,7 @@ namespace Jaldazo.XamarinApp.Services
 				{
 					try
 					{
-						if (Core.Connectivity.HasNetworkConnectivity())
+						if (Utils.Connectivity.HasNetworkConnectivity())
 						{
 							await PostLog(logContent);
 							return true;
@@ -308,7 +308,7 @@ namespace Jaldazo.XamarinApp.Services
 			Task.Run(async () =>
 			{
 				var logged = _clientLog.LogInfo(message, values, member);
-				if (!logged || !Core.Connectivity.HasNetworkConnectivity())
+				if (!logged || !Utils.Connectivity.HasNetworkConnectivity())
 				{
 					return;
 				}
@@ -317,7 +317,7 @@ namespace Jaldazo.XamarinApp.Services
 				{
 					try
 					{
-						if (Core.Connectivity.HasNetworkConnectivity())
+						if (Utils.Connectivity.HasNetworkConnectivity())
 						{
 							await PostLog(logContent);
 							return true;
@@ -358,7 +358,7 @@ namespace Jaldazo.XamarinApp.Services
 		{
 			Task.Run(async () =>
 			{
-				if (!Core.Connectivity.HasNetworkConnectivity())
+				if (!Utils.Connectivity.HasNetworkConnectivity())
 				{
 					return;
 				}
@@ -367,7 +367,7 @@ namespace Jaldazo.XamarinApp.Services
 				{
 					try
 					{
-						if (Core.Connectivity.HasNetworkConnectivity())
+						if (Utils.Connectivity.HasNetworkConnectivity())
 						{
 							await PostLog(logContent);
 							return true;

@@ -19,7 +19,7 @@ namespace Jaldazo.XamarinApp.Services
         {
             // Falls back to English on first use if ReadTexts was never called.
             if (Translations == null)
-                ReadTexts(new List<int> { (int)ELanguageCodes.EN });
+                ReadTexts(new List<int> { (int)ELanguageCodes.en });
             // Throws for a key that is not in the loaded file.
             return Translations[translationKey];
         }

@@ -27,16 +27,16 @@ namespace Jaldazo.XamarinApp.ShippingProvider
                     case ShippingProviderType.DHLExpress:
                         return "dhlexpress";
 
-                    // Both Hermes variants share one icon, as do DHLPackstation and
-                    // DHLPaketankommenachricht in the address converter.
+                    // Both Hermes variants share one icon, as do PackingStation and
+                    // PostOffice in the address converter.
                     case ShippingProviderType.Hermes:
-                    case ShippingProviderType.HermesCollectionShop:
+                    case ShippingProviderType.HermesExpress:
                         return "hermes";
 
                     case ShippingProviderType.PostNord:
                         return "postnord";
 
-                    case ShippingProviderType.Paket:
+                    case ShippingProviderType.PostAT:
                         return "postat";
                 }
             }

@@ -49,14 +49,14 @@ namespace Jaldazo.XamarinApp.ViewModels
             this.MyAddressesCommand = CommandFactory.CreateNavigationCommand<AccountMyAddressesPageModel>(this);
             this.SettingsCommand = CommandFactory.CreateNavigationCommand<AccountSettingsPageModel>(this);
             // Opens the country page modally with the default transition.
-            this.ChangeCountryCommand =  CommandFactory.CreateNavigationCommand<AccountLanguageCountryPageModel>(this, modal: true, animated: true, null, ETransitionType.Default);
+            this.ChangeCountryCommand =  CommandFactory.CreateNavigationCommand<AccountLanguageCountryPageModel>(this, modal: true, animate: true, null, ETransitionType.Default);
             this.ChangeLanguageCommand =  new AsyncCommand<object>(item => ExecuteSelectLanguagePopupTapped(item));
             this.TellFriendCommand = new AsyncCommand(this.ExecuteTellFriend);
             this.AboutUsCommand = new AsyncCommand(this.ExecuteGetAboutUsText);
             this.FeedbackCommand = new AsyncCommand(this.ExecuteOpenFeedBack);
 
             // Opens the contact page modally, sliding in from the bottom.
-            this.ContactCommand = CommandFactory.CreateNavigationCommand<AccountContactPageModel>(this, modal: true, animated: true, null, ETransitionType.SlideFromBottom);
+            this.ContactCommand = CommandFactory.CreateNavigationCommand<AccountContactPageModel>(this, modal: true, animate: true, null, ETransitionType.SlideFromBottom);
 
             this.HelpCommand = new AsyncCommand(this.ExecuteHelpLink);
             this.PrivacyPolicyLinkCommand = new AsyncCommand(this.ExecutePrivacyPolicyLink);
@@ -64,8 +64,8 @@ namespace Jaldazo.XamarinApp.ViewModels
 
             // The login and register commands open the same page model and differ only in the
             // value 0 or 1 passed as init data.
-            this.ShowLoginPageCommand = CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, modal: true, true, 0, ETransitionType.Default);
-            this.ShowRegisterPageCommand = CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, modal: true, true, 1, ETransitionType.Default);
+            this.ShowLoginPageCommand = CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, modal: true, true, data: 0, ETransitionType.Default);
+            this.ShowRegisterPageCommand = CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, modal: true, true, data: 1, ETransitionType.Default);
 
             this.LogOutCommand = new AsyncCommand(this.ExecuteLogOut);
 

@@ -120,7 +120,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             }
             catch (Exception ex)
             {
-                await SetPageError(ex, getAlertAction: async () =>
+                await SetPageError(ex, buttonAction: async () =>
                 {
                     await OnPageClose();
                     return true;
@@ -192,7 +192,7 @@ namespace Jaldazo.XamarinApp.ViewModels
         /// </summary>
         public async Task<VoidType> ExecuteNewsletterCommand()
         {
-            if (NewsletterState == ENewsletterSubscription.Notsubscribed)
+            if (NewsletterState == ENewsletterSubscription.Unsubscribe)
             {
                 NewsletterSubscribedLongText = await _applicationContext.DataService.NewsletterSubscribe();
                 NewsletterState = ENewsletterSubscription.Pending;

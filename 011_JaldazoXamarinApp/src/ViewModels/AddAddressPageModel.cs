@@ -329,7 +329,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 using (StartBusyOperation())
                 {
-                    var types = await _applicationContext.DataService.GetAddressTypes(_applicationContext.ShopData.ApiShopConfiguration.CountryToken);
+                    var types = await _applicationContext.DataService.GetAddressTypes(_applicationContext.ShopData.ApiShopConfiguration.CountryToken, System.Threading.CancellationToken.None);
 
                     if (onlyAddressTypesForBillingAddress)
                         types = types.Where(addr => addr.AddressType.CanBeBillingAddress()).ToList();
@@ -367,7 +367,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 case Jaldazo.Utils.Enums.AddressTypes.PostOffice:
                     Address = _postOfficeAddressVM;
                     break;
-                case Jaldazo.Utils.Enums.AddressTypes.Hermes:
+                case Jaldazo.Utils.Enums.AddressTypes.HermesShop:
                     Address = _hermesAddressVM;
                     break;
                 case Jaldazo.Utils.Enums.AddressTypes.AustrianPackingStation:

@@ -34,7 +34,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 case AddressTypes.PostOffice:
                     return PostOfficeTemplate;
 
-                case AddressTypes.Hermes:
+                case AddressTypes.HermesShop:
                     return HermesShopTemplate;
 
                 case AddressTypes.AustrianPackingStation:

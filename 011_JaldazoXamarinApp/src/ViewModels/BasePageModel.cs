@@ -52,6 +52,11 @@ namespace Jaldazo.XamarinApp.ViewModels
 
         protected bool IsInPopupContext;
 
+        /// <summary>
+        /// Name of the tabbed navigation container of the main pages (App registers it under it).
+        /// </summary>
+        protected const string MainNavigationStack = nameof(MainNavigationStack);
+
         public BasePageModel()
         {
             // Busy state goes through a Transactional, so IsBusy turns on when a busy scope is
@@ -217,17 +222,17 @@ namespace Jaldazo.XamarinApp.ViewModels
         /// </summary>
         public SearchNavigationViewModel GetSearchNavigatinViewModel(INavigatable nav)
         {
-            var defSearchMode = SearchMode.NotSet;
+            var defSearchMode = SearchMode.Default;
             switch (nav.ReferenceType)
             {
                 case ReferenceTypeEnum.Brand:
                 {
-                    defSearchMode = SearchMode.Brand;
+                    defSearchMode = SearchMode.Category;
                     break;
                 }
                 case ReferenceTypeEnum.WebsiteCategory:
                 {
-                    defSearchMode = SearchMode.WebsiteCategory;
+                    defSearchMode = SearchMode.SecondCategory;
                     break;
                 }
             }
@@ -243,7 +248,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 // An explicit search mode is kept. Only NotSet is replaced by the mode derived
                 // from the reference type, and that mode stays NotSet for types other than brand
                 // and website category.
-                if (csm.SearchMode == SearchMode.NotSet)
+                if (csm.SearchMode == SearchMode.Default)
                 {
                     csm.SearchMode = defSearchMode;
                 }
@@ -283,7 +288,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 }
 
                 // The mode is overwritten even when the search bar already had a SearchNavigation.
-                sbvn.SearchNavigation.SearchMode = SearchMode.AdvisorProductQuery;
+                sbvn.SearchNavigation.SearchMode = SearchMode.Search;
                 sbvn.SearchNavigation.Query = sbvn.Query;
                 var vmSuggestion = new SuggestionViewModel()
                 {

@@ -62,7 +62,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 SetPageError(
                     ex,
-                    okButtonAction: async () =>
+                    buttonAction: async () =>
                     {
                         await OnPageClose().ConfigureAwait(true);
                         return true;
@@ -122,7 +122,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             catch (Exception ex)
             {
                 SetPageError(ex,
-                    okButtonAction: () => ErrorPopupButtonAction());
+                    buttonAction: () => ErrorPopupButtonAction());
                 return false;
             }
         }

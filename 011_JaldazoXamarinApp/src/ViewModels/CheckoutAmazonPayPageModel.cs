@@ -121,7 +121,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                     }
                     else
                     {
-                        await SetPageError("Unerwartete Antwort von Amazon. Versuche es erneut oder aktualisiere die dorbero-App.", "OK", errorPopupButtonAction: ErrorPopupButtonAction);
+                        await SetPageError("Unerwartete Antwort von Amazon. Versuche es erneut oder aktualisiere die dorbero-App.", "OK", buttonAction: ErrorPopupButtonAction);
                         
                         // close webview
                         await OnPageClose();

@@ -181,7 +181,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 
                     if(queryParameters.TryGetValue("uiError", out var uiError))
                     {
-                        SetPageError(uiError, popupButtonAction: ErrorPopupButtonAction);
+                        SetPageError(uiError, buttonAction: ErrorPopupButtonAction);
                         return false;
                     }
                     else if(queryParameters.TryGetValue("oid", out var oid))

@@ -58,7 +58,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                     }
 
                     await SetPageError("Unerwartete Antwort von Klarna. Versuche es erneut oder aktualisiere die dorbero-App.",
-                        popupButtonAction: ErrorPopupButtonAction);
+                        buttonAction: ErrorPopupButtonAction);
 
                     return false;
                 });
@@ -80,7 +80,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                         return true;
                     }
                     await SetPageError(uiErrorText ?? "Ein unbekannter Fehler ist aufgetreten. Bitte versuche es erneut.",
-                        popupButtonAction: ErrorPopupButtonAction);
+                        buttonAction: ErrorPopupButtonAction);
                     return false;
                 });
             }

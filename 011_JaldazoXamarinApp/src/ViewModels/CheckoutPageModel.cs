@@ -333,9 +333,9 @@ namespace Jaldazo.XamarinApp.ViewModels
                 {
                     switch (_selectedPaymentMethod.PaymentMethods[0])
                     {
-                        case AvailablePayments.Paypal:
+                        case AvailablePayments.PayPal:
                         case AvailablePayments.JaldazoGift:
-                        case AvailablePayments.Lastschrift:
+                        case AvailablePayments.Bankeinzug:
                         case AvailablePayments.Creditcard:
                         case AvailablePayments.CreditcardBarzahlen:
                         case AvailablePayments.CreditcardUid:
@@ -486,7 +486,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                         await CoreMethods.PushPageModel<CheckoutSofortueberweisungPageModel>(modal: true);
                         break;
 
-                    case AvailablePayments.Paypal:
+                    case AvailablePayments.PayPal:
                         // In express checkout PayPal has already been authorised, so the order is
                         // placed directly with no PayPal page.
                         if (IsExpressCheckout)

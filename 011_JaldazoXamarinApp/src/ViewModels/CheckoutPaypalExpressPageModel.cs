@@ -69,7 +69,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                         // If the success URL cannot be parsed, an error is shown, but the finish
                         // handler still returns true.
                         await SetPageError(App.LanguageService.Translations[
-                            "CheckoutPaypalExpressModel_OnWebViewRequest_Error"], popupButtonAction: ErrorPopupButtonAction);
+                            "CheckoutPaypalExpressModel_OnWebViewRequest_Error"], buttonAction: ErrorPopupButtonAction);
                         await OnPageClose();
                         return true;
                     }

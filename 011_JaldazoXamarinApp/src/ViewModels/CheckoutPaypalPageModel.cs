@@ -45,7 +45,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                     // leads to the error popup.
                     if (((ApiPayPalPaymentData)ApplicationContext.CurrentPaymentData).FillFromPayPalSuccessURL(url, _payPalData.PaymentId))
                         return await FinalizeOrderSuccessfully();
-                    await SetPageError(App.LanguageService.Translations["CheckoutPaypalModel_OnWebViewRequest_Error"], popupButtonAction: ErrorPopupButtonAction);
+                    await SetPageError(App.LanguageService.Translations["CheckoutPaypalModel_OnWebViewRequest_Error"], buttonAction: ErrorPopupButtonAction);
                     return false;
                 });
             }

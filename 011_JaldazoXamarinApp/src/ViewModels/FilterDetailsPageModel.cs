@@ -91,7 +91,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             if (Device.RuntimePlatform == Device.iOS)
                 AttributeList = new ObservableCollection<GroupedSearchNavigationFilterItem>(list);
             else
-                AttributeList.SyncList(list, (x, y) => x.Equals(y));
+                ListHelper.SyncList(AttributeList, list, (x, y) => x.Equals(y));
             SetState(_searchNavigationViewModel);
         }
 

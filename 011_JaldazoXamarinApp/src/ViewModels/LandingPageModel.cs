@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Jaldazo.Shop.ViewModels;
 using Jaldazo.XamarinApp.Core;
+using Jaldazo.XamarinApp.Utils;
 using Newtonsoft.Json;
 
 namespace Jaldazo.XamarinApp.ViewModels

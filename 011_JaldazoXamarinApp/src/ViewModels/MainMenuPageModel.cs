@@ -56,7 +56,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 {
                     var query = new SearchNavigationViewModel()
                     {
-                        SearchMode = Jaldazo.Utils.Search.SearchMode.Filter,
+                        SearchMode = Jaldazo.Utils.Search.SearchMode.Search,
                         Query = x as string
                     };
 

@@ -274,6 +274,11 @@ namespace Jaldazo.XamarinApp.ViewModels
         public bool HasMultiVariations => Product != null && Product.VariationsCount > 1;
 
         /// <summary>
+        /// The product's images for the carousel; none while no product is set.
+        /// </summary>
+        public ProductImageViewModel[] Images => Product?.MediumImages;
+
+        /// <summary>
         /// Only a logged-in user is checked; CurrentOrder is read without a null check.
         /// </summary>
         public bool IsPremium => _context.CurrentUser != null && _context.CurrentOrder.ContainsPremiumSubscription;
@@ -301,7 +306,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             }
             else if (initData is int)
             {
-                var searchVm = new SearchNavigationViewModel { Query = ((int)initData).ToString(), SearchMode = SearchMode.ArticleNumber, Limit = 1 };
+                var searchVm = new SearchNavigationViewModel { Query = ((int)initData).ToString(), SearchMode = SearchMode.ArticleIds, Limit = 1 };
                 var products = await _dataService.GetProducts(searchVm, CancellationToken.None);
 
                 if (products != null && products.Products.Any())

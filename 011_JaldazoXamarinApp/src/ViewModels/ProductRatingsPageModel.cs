@@ -22,8 +22,8 @@ namespace Jaldazo.XamarinApp.ViewModels
             // Chosen once at construction: a user signed in later still gets the sign-in command
             // until the page model is recreated.
             CreateRatingClickedCommand = _context.CurrentUser != null
-			? CommandFactory.CreateNavigationCommand<RateProductPageModel>(this, animated: true)
-			: CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, animated: true, initData: MenuPageReturnTo.MyProducts);
+			? CommandFactory.CreateNavigationCommand<RateProductPageModel>(this, animate: true)
+			: CommandFactory.CreateNavigationCommand<LoginAndRegisterPageModel>(this, animate: true, data: MenuPageReturnTo.MyProducts);
 
             HeaderTitle = LanguageService.Translations["ProductRatingsModel_Title"];
         }

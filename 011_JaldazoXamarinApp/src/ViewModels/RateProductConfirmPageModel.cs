@@ -17,7 +17,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 			// instance.
 			HeaderTitle = LanguageService.Translations["RateProductConfirmModel_Title"];
 
-            BackCommand = CommandFactory.CreatePopPageCommand(this, animated: true);
+            BackCommand = CommandFactory.CreatePopPageCommand(this, animate: true);
         }
 
 		public ILanguageService LanguageService { get; }

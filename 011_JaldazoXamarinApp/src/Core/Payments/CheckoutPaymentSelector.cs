@@ -17,11 +17,11 @@ namespace Jaldazo.XamarinApp.Core.Payments
         {
             switch (payment)
             {
-                case AvailablePayments.Invoice:
+                case AvailablePayments.Rechnung:
                     {
                         return null;
                     }
-                case AvailablePayments.Paypal:
+                case AvailablePayments.PayPal:
                     {
                         return new ApiPayPalPaymentData();
                     }
@@ -36,11 +36,11 @@ namespace Jaldazo.XamarinApp.Core.Payments
                     {
                         return new ApiSofortueberweisungPaymentData();
                     }
-                case AvailablePayments.KlarnaBillInvoice:
+                case AvailablePayments.KlarnaInvoice:
                     {
                         return new ApiKlarnaInvoicePaymentData();
                     }
-                case AvailablePayments.None:
+                case AvailablePayments.NotDefined:
                 case AvailablePayments.Cash:
                 case AvailablePayments.Voucher:
                 case AvailablePayments.SofortueberweisungMP:
@@ -48,7 +48,7 @@ namespace Jaldazo.XamarinApp.Core.Payments
                 case AvailablePayments.ApplePay:
                 case AvailablePayments.KlarnaDesktop:
                 case AvailablePayments.KlarnaBillInvoiceCompany:
-                case AvailablePayments.Prepay:
+                case AvailablePayments.Vorkasse:
                 case AvailablePayments.PaymentIntentStripeCreditCard:
                 case AvailablePayments.PaymentIntentDeferred:
                 case AvailablePayments.PaymentIntentGenericPaymentMethodsCountries:
@@ -74,17 +74,17 @@ namespace Jaldazo.XamarinApp.Core.Payments
         {
             switch (payment)
             {
-                case AvailablePayments.Paypal:
+                case AvailablePayments.PayPal:
                     {
                         return typeof(CheckoutPaypalPageModel);
                     }
-                case AvailablePayments.Invoice:
+                case AvailablePayments.Rechnung:
                 case AvailablePayments.TeleCashGiropay:
                 case AvailablePayments.TeleCashMaestro:
                 case AvailablePayments.TeleCashVisaMastercard:
                 case AvailablePayments.Sofortueberweisung:
-                case AvailablePayments.KlarnaBillInvoice:
-                case AvailablePayments.None:
+                case AvailablePayments.KlarnaInvoice:
+                case AvailablePayments.NotDefined:
                 case AvailablePayments.Cash:
                 case AvailablePayments.Voucher:
                 case AvailablePayments.SofortueberweisungMP:
@@ -92,7 +92,7 @@ namespace Jaldazo.XamarinApp.Core.Payments
                 case AvailablePayments.ApplePay:
                 case AvailablePayments.KlarnaDesktop:
                 case AvailablePayments.KlarnaBillInvoiceCompany:
-                case AvailablePayments.Prepay:
+                case AvailablePayments.Vorkasse:
                 case AvailablePayments.PaymentIntentStripeCreditCard:
                 case AvailablePayments.PaymentIntentDeferred:
                 case AvailablePayments.PaymentIntentGenericPaymentMethodsCountries:

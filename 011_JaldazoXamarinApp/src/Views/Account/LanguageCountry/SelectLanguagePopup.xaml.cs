@@ -6,6 +6,7 @@ using Jaldazo.Utils.Base.Services;
 using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Enums;
 using Jaldazo.XamarinApp.ViewModels;
+using FreshMvvm;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

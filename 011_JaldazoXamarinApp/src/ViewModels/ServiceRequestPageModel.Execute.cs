@@ -1,0 +1,38 @@
+using System;
+using System.Threading.Tasks;
+using Jaldazo.XamarinApp.Core.Validation;
+using Jaldazo.XamarinApp.Services;
+using Jaldazo.XamarinApp.Utils;
+
+namespace Jaldazo.XamarinApp.ViewModels
+{
+    public partial class ServiceRequestPageModel
+    {
+        /// <summary>
+        /// Checks the form on the device, then sends it; on success the confirmation page
+        /// follows. Field errors, from the device or the server, are shown on the form, which
+        /// stays open.
+        /// </summary>
+        private async Task<VoidType> ExecuteSendMessage()
+        {
+            try
+            {
+                _validator.FluentValidateAndThrow(ContactFormVM);
+                await _api.SendContactForm(ContactFormVM);
+                ClearValidationErrors();
+                await CoreMethods.PushPageModel<ServiceRequestConfirmPageModel>();
+            }
+            catch (ApiException ex)
+            {
+                SetValidationErrors(ex);
+                await SetPageError(ex);
+            }
+            catch (Exception ex)
+            {
+                await SetPageError(ex);
+            }
+
+            return VoidType.Instance;
+        }
+    }
+}
