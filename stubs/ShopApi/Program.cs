@@ -58,10 +58,16 @@ namespace Jaldazo.Stubs.ShopApi
                 {
                     await Api.WriteError(ctx, f.Status, f.Message, f.FieldErrors);
                 }
+                catch (Exception e) when (!ctx.Response.HasStarted)
+                {
+                    Console.WriteLine("ERROR " + ctx.Request.Path + ": " + e);
+                    await Api.WriteError(ctx, 500, shop.Text("Error_Server", "Da ist etwas schiefgelaufen. Bitte versuche es später noch einmal."), null);
+                }
             });
 
             app.UseRouting();
             Routes.Map(app, shop);
+            app.MapFallback((HttpContext ctx) => Api.WriteError(ctx, 404, "Not found: " + ctx.Request.Method + " " + ctx.Request.Path, null));
             app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine("ShopApi ready (" + shop.Data.Products.Count + " products)"));
             app.Run();
         }
