@@ -63,7 +63,7 @@ namespace Jaldazo.Stubs.ShopApi
                 else
                 {
                     line.Amount = total;
-                    line.GiftWrap = q.QBool("giftWrap") || line.GiftWrap;
+                    line.GiftWrap = q.QBool("setTotalAmount") ? q.QBool("giftWrap") : q.QBool("giftWrap") || line.GiftWrap;
                 }
                 return Views.OrderResponse<ApiOrderResponse>(q, null);
             });
