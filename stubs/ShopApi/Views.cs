@@ -143,15 +143,11 @@ namespace Jaldazo.Stubs.ShopApi
         /// <summary>Runs the search a SearchNavigationViewModel describes and writes facets, counts and price range back into it.</summary>
         public static SearchResult Run(Shop shop, SearchNavigationViewModel nav)
         {
+            ResolveAppLink(nav);
             var mode = nav.SearchMode.ToString();
             var query = nav.Query;
-            if (nav.AppLinkUri != null)
-            {
-                // App links: https://shop.example/p/ID opens a product, other paths search their last segment.
-                var seg = nav.AppLinkUri.AbsolutePath.Trim('/').Split('/');
-                query = seg.Length == 2 && seg[0] == "p" ? "product:" + seg[1] : Uri.UnescapeDataString(seg.Last()).Replace('-', ' ');
-            }
             if (query?.StartsWith("product:") == true) { mode = "ArticleIds"; query = query.Substring(8); }
+            if (query == "offers") { mode = "Offers"; query = null; }
             mode = mode switch
             {
                 "Brand" => "Category",
@@ -227,9 +223,22 @@ namespace Jaldazo.Stubs.ShopApi
             return s;
         }
 
+        /// <summary>App links: https://shop.example/p/ID (product), /b/ID (brand), /c/ID (category), /l/ID (landing page), /sale; other paths search their last segment.</summary>
+        static void ResolveAppLink(SearchNavigationViewModel nav)
+        {
+            if (nav.AppLinkUri == null)
+                return;
+            var seg = nav.AppLinkUri.AbsolutePath.Trim('/').Split('/');
+            var kind = seg.Length == 2 ? seg[0].ToLowerInvariant() switch { "p" => "product:", "b" => "brand:", "c" => "category:", "l" => "landing:", _ => null } : null;
+            nav.Query = kind != null ? kind + seg[1] : seg[0].ToLowerInvariant() == "sale" ? "offers" : Uri.UnescapeDataString(seg.Last()).Replace('-', ' ');
+            nav.SearchMode = SearchMode.Search;
+            nav.AppLinkUri = null;
+        }
+
         /// <summary>Routes a search to a product, a brand/category page, a landing page, the brand menu, incentives, contact or a result list.</summary>
         public static MultiModelWrapper SearchGeneral(Shop shop, SearchNavigationViewModel nav)
         {
+            ResolveAppLink(nav);
             var q = (nav.Query ?? "").Trim();
             var lower = q.ToLowerInvariant();
             var menu = lower switch
