@@ -462,7 +462,9 @@ namespace Jaldazo.Stubs.ShopApi
             var authorize = $"{host}/StandIn/Klarna/Authorize?session={s.Id}";
             return new ApiPaymentKlarnaPaymentsCreation
             {
-                Html = $"<html><head><meta http-equiv=\"refresh\" content=\"0;url={authorize}\"></head><body><a href=\"{authorize}\">Klarna Rechnung ({Shop.Money(s.Amount)})</a></body></html>",
+                // The provider's widget would authorize by script; the stand-in page forwards to its authorize page (script, meta refresh or the link).
+                Html = $"<html><head><meta http-equiv=\"refresh\" content=\"0;url={authorize}\"><script>location.href='{authorize}';</script></head>" +
+                       $"<body><a href=\"{authorize}\">Klarna Rechnung ({Shop.Money(s.Amount)})</a></body></html>",
                 SuccessBridgeUrl = $"{host}/Order/KlarnaSuccess",
                 ErrorBridgeUrl = $"{host}/Order/KlarnaError"
             };
