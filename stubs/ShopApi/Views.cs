@@ -119,14 +119,8 @@ namespace Jaldazo.Stubs.ShopApi
         /// <summary>The search a link stands for: brand:ID, category:ID, product:ID, landing:ID, offers, new, bestselling, or plain text.</summary>
         public static SearchNavigationViewModel Nav(string link, string text)
         {
-            var nav = new SearchNavigationViewModel { Query = link, HeaderBarText = text, SearchMode = SearchMode.Search };
-            switch (link)
-            {
-                case "offers": nav.SearchMode = SearchMode.Offers; nav.Query = null; break;
-                case "new": nav.SearchMode = SearchMode.NewProducts; nav.Query = null; break;
-                case "bestselling": nav.SortOrder = SortOrderType.BestSelling; nav.Query = null; break;
-            }
-            return nav;
+            // The query keeps the link: the app fills an empty query with the item's id.
+            return new SearchNavigationViewModel { Query = link, HeaderBarText = text, SearchMode = SearchMode.Search };
         }
 
         static Dictionary<string, HashSet<string>> Selected(SearchNavigationViewModel nav)
@@ -147,7 +141,12 @@ namespace Jaldazo.Stubs.ShopApi
             var mode = nav.SearchMode.ToString();
             var query = nav.Query;
             if (query?.StartsWith("product:") == true) { mode = "ArticleIds"; query = query.Substring(8); }
-            if (query == "offers") { mode = "Offers"; query = null; }
+            switch (query)
+            {
+                case "offers": mode = "Offers"; query = null; break;
+                case "new": mode = "NewProducts"; query = null; break;
+                case "bestselling": nav.SortOrder = SortOrderType.BestSelling; query = null; break;
+            }
             mode = mode switch
             {
                 "Brand" => "Category",
@@ -196,21 +195,24 @@ namespace Jaldazo.Stubs.ShopApi
             var brand = nav.Query?.StartsWith("brand:") == true ? shop.Brand(int.Parse(nav.Query.Substring(6))) : null;
             if (brand == null && nav.SearchMode.ToString() is "Brand" or "Category")
                 brand = shop.Data.Brands.FirstOrDefault(b => b.Id.ToString() == nav.Query || string.Equals(b.Name, nav.Query, StringComparison.OrdinalIgnoreCase));
+            var category = nav.Query?.StartsWith("category:") == true ? shop.Category(int.Parse(nav.Query.Substring(9)))
+                : nav.SearchMode.ToString() == "SecondCategory" ? shop.Data.Categories.FirstOrDefault(c => c.Id.ToString() == nav.Query) : null;
+            var image = shop.Image(brand?.Image ?? category?.Image);
             var page = new HeaderPageViewModel
             {
                 SearchNavigation = nav,
                 NoResults = r.Total == 0,
                 HasFilter = true,
-                HeaderText = nav.HeaderBarText ?? brand?.Name,
-                HeaderImage = brand == null ? null : shop.Image(brand.Image),
+                HeaderText = nav.HeaderBarText ?? brand?.Name ?? category?.Name,
+                HeaderImage = image,
                 // Products two by two, as the list pages count them (a TwoProductViewModel is two products).
                 Items = r.Page.Select((p, i) => (p, i)).GroupBy(x => x.i / 2).Select(g => g.Count() == 2
                     ? (RowControlBaseViewModel)new TwoProductViewModel { LeftProduct = Product(shop, g.First().p), RightProduct = Product(shop, g.Last().p) }
                     : Product(shop, g.First().p)).ToList(),
                 HeaderItems = brand?.Text == null ? new List<RowControlBaseViewModel>() : new List<RowControlBaseViewModel> { new MultiLineTextViewModel { Text = brand.Text } }
             };
-            if (withImage && brand != null)
-                page.ContentHeaderImage = new ImageViewModel { ImageUrl = shop.Image(brand.Image) };
+            if (withImage && image != null)
+                page.ContentHeaderImage = new ImageViewModel { ImageUrl = image };
             return page;
         }
 
