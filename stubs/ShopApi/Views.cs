@@ -65,7 +65,8 @@ namespace Jaldazo.Stubs.ShopApi
             Id = v.Id,
             Availability = v.Stock > 0 ? Availability.Available : Availability.CentralOrder,
             FormattedPrice = Shop.Money(v.Price),
-            FormattedPricePer100 = v.PricePer100,
+            // The variation's size goes with its base price: the variation rows show no other name.
+            FormattedPricePer100 = v.PricePer100 == null ? v.Name : v.Name + " | " + v.PricePer100,
             FormattedUvp = v.OldPrice.HasValue ? Shop.Money(v.OldPrice.Value) : null,
             ThirtyDaysLowestPrice = v.OldPrice.HasValue ? Shop.Money(v.Price) : null,
             RenderStrikeThrough = v.OldPrice.HasValue
