@@ -40,6 +40,20 @@ namespace Jaldazo.XamarinApp.Controls
             set { SetValue(TappedCommandParameterProperty, value); }
         }
 
+        /// <summary>
+        /// The product shown, for a tile placed in another view's layout (the two-product box):
+        /// the tile's content binds to it, and a tap reports it, while the tile's own bindings
+        /// keep the surrounding binding context. Unset, the binding context is the product.
+        /// </summary>
+        public static readonly BindableProperty ProductProperty =
+            BindableProperty.Create(nameof(Product), typeof(Shop.ViewModels.ProductViewModel), typeof(JaldazoSingleProduct), null,
+                propertyChanged: (b, o, n) => { if (((JaldazoSingleProduct)b).Content is View content) content.BindingContext = n; });
+        public Shop.ViewModels.ProductViewModel Product
+        {
+            get { return (Shop.ViewModels.ProductViewModel)GetValue(ProductProperty); }
+            set { SetValue(ProductProperty, value); }
+        }
+
         public JaldazoSingleProduct()
         {
             try
@@ -60,7 +74,7 @@ namespace Jaldazo.XamarinApp.Controls
 
         void TapGestureRecogniser_Tapped(object sender, EventArgs e)
         {
-            var bindingContext = BindingContext;
+            var bindingContext = (object)Product ?? BindingContext;
             // Execute runs only when a command is bound and CanExecute accepts the current
             // BindingContext, so a null command or a refusing CanExecute skips it without
             // throwing.

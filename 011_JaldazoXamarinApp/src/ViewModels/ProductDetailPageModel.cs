@@ -177,7 +177,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 var catMoreOf = string.Format(_ls.GetTranslation("ProductDetailPageModel_MoreOf"), _product.Manufacturer);
                 // Each carousel gets the limits 6 and 3 and the Id of the brand or line, which the
                 // carousel uses for its own "more of" navigation.
-                ManufacturerBox = new ProductCarouselViewModel(_productDetails?.SuggestedManufacturerProducts, (uint)6, (uint)3)
+                ManufacturerBox = new ProductCarouselViewModel(_productDetails?.SuggestedManufacturerProducts, 6, 3)
                 {
                     ReferenceType = ReferenceTypeEnum.Manufacturer,
                     Text = catMoreOf,
@@ -187,7 +187,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 base.RaisePropertyChanged(nameof(ManufacturerBox));
 
                 var lineMoreOf = string.Format(_ls.GetTranslation("ProductDetailPageModel_MoreOf"), _product.SecondCategory);
-                LineBox = new ProductCarouselViewModel(_productDetails?.SuggestedLineProducts, (uint)6, (uint)3)
+                LineBox = new ProductCarouselViewModel(_productDetails?.SuggestedLineProducts, 6, 3)
                 {
                     Id = _product.SecondCategoryId,
                     ReferenceType = ReferenceTypeEnum.SecondCategory,

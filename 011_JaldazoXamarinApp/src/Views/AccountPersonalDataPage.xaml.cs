@@ -14,9 +14,9 @@ namespace Jaldazo.XamarinApp.Views
 		/// Tap acknowledgement, log-out and search buttons are switched off in the base page, so
 		/// this screen reacts only to its own fields, gender row and buttons.
 		/// </summary>
-		public AccountPersonalDataPage() : base(acknowledgeTapGestures: false,
-		                                        enableLogOutButton: false,
-		                                        enableSearchButton: false)
+		public AccountPersonalDataPage() : base(false,
+		                                        false,
+		                                        false)
 		{
 			// Initialize UI components
 			this.InitializeComponent();

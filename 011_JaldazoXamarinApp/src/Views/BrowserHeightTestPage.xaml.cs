@@ -5,7 +5,7 @@ namespace Jaldazo.XamarinApp.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class BrowserHeightTestPage : PageBase
 	{
-		public BrowserHeightTestPage() : base(activeConnectionCheck: false, toolBarItems: false, hasDynamicContent: false)
+		public BrowserHeightTestPage() : base(false, false, false)
 		{
 			// Creates _webView; the button passes it to the command and the label shows its
 			// Height.

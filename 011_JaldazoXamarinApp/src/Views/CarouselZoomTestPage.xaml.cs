@@ -5,7 +5,7 @@ namespace Jaldazo.XamarinApp.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CarouselZoomTestPage : PageBase
 	{
-		public CarouselZoomTestPage() : base(activeConnectionCheck: false, toolBarItems: false, hasDynamicContent: false)
+		public CarouselZoomTestPage() : base(false, false, false)
 		{
 			// Creates the carousel, whose items come from Images on the page's BindingContext.
 			InitializeComponent();

@@ -9,7 +9,7 @@ namespace Jaldazo.XamarinApp.Views
         #region Init
 
         public CheckoutSofortueberweisungPage()
-            : base(showOfflineBanner: false, showOfflineMessageOnCreate: false, showOfflineMessageOnSetRootPageEachTime: false)
+            : base(false, false, false)
         {
             InitializeComponent();
         }

@@ -8,7 +8,7 @@ namespace Jaldazo.XamarinApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FilterPage : PageBase
     {
-        public FilterPage(): base(noSafeArea: false, ignoreSafeArea: false, enableUpdateWhenTabIsTapped: false)
+        public FilterPage(): base(false, false, false)
         {
             InitializeComponent();
 

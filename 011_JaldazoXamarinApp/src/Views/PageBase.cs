@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
-using Jaldazo.Shop.ViewModels.Base;
+using Jaldazo.Shop.ViewModels;
 using Jaldazo.Utils.Base.Services;
 using Jaldazo.XamarinApp.Core;
-using Jaldazo.XamarinApp.Factories;
 using Jaldazo.XamarinApp.Utils;
 using Jaldazo.XamarinApp.ViewModels;
 using FreshMvvm;
@@ -304,6 +303,13 @@ namespace Jaldazo.XamarinApp.Views
         }
 
         private BasePageModel Model => BindingContext as BasePageModel;
+
+        private HeaderBar _headerBar;
+
+        /// <summary>
+        /// The header of the page's control template, reached through its named parts.
+        /// </summary>
+        private HeaderBar HeaderBar => _headerBar ?? (_headerBar = new HeaderBar(GetTemplateChild));
 
         /// <summary>
         /// A null action leaves the navigation image without a handler of its own.

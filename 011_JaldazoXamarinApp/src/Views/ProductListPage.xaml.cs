@@ -27,7 +27,7 @@ namespace Jaldazo.XamarinApp.Views
         /// <summary>
         /// Passes false for the title logo, flyout menu and help button.
         /// </summary>
-        public ProductListPage() : base(titleLogo: false, useFlyoutMenu: false, hasHelpButton: false)
+        public ProductListPage() : base(false, false, false)
 		{
 			InitializeComponent();
 		}

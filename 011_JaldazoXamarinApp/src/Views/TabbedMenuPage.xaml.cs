@@ -9,7 +9,7 @@ namespace Jaldazo.XamarinApp.Views
         /// <summary>
         /// Page hides navigation bar, back button and hamburger menu; the tabbed menu stands alone.
         /// </summary>
-        public TabbedMenuPage() : base(isNavigationBarVisible: false, isBackButtonVisible: false, isHamburgerMenuVisible: false)
+        public TabbedMenuPage() : base(false, false, false)
         {
             // Loads the compiled XAML; row taps reach the view model through MenuClicked.
             InitializeComponent();
