@@ -64,7 +64,9 @@ namespace Jaldazo.Stubs.ShopApi
             r.Get("/Mail/Outbox", q => shop.Outbox.Where(m => string.Equals(m.To, q.Q("email"), StringComparison.OrdinalIgnoreCase))
                 .Select(m => new Dictionary<string, string> { { "To", m.To }, { "Subject", m.Subject }, { "Body", m.Body } }).ToList());
             r.Raw("/StandIn/{name}", ctx => System.Threading.Tasks.Task.FromResult(Results.Content("<html><body>" + ctx.Request.RouteValues["name"] + " " + ctx.Request.QueryString + "</body></html>", "text/html")));
-            r.Raw("/Img/{**path}", ctx => System.Threading.Tasks.Task.FromResult(Results.Bytes(Views.Png, "image/png")));
+            // Images: the seed's (cdn.shop.example/Img/...) and the app's relative bases (ApiConfiguration: /images/, /resources/).
+            foreach (var images in new[] { "/Img/{**path}", "/images/{**path}", "/resources/{**path}" })
+                r.Raw(images, ctx => System.Threading.Tasks.Task.FromResult(Results.Bytes(Views.Png, "image/png")));
         }
 
         static void MapAccount(Router r, Shop shop)
