@@ -92,6 +92,6 @@ namespace Jaldazo.Stubs.ShopApi
             });
 
         public void Raw(string path, Func<HttpContext, Task<IResult>> handler) =>
-            _app.Map(path, async (HttpContext ctx) => await handler(ctx));
+            _app.Map(path, async (HttpContext ctx) => await (await handler(ctx)).ExecuteAsync(ctx));
     }
 }
