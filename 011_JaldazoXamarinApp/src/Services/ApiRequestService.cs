@@ -538,11 +538,11 @@ namespace Jaldazo.XamarinApp.Services
 			using (var sr = new StreamReader(stream))
 			using (var jsonTextReader = new JsonTextReader(sr))
 			{
-				// TypeNameHandling.None ignores $type entries from the server, so response JSON
-				// cannot choose which types are created.
+				// TypeNameHandling.Auto reads the $type entries the server writes, so lists of
+				// rows and addresses come back as their own types.
 				var serializer = new JsonSerializer
 				{
-					TypeNameHandling = TypeNameHandling.None,
+					TypeNameHandling = TypeNameHandling.Auto,
 					NullValueHandling = NullValueHandling.Ignore
 				};
 				return serializer.Deserialize<T>(jsonTextReader);
@@ -559,7 +559,7 @@ namespace Jaldazo.XamarinApp.Services
 			{
 				var serializer = new JsonSerializer
 				{
-					TypeNameHandling = TypeNameHandling.None,
+					TypeNameHandling = TypeNameHandling.Auto,
 				};
 				return serializer.Deserialize<T>(jsonTextReader);
 			}
