@@ -4,7 +4,11 @@
 # Prints the paths; the server reads SHOPAPI_CERT / SHOPAPI_KEY (defaults below).
 set -euo pipefail
 
-NAMES="api.shop.example apiv1x.shop.example apiv1.shop.example api-v1.shop.example shop.example cdn.shop.example api.dorbero.example"
+NAMES="api.shop.example apiv1x.shop.example apiv1.shop.example api-v1.shop.example shop.example cdn.shop.example"
+# The Amazon Pay page model names its own host: take it from the app's code.
+APP="$(cd "$(dirname "$0")/../.." && pwd)/011_JaldazoXamarinApp/src/ViewModels/CheckoutAmazonPayPageModel.cs"
+AMAZON=$(grep -o 'RequestUrl = "https://[^/"]*' "$APP" 2>/dev/null | head -1 | sed 's|.*https://||')
+[ -n "$AMAZON" ] && NAMES="$NAMES $AMAZON"
 DIR="${SHOPAPI_CERT_DIR:-/etc/shopapi}"
 CERT="$DIR/shopapi.crt"
 KEY="$DIR/shopapi.key"
