@@ -1,6 +1,9 @@
 using Android.App;
 using Android.OS;
 
+using Com.Solretec;
+using Com.Solretec.Config;
+
 using FreshMvvm;
 
 using Jaldazo.XamarinApp.DependencyServices;
@@ -34,6 +37,14 @@ namespace Jaldazo.XamarinApp.Droid
 			FreshIOC.Container.Register<IKeyboardService>(new KeyboardService());
 			FreshIOC.Container.Register<ISystemNavBarService>(new SystemNavBarService());
 			FreshIOC.Container.Register<IStatusBarStyleManager>(new StatusBarStyleManager());
+
+			// The marketing SDK is set up before the app can log in or search; its keys are left
+			// out of the code, like the app's other keys.
+			Solretec.Setup(new SolretecConfig.Builder()
+				.Application(Application)
+				.ApplicationCode("YOUR_APPLICATION_CODE")
+				.MerchantId("YOUR_MERCHANT_ID")
+				.Build());
 
 			var app = new App();
 			// The link is queued before the app starts, so OnStart opens it once the default pages

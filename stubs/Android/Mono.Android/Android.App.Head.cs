@@ -16,6 +16,8 @@ namespace Android.App
 		/// <summary>The view that has the input focus, if any.</summary>
 		public View CurrentFocus => View.Focused;
 		public bool IsFinishing { get; private set; }
+		/// <summary>The application this activity runs in.</summary>
+		public Application Application => (Application) Android.App.Application.Context;
 
 		public virtual void OnCreate (Bundle savedInstanceState, PersistableBundle persistentState) => OnCreate (savedInstanceState);
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
