@@ -150,7 +150,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             // return.
             var options = new ReturnReasonPopupPageOptions()
             {
-                IdOrder = _order.Id,
+                IdOrder = _order.IdOrder,
                 ReturnCreatedSuccessfully = OnReturnCreatedSuccessfully
             };
 
@@ -183,7 +183,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 using (StartBusyOperation())
                 {
-                    var response = await _applicationContext.DataService.GetUserOrder(_order.Id, CancellationWhenPageDisappears);
+                    var response = await _applicationContext.DataService.GetUserOrder(_order.IdOrder, CancellationWhenPageDisappears);
                     SetViewModel(response);
                 }
             }
