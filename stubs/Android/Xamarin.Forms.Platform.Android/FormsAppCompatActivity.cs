@@ -14,7 +14,7 @@ namespace Xamarin.Forms.Platform.Android
 		protected void LoadApplication (Application application)
 		{
 			this.application = application ?? throw new ArgumentNullException (nameof (application));
-			Application.Current = application;
+			Xamarin.Forms.Application.Current = application;
 			MainLoop.Current.Idle += OnIdle;
 			if (!started) {
 				started = true;
