@@ -59,4 +59,9 @@ namespace Xamarin.Essentials
         {
         }
     }
+
+    /// <summary>Thrown for a device feature this device lacks.</summary>
+    public class FeatureNotSupportedException : NotSupportedException
+    {
+    }
 }
