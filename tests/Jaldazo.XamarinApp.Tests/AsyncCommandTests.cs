@@ -25,10 +25,10 @@ namespace Jaldazo.XamarinApp.Tests
             Assert.False(command.CanExecute(1));
 
             running.SetResult(true);
-            for (int i = 0; i < 200 && command.IsExecuting; i++)
+            for (int i = 0; i < 200 && changes < 2; i++)
                 await Task.Delay(10);
-            Assert.True(command.CanExecute(1));
             Assert.Equal(2, changes);
+            Assert.True(command.CanExecute(1));
             GC.KeepAlive(onChanged);
 
             // Run once, then disabled for good.
