@@ -3,7 +3,6 @@ using Jaldazo.XamarinApp.Controls;
 using Jaldazo.XamarinApp.Controls.Rows;
 using Jaldazo.XamarinApp.Converters;
 using Jaldazo.XamarinApp.Core;
-using Rg.Plugins.Popup.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

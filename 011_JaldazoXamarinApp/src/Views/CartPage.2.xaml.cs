@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.Shop.ViewModels.ViewModels.Cart;
 using Jaldazo.XamarinApp.Controls;
 using Jaldazo.XamarinApp.Controls.Badge;
 using Jaldazo.XamarinApp.Core;

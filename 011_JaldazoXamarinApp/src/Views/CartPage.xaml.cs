@@ -4,23 +4,16 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using FFImageLoading.Transformations;
 using FreshMvvm;
 using Jaldazo.Shop.ViewModels;
-using Jaldazo.Shop.ViewModels.ViewModels.Product;
 using Jaldazo.Shop.ViewModels.ViewModels.Ui;
 using Jaldazo.Utils.Base.Services;
-using Jaldazo.Utils.Base.Utils;
 using Jaldazo.XamarinApp.Controls;
-using Jaldazo.XamarinApp.Controls.Utils;
 using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Enums;
 using Jaldazo.XamarinApp.Extensions;
 using Jaldazo.XamarinApp.Helpers;
-using Jaldazo.XamarinApp.Localization;
 using Jaldazo.XamarinApp.ViewModels;
-using Jaldazo.XamarinApp.ViewModels.Cart;
-using Jaldazo.XamarinApp.Views.Base;
 using ActivityIndicator = Jaldazo.XamarinApp.Controls.ActivityIndicator;
 
 namespace Jaldazo.XamarinApp.Views
@@ -41,6 +34,19 @@ namespace Jaldazo.XamarinApp.Views
             // the XAML has loaded.
             _page.SetAutomationId(nameof(CartPage));
             AddPopUpEvents();
+        }
+
+        /// <summary>
+        /// A popup over the cart (more info on a product, free samples) may change its rows, so
+        /// when one closes the rows are laid out again.
+        /// </summary>
+        private void AddPopUpEvents()
+        {
+            Application.Current.ModalPopped += (sender, e) =>
+            {
+                if (e.Modal is Rg.Plugins.Popup.Pages.PopupPage)
+                    FixLayoutBug();
+            };
         }
 
         /// <summary>
