@@ -526,6 +526,18 @@ namespace Jaldazo.XamarinApp.Services
 			}
 		}
 
+		static readonly ResponseTypeBinder ResponseTypes = new ResponseTypeBinder();
+
+		class ResponseTypeBinder : DefaultSerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				if ((assemblyName ?? "").StartsWith("Jaldazo.") || typeName.StartsWith("System.Collections.Generic."))
+					return base.BindToType(assemblyName, typeName);
+				throw new JsonSerializationException("A response may not name the type " + typeName);
+			}
+		}
+
 		/// <summary>
 		/// Returns default for VoidType or an unreadable stream, so callers of void endpoints get
 		/// null without any parsing.
@@ -539,10 +551,12 @@ namespace Jaldazo.XamarinApp.Services
 			using (var jsonTextReader = new JsonTextReader(sr))
 			{
 				// TypeNameHandling.Auto reads the $type entries the server writes, so lists of
-				// rows and addresses come back as their own types.
+				// rows and addresses come back as their own types; the binder lets them name only
+				// the app's own types and generic collections.
 				var serializer = new JsonSerializer
 				{
 					TypeNameHandling = TypeNameHandling.Auto,
+					SerializationBinder = ResponseTypes,
 					NullValueHandling = NullValueHandling.Ignore
 				};
 				return serializer.Deserialize<T>(jsonTextReader);
@@ -560,6 +574,7 @@ namespace Jaldazo.XamarinApp.Services
 				var serializer = new JsonSerializer
 				{
 					TypeNameHandling = TypeNameHandling.Auto,
+					SerializationBinder = ResponseTypes,
 				};
 				return serializer.Deserialize<T>(jsonTextReader);
 			}
