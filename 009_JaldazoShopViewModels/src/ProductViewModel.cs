@@ -38,7 +38,7 @@ namespace Jaldazo.Shop.ViewModels
         public string ArticleRatingAmountText { get; set; }
 
         public PriceDisplayFlags PriceDisplayFlags { get; set; }
-        public bool RenderStrikeThrough { get; set; }
+        public string RenderStrikeThrough { get; set; }
         public bool RenderThirtyDaysLowestPrice { get; set; }
         public bool IsNew { get; set; }
         public bool IsSale { get; set; }
@@ -63,7 +63,7 @@ namespace Jaldazo.Shop.ViewModels
         public string FormattedPricePer100 { get; set; }
         public string FormattedUvp { get; set; }
         public string ThirtyDaysLowestPrice { get; set; }
-        public bool RenderStrikeThrough { get; set; }
+        public string RenderStrikeThrough { get; set; }
     }
 
     /// <summary>

@@ -54,7 +54,7 @@ namespace Jaldazo.Stubs.ShopApi
                 ArticleRatingAmountText = "(" + p.Ratings.Count + ")",
                 IsNew = p.IsNew,
                 IsSale = Shop.Discount(p) > 0,
-                RenderStrikeThrough = v.OldPrice.HasValue,
+                RenderStrikeThrough = v.OldPrice.HasValue ? "StrikeThrough" : null,
                 ReferenceType = ReferenceTypeEnum.Product,
                 SearchNavigation = new SearchNavigationViewModel { Query = p.Id.ToString(), SearchMode = SearchMode.ArticleIds, Limit = 1 }
             };
@@ -69,7 +69,7 @@ namespace Jaldazo.Stubs.ShopApi
             FormattedPricePer100 = v.PricePer100 == null ? v.Name : v.Name + " | " + v.PricePer100,
             FormattedUvp = v.OldPrice.HasValue ? Shop.Money(v.OldPrice.Value) : null,
             ThirtyDaysLowestPrice = v.OldPrice.HasValue ? Shop.Money(v.Price) : null,
-            RenderStrikeThrough = v.OldPrice.HasValue
+            RenderStrikeThrough = v.OldPrice.HasValue ? "StrikeThrough" : null
         };
 
         public static ProductDetailsViewModel Details(Shop shop, SeedProduct p) => new ProductDetailsViewModel
