@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using Java.Interop;
+using Jaldazo.Shop.ViewModels.Api;
+using Jaldazo.XamarinApp.Services;
+using Xunit;
+
+namespace Jaldazo.App.Tests
+{
+	/// <summary>The app's jobs through the running program (SplashActivity -> StartupWorkflow -> MainActivity -> App
+	/// on the host stand-in), against the shop API replacement, driven as the launcher's user drives it.</summary>
+	[Collection ("app")]
+	public class AppJobTests
+	{
+		readonly AppFixture app;
+
+		public AppJobTests (AppFixture app) => this.app = app;
+
+		/// <summary>Issue 6: after the placeholder splash the app shows its splash page with the server's
+		/// start data loaded: login, register and guest.</summary>
+		[Fact]
+		public void The_start_shows_the_splash_page_with_login_register_and_guest ()
+		{
+			app.WaitFor ("=== SplashPage|\\ntabs:");
+			var pages = Regex.Matches (app.Output, "=== (\\w+)").Select (m => m.Groups [1].Value).Distinct ().ToList ();
+			Assert.Equal (new [] { "JaldazoXamarinSplashPage", "SplashPage" }, pages.Take (2));
+			var splash = app.Output.Substring (app.Output.IndexOf ("=== SplashPage"));
+			Assert.Matches ("button: Log in\\n.*button: Create new account\\n.*button: Continue without account", splash);
+		}
+
+		/// <summary>Issue 8: the app's ApiDataService, built as StartupWorkflow builds it, reaches the
+		/// replacement at https://api.shop.example/ and gets the shop data.</summary>
+		[Fact]
+		public async Task The_api_service_gets_the_shop_data_from_the_shop_domain ()
+		{
+			var api = new ApiDataService ("api.shop.example/", 1, true, null);
+			var data = await api.GetShopData (new ApiOrder ());
+			Assert.Contains (data.Menu, m => m.Text == "Damendüfte");
+			Assert.NotEmpty (data.ApiShopConfiguration.PaymentGroups);
+			Assert.Null (await api.CheckVersion (5));
+		}
+
+		/// <summary>Issue 7: logging in sets the SDK contact and logging out clears it; a search and a
+		/// product view reach the predict API, as the stand-in's Java side sees them.</summary>
+		[Fact]
+		public void Login_search_product_view_and_logout_reach_the_marketing_sdk ()
+		{
+			app.LogIn ();
+			Assert.Equal ("1001", SolretecJavaSide.State ["contactFieldValue"]);
+
+			app.Tab (2, "entry: .Search products");
+			app.Type ("entry: .Search products", "Sauvage");
+			app.Tap ("entry: \"Sauvage\"");
+			app.WaitFor ("=== ProductListPage");
+			app.Tap ("Sauvage");
+			app.WaitFor ("=== ProductDetailPage");
+			var predict = (JavaSideObject) SolretecJavaSide.State ["predict"];
+			Assert.Contains ("Sauvage", (List<string>) predict.Fields ["searchTerms"]);
+			Assert.NotEmpty ((List<string>) predict.Fields ["itemViews"]);
+
+			app.LogOut ();
+			Assert.False (SolretecJavaSide.State.ContainsKey ("contactFieldValue"));
+			Assert.Contains (JavaSide.Log, l => l == "Solretec: clearContact()");
+		}
+	}
+}
