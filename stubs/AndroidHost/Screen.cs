@@ -126,6 +126,8 @@ namespace AndroidHost
 				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
 			case CheckBox check:
 				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
+			case Image image when image.Source is FileImageSource file && image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
+				return Tappable (image) + "image: " + file.File;
 			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (view) + "(tappable)";
 			default:
