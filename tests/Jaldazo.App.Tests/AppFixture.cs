@@ -34,6 +34,7 @@ namespace Jaldazo.App.Tests
 			Environment.SetEnvironmentVariable ("XDG_DATA_HOME", Directory.CreateTempSubdirectory ("jaldazo-app").FullName);
 			Console.SetIn (input);
 			Console.SetOut (TextWriter.Synchronized (output));
+			Console.SetError (Console.Out);
 			new Thread (() => Assembly.Load ("AndroidHost").EntryPoint.Invoke (null, new object [] { new string [0] })) { IsBackground = true }.Start ();
 		}
 
@@ -71,13 +72,18 @@ namespace Jaldazo.App.Tests
 		/// or from the splash page as a guest.</summary>
 		public string Tab (int tab, string shows)
 		{
-			for (var i = 0; i < 5 && !Regex.IsMatch (WaitFor ("=== "), "\ntabs:"); i++, Thread.Sleep (1000))
+			for (var i = 0; i < 5 && !Regex.IsMatch (WaitFor ("=== (?!JaldazoXamarinSplashPage)"), "\ntabs:"); i++, Thread.Sleep (1000))
 				if (Screen.StartsWith ("=== SplashPage"))
 					Tap ("Continue without account");
 				else
 					input.Add ("back");
 			WaitFor ("\ntabs:");
 			input.Add ("tap " + tab);
+			WaitFor ("tabs: (.* )?\\[" + tab + "\\] \\*");
+			// Back to the tab's first page when another is pushed over it.
+			var page = Regex.Match (shows, "^=== \\w+").Value;
+			for (var i = 0; i < 4 && page != "" && !Screen.StartsWith (page); i++, Thread.Sleep (1000))
+				input.Add ("back");
 			return WaitFor (shows);
 		}
 

@@ -36,6 +36,7 @@ namespace Jaldazo.App.Tests
 		[Fact]
 		public async Task The_api_service_gets_the_shop_data_from_the_shop_domain ()
 		{
+			app.WaitFor ("=== SplashPage|\\ntabs:");
 			var api = new ApiDataService ("api.shop.example/", 1, true, null);
 			var data = await api.GetShopData (new ApiOrder ());
 			Assert.Contains (data.Menu, m => m.Text == "Damendüfte");
@@ -64,6 +65,37 @@ namespace Jaldazo.App.Tests
 			app.LogOut ();
 			Assert.False (SolretecJavaSide.State.ContainsKey ("contactFieldValue"));
 			Assert.Contains (JavaSide.Log, l => l == "Solretec: clearContact()");
+		}
+
+		/// <summary>The dashboard shows the server's CMS rows: teasers and product sliders.</summary>
+		[Fact]
+		public void The_dashboard_shows_the_servers_rows ()
+		{
+			var screen = app.Tab (1, "=== DashboardPage(.|\\n)*Phantom");
+			Assert.Matches ("Sale: bis zu 30 % reduziert(.|\n)*Paco Rabanne\nPhantom\n64,95 €", screen);
+		}
+
+		/// <summary>A product opened from the dashboard goes into the cart, which shows it with the totals.</summary>
+		[Fact]
+		public void A_product_detail_adds_to_the_cart ()
+		{
+			app.Tab (1, "=== DashboardPage(.|\\n)*Nivea Soft");
+			app.Tap ("(?m)^Nivea Soft");
+			app.WaitFor ("=== ProductDetailPage(.|\\n)*Nivea Soft");
+			app.Tap ("button: Add to cart");
+			Assert.Matches ("Nivea Soft(.|\n)*Gesamtsumme", app.Tab (4, "=== CartPage(.|\\n)*Nivea Soft"));
+		}
+
+		/// <summary>A product put on the wishlist from its detail page shows on the wishlist tab.</summary>
+		[Fact]
+		public void A_product_detail_adds_to_the_wishlist ()
+		{
+			app.LogIn ();
+			app.Tab (1, "=== DashboardPage(.|\\n)*Chance Eau Tendre");
+			app.Tap ("(?m)^Chance Eau Tendre");
+			app.WaitFor ("=== ProductDetailPage(.|\\n)*Chance Eau Tendre");
+			app.Tap ("image: wishlist");
+			app.Tab (3, "=== WishlistPage(.|\\n)*Chance\\n");
 		}
 	}
 }
