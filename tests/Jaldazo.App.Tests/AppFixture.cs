@@ -107,6 +107,27 @@ namespace Jaldazo.App.Tests
 			WaitFor ("=== SplashPage");
 		}
 
+		/// <summary>Starts the launcher again as its own process with an app link (as tapped in a mail): after each
+		/// pattern it prints, sends the command. Returns what it printed.</summary>
+		public string Launch (string link, params string[] waitThenCommand)
+		{
+			var output = new StringBuilder ();
+			using var p = Process.Start (new ProcessStartInfo ("dotnet", "\"" + Path.Combine (AppContext.BaseDirectory, "AndroidHost.dll") + "\" \"" + link + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true });
+			p.OutputDataReceived += (s, e) => { lock (output) output.AppendLine (e.Data); };
+			p.BeginOutputReadLine ();
+			for (var i = 0; i < waitThenCommand.Length; i += 2) {
+				for (var end = DateTime.UtcNow.AddSeconds (30); !Regex.IsMatch (Read (output), waitThenCommand [i]); Thread.Sleep (100))
+					if (DateTime.UtcNow > end)
+						throw new Xunit.Sdk.XunitException ("Not shown: " + waitThenCommand [i] + "\n" + Read (output));
+				if (i + 1 < waitThenCommand.Length)
+					p.StandardInput.WriteLine (waitThenCommand [i + 1]);
+			}
+			p.Kill ();
+			return Read (output);
+		}
+
+		static string Read (StringBuilder output) { lock (output) return output.ToString (); }
+
 		public void Dispose ()
 		{
 			input.Add ("quit");

@@ -24,7 +24,7 @@ namespace Jaldazo.App.Tests
 		[Fact]
 		public void The_start_shows_the_splash_page_with_login_register_and_guest ()
 		{
-			app.WaitFor ("=== SplashPage|\\ntabs:");
+			app.WaitFor ("=== (?!JaldazoXamarinSplashPage)");
 			var pages = Regex.Matches (app.Output, "=== (\\w+)").Select (m => m.Groups [1].Value).Distinct ().ToList ();
 			Assert.Equal (new [] { "JaldazoXamarinSplashPage", "SplashPage" }, pages.Take (2));
 			var splash = app.Output.Substring (app.Output.IndexOf ("=== SplashPage"));
@@ -36,7 +36,7 @@ namespace Jaldazo.App.Tests
 		[Fact]
 		public async Task The_api_service_gets_the_shop_data_from_the_shop_domain ()
 		{
-			app.WaitFor ("=== SplashPage|\\ntabs:");
+			app.WaitFor ("=== (?!JaldazoXamarinSplashPage)");
 			var api = new ApiDataService ("api.shop.example/", 1, true, null);
 			var data = await api.GetShopData (new ApiOrder ());
 			Assert.Contains (data.Menu, m => m.Text == "Damendüfte");
@@ -96,6 +96,24 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== ProductDetailPage(.|\\n)*Chance Eau Tendre");
 			app.Tap ("image: wishlist");
 			app.Tab (3, "=== WishlistPage(.|\\n)*Chance\\n");
+		}
+
+		/// <summary>Password forgotten: the app asks for the reset mail; its link, opened as an app link, starts the
+		/// app on the new-password step, which sets the password and goes on to the dashboard.</summary>
+		[Fact]
+		public async Task Password_forgotten_mails_the_link_that_opens_the_new_password_step ()
+		{
+			if (Regex.IsMatch (app.Tab (5, "=== AccountPage"), "Log out"))
+				app.LogOut ();
+			app.Tab (5, "=== AccountPage");
+			app.Tap ("button: Register");
+			app.Tap ("button: Forgot your password");
+			app.Type ("entry: .Email address", "demo@shop.example");
+			app.Tap ("button: Reset password");
+			app.WaitFor ("=== CheckYourMailAccountPage");
+			var mail = await new System.Net.Http.HttpClient ().GetStringAsync ("https://api.shop.example/Mail/Outbox?email=demo@shop.example");
+			var link = Regex.Matches (mail, "https://shop.example/User/NewPassword[^\"]*").Last ().Value;
+			app.Launch (link, "=== Step2PasswordForgottenPage(.|\n)*entry: .New password", "type 1 Demo1234!", "entry: \"\\*+\"", "tap 5", "=== DashboardPage");
 		}
 	}
 }
