@@ -9,7 +9,7 @@ namespace Jaldazo.XamarinApp.Controls
         /// The effect id passed to base must match the name each platform project registers its
         /// tint effect under, or no tint is applied.
         /// </summary>
-        public TintImage(Color color) : base("Jaldazo.XamarinApp.Controls.TintImage")
+        public TintImage(Color color) : base("Jaldazo.XamarinApp.TintImage")
         {  
             TintColor = color;
         }
