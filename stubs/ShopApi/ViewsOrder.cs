@@ -78,7 +78,8 @@ namespace Jaldazo.Stubs.ShopApi
             return new ApiShopConfiguration { LanguageId = q.LanguageId }.CountryToken.ToUpperInvariant();
         }
 
-        public static AddressBaseViewModel AddressOf(User user, int? id) => id == null ? null : user?.Addresses.FirstOrDefault(a => a.Id == id);
+        /// <summary>The user's address by id, with its display texts filled in as address/all fills them (the checkout shows CompactFormat).</summary>
+        public static AddressBaseViewModel AddressOf(User user, int? id) => user?.Addresses.FirstOrDefault(a => a.Id == id) is { } a ? Address(user, a) : null;
 
         /// <summary>The app keeps ApiOrder and posts it back: its payment method, shipping provider and address choice are taken over.
         /// Lines live on the server, unless the server has never seen this cart (after a restart the app's lines are taken).</summary>
