@@ -98,6 +98,34 @@ namespace Jaldazo.App.Tests
 			app.Tab (3, "=== WishlistPage(.|\\n)*Chance\\n");
 		}
 
+		/// <summary>Checkout: a new address shows on the checkout page; PayPal's approval page returns to the app,
+		/// which places the order and thanks.</summary>
+		[Fact]
+		public void Checkout_with_a_new_address_and_paypal_places_the_order ()
+		{
+			app.LogIn ();
+			app.Tab (1, "=== DashboardPage(.|\\n)*Nivea Creme");
+			app.Tap ("(?m)^Nivea Creme");
+			app.WaitFor ("=== ProductDetailPage(.|\\n)*Nivea Creme");
+			app.Tap ("button: Add to cart");
+			app.Tab (4, "=== CartPage(.|\\n)*Nivea Creme");
+			app.Tap ("button: To checkout");
+			app.WaitFor ("=== CheckoutPage");
+			app.Tap ("(?m)^  Add address");
+			app.WaitFor ("=== AddAddressPage");
+			foreach (var (field, text) in new [] { ("First name", "Erika"), ("Last name", "Muster"), ("Street", "Hauptstr"), ("No", "1"), ("Postcode", "10115"), ("City", "Berlin") })
+				app.Type ("entry: ." + field, text);
+			app.Tap ("button: Save address");
+			app.WaitFor ("=== CheckoutPage(.|\\n)*Add address\\n.*Hauptstr 1, 10115 Berlin");
+			app.Tap ("(?m)^  Payment method");
+			app.WaitFor ("=== ChoosePaymentMethodPage");
+			app.Tap ("(?m)^  PayPal");
+			app.WaitFor ("=== CheckoutPage(.|\\n)*PayPal");
+			app.Tap ("button: Continue to payment");
+			app.WaitFor ("=== CheckoutThankyouPage(.|\\n)*We have received your order");
+			app.Tap ("button: Back to the shop");
+		}
+
 		/// <summary>Password forgotten: the app asks for the reset mail; its link, opened as an app link, starts the
 		/// app on the new-password step, which sets the password and goes on to the dashboard.</summary>
 		[Fact]
