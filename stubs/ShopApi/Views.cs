@@ -63,7 +63,8 @@ namespace Jaldazo.Stubs.ShopApi
         public static ProductVariationViewModel Variation(Shop shop, SeedProduct p, SeedVariation v) => new ProductVariationViewModel
         {
             Id = v.Id,
-            Availability = v.Stock > 0 ? Availability.Available : Availability.CentralOrder,
+            // Sold out is 0, the one value the product page does not count as orderable.
+            Availability = v.Stock > 0 ? Availability.Available : default,
             FormattedPrice = Shop.Money(v.Price),
             // The variation's size goes with its base price: the variation rows show no other name.
             FormattedPricePer100 = v.PricePer100 == null ? v.Name : v.Name + " | " + v.PricePer100,
@@ -114,7 +115,8 @@ namespace Jaldazo.Stubs.ShopApi
             ImageUrl = shop.Image(i.Image),
             ManufacturerImageUrl = shop.Image(shop.Brand(i.BrandId)?.Image),
             ReferenceType = ReferenceTypeEnum.Incentive,
-            SearchNavigation = i.BrandId == 0 ? null : Nav("brand:" + i.BrandId, i.Title)
+            // Without a brand every product counts towards the minimum order.
+            SearchNavigation = Nav(i.BrandId == 0 ? "bestselling" : "brand:" + i.BrandId, i.Title)
         };
 
         /// <summary>The search a link stands for: brand:ID, category:ID, product:ID, landing:ID, offers, new, bestselling, or plain text.</summary>
@@ -213,7 +215,7 @@ namespace Jaldazo.Stubs.ShopApi
                 HeaderItems = brand?.Text == null ? new List<RowControlBaseViewModel>() : new List<RowControlBaseViewModel> { new MultiLineTextViewModel { Text = brand.Text } }
             };
             if (withImage && image != null)
-                page.ContentHeaderImage = new ImageViewModel { ImageUrl = image };
+                page.ContentHeaderImage = new ImageViewModel { ImageUrl = image, Height = 230 };
             return page;
         }
 
@@ -292,7 +294,14 @@ namespace Jaldazo.Stubs.ShopApi
                     Id = b.Id, Text = b.Name, ReferenceType = ReferenceTypeEnum.Brand, SearchNavigation = Nav("brand:" + b.Id, b.Name)
                 }).ToList()
             });
-            menu.Add(new MenuItemViewModel { Id = 901, Text = "Sale", ReferenceType = ReferenceTypeEnum.Offers, SearchNavigation = Nav("offers", "Sale") });
+            menu.Add(new MenuItemViewModel { Id = 901, Text = "Sale", ReferenceType = ReferenceTypeEnum.ProductText, SearchNavigation = Nav("offers", "Sale") });
+            // The tabbed menu: MainMenuPageModel opens it for item 27; its children 168 and 174 are the tabs (Damen, Herren).
+            MenuItemViewModel Tab(int id, MenuItemViewModel category) { category.Id = id; return category; }
+            menu.Add(new MenuItemViewModel
+            {
+                Id = 27, Text = "Düfte", ReferenceType = ReferenceTypeEnum.SubMenuViewModel,
+                Children = new List<MenuItemViewModel> { Tab(168, Cat(shop.Category(1))), Tab(174, Cat(shop.Category(2))) }
+            });
             menu.Add(new MenuItemViewModel { Id = 902, Text = "Geschenke", ReferenceType = ReferenceTypeEnum.IncentivesPageListViewModel });
             return menu;
         }
@@ -391,7 +400,7 @@ namespace Jaldazo.Stubs.ShopApi
             // Below the list: more of the wished brands, and the sale.
             var buttons = products.Select(p => p.ManufacturerId).Distinct().Select(shop.Brand).Where(b => b != null)
                 .Select(b => new NavigationBase { Id = b.Id, Text = b.Name, ReferenceType = ReferenceTypeEnum.Brand, SearchNavigation = Nav("brand:" + b.Id, b.Name) })
-                .Append(new NavigationBase { Text = "Sale", ReferenceType = ReferenceTypeEnum.Offers, SearchNavigation = Nav("offers", "Sale") }).ToList();
+                .Append(new NavigationBase { Text = "Sale", ReferenceType = ReferenceTypeEnum.ProductText, SearchNavigation = Nav("offers", "Sale") }).ToList();
             return new WishlistViewModel { Products = products, ButtonVM = new ButtonListViewModel { Buttons = buttons } };
         }
     }

@@ -47,7 +47,7 @@ namespace Jaldazo.Stubs.ShopApi
                 row.ReferenceType = r.Link.StartsWith("brand:") ? ReferenceTypeEnum.Brand
                     : r.Link.StartsWith("category:") ? ReferenceTypeEnum.WebsiteCategory
                     : r.Link.StartsWith("landing:") ? ReferenceTypeEnum.LandingPage
-                    : ReferenceTypeEnum.SearchNavigationViewModel;
+                    : ReferenceTypeEnum.ProductText;
                 if (r.Link.StartsWith("landing:")) row.Id = int.Parse(r.Link.Substring(8));
             }
             return row;
@@ -57,6 +57,7 @@ namespace Jaldazo.Stubs.ShopApi
         {
             HeaderText = page.HeaderText,
             HeaderImage = shop.Image(page.HeaderImage),
+            HeaderItems = new List<RowControlBaseViewModel>(),
             Items = Rows(shop, page.Rows)
         };
 
