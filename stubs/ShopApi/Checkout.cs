@@ -74,7 +74,15 @@ namespace Jaldazo.Stubs.ShopApi
                 var coupon = shop.Coupon(q.Q("coupon"));
                 var refusal = shop.CouponRefusal(coupon, user);
                 if (refusal != null)
-                    throw ApiFailure.Field("Code", refusal);
+                {
+                    // Refused: the coupon row shows the code as not added, with the reason as its hint.
+                    var refused = Views.OrderResponse<ApiOrderResponse>(q, null);
+                    var row = refused.ViewModel.OrderPoOrderRows.OfType<ApiCouponInputRowViewModel>().First();
+                    row.Code = q.Q("coupon");
+                    row.CodeSuccessfullyAdded = false;
+                    row.Hint = new ApiHintRowViewModel(refusal, null, HintType.Error);
+                    return refused;
+                }
                 q.Cart.Coupon = coupon.Code;
                 q.Cart.PendingCoupon = null;
                 return Views.OrderResponse<ApiOrderResponse>(q, null);
@@ -89,14 +97,19 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 Views.Apply(q, order);
                 var code = q.Q("code").Trim();
-                if (!shop.GiftCardBalance.TryGetValue(code, out var balance))
-                    throw ApiFailure.Field("Code", shop.Text("GiftCard_Unknown", "Diese Geschenkkarte ist uns nicht bekannt."));
-                if (balance <= 0)
-                    throw ApiFailure.Field("Code", shop.Text("GiftCard_Empty", "Das Guthaben dieser Geschenkkarte ist aufgebraucht."));
-                if (q.Cart.GiftCards.Contains(code, StringComparer.OrdinalIgnoreCase))
-                    throw ApiFailure.Field("Code", shop.Text("GiftCard_Twice", "Diese Geschenkkarte ist bereits eingelöst."));
-                q.Cart.GiftCards.Add(code);
-                return Views.OrderResponse<ApiOrderResponse>(q, null);
+                var refusal = !shop.GiftCardBalance.TryGetValue(code, out var balance) ? shop.Text("GiftCard_Unknown", "Diese Geschenkkarte ist uns nicht bekannt.")
+                    : balance <= 0 ? shop.Text("GiftCard_Empty", "Das Guthaben dieser Geschenkkarte ist aufgebraucht.")
+                    : q.Cart.GiftCards.Contains(code, StringComparer.OrdinalIgnoreCase) ? shop.Text("GiftCard_Twice", "Diese Geschenkkarte ist bereits eingelöst.") : null;
+                if (refusal == null)
+                    q.Cart.GiftCards.Add(code);
+                // A refusal is no success, with the reason as a page hint (AddGiftCardPageModel marks the field).
+                var response = Views.OrderResponse<ApiOrderResponse>(q, null);
+                if (refusal != null)
+                {
+                    response.Success = false;
+                    response.Hints.Add(ApiToastViewModel.LightError(refusal));
+                }
+                return response;
             });
             r.Post<ApiOrder>("/Order/GetShippingProviders", (q, order) =>
             {

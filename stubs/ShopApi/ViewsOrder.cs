@@ -137,7 +137,7 @@ namespace Jaldazo.Stubs.ShopApi
                 PaymentMethod = cart.Payment == null ? AvailablePayments.NotDefined : Parse<AvailablePayments>(cart.Payment),
                 ShippingProvider = ship == null ? null : Parse<ShippingProviderType>(ship.Type),
                 IdShippingUserAddress = cart.ShippingAddress,
-                PendingCouponCode = cart.PendingCoupon,
+                PendingCouponCode = cart.Coupon ?? cart.PendingCoupon,
                 IdLanguage = q.LanguageId,
                 ContainsPremiumSubscription = false,
                 ShippingAddress = AddressOf(user, cart.ShippingAddress),
@@ -174,8 +174,16 @@ namespace Jaldazo.Stubs.ShopApi
                 });
             foreach (var inc in t.Incentives)
                 vm.OrderPoOrderRows.Add(new ApiIncentiveRowViewModel { IncentiveId = inc.Id, Text = inc.GiftName, RightText = Shop.Money(0), LeftImageUrl = shop.Image(inc.Image) });
+            if (t.Lines.Count > 0 && user?.FreeSamples == true)
+                vm.OrderPoOrderRows.Add(new ApiSampleRowViewModel
+                {
+                    IsCheckboxVisible = true,
+                    CenterText = shop.Text("Cart_FreeSamples", "Gratisproben passend zu deiner Bestellung"),
+                    RightText = Shop.Money(0)
+                });
             vm.OrderPoOrderRows.Add(new ApiCouponInputRowViewModel
             {
+                HeaderText = shop.Text("Cart_Coupon", "Gutscheincode einlösen"),
                 Code = cart.Coupon ?? cart.PendingCoupon,
                 CodeSuccessfullyAdded = cart.Coupon != null ? true : cart.PendingCoupon != null ? false : null,
                 Hint = t.CouponMessage == null ? null : new ApiHintRowViewModel(t.CouponMessage, null, t.CouponApplied ? HintType.Success : HintType.LightError)
@@ -186,10 +194,20 @@ namespace Jaldazo.Stubs.ShopApi
                     : shop.Text("FreeShipping_Reached", "Deine Bestellung wird kostenlos geliefert."), null, HintType.Default));
             foreach (var gc in t.GiftCardUse)
                 vm.OrderPoOrderRows.Add(new ApiHintRowViewModel(string.Format(shop.Text("GiftCard_Used", "Geschenkkarte {0}: -{1}"), gc.Key, Shop.Money(gc.Value)), null, HintType.Success));
+            Sums(shop, t, vm.OrderPoOrderRows);
+            // The checkout shows the cart's rows but for the free-shipping hint.
+            foreach (var row in vm.OrderPoOrderRows)
+                row.ShowInCheckout = !(row is ApiHintRowViewModel h && h.HintType == HintType.Default);
+            return new T { Success = true, ApiOrder = order, ViewModel = vm };
+        }
+
+        /// <summary>The totals rows of a cart or an order.</summary>
+        static void Sums(Shop shop, Totals t, List<RowBaseViewModel> rows)
+        {
             void Sum(string text, decimal value, bool always = false)
             {
                 if (always || value != 0)
-                    vm.OrderPoOrderRows.Add(new DefaultRowViewModel { LeftText = text, RightText = Shop.Money(value) });
+                    rows.Add(new DefaultRowViewModel { LeftText = text, RightText = Shop.Money(value) });
             }
             Sum(shop.Text("Cart_Positions", "Zwischensumme"), t.Positions, true);
             Sum(shop.Text("Cart_GiftWrap", "Geschenkverpackung"), t.GiftWrap);
@@ -197,7 +215,6 @@ namespace Jaldazo.Stubs.ShopApi
             Sum(shop.Text("Cart_Shipping", "Versand"), t.Shipping, t.Lines.Count > 0);
             Sum(shop.Text("Cart_GiftCards", "Geschenkkarten"), -t.GiftCards);
             Sum(shop.Text("Cart_ToPay", "Gesamtsumme"), t.ToPay, true);
-            return new T { Success = true, ApiOrder = order, ViewModel = vm };
         }
 
         public static ShippingProviderViewModel ShippingProvider(SeedShipping s) => new ShippingProviderViewModel
