@@ -268,12 +268,11 @@ namespace Jaldazo.Stubs.ShopApi
                 var user = q.NeedUser();
                 var address = reg?.Address ?? throw ApiFailure.Field("Address", shop.Text("Error_Required", "Bitte fülle dieses Feld aus."));
                 Views.CheckAddress(shop, address);
+                Views.Apply(q, reg.Order);
                 address.Id = shop.NextId();
                 user.Addresses.Add(address);
-                user.DefaultShipping ??= address.Id;
-                if (user.DefaultBilling == null && Views.CanBill(address)) user.DefaultBilling = address.Id;
-                q.Cart.ShippingAddress = address.Id;
-                return Views.OrderResponse<ApiOrderResponse>(q, reg.Order);
+                UseAsDefault(q, user, address);
+                return Views.OrderResponse<ApiOrderResponse>(q, null);
             });
             r.Post<UpdateAddressViewModel>("/address/update", (q, upd) =>
             {
@@ -282,8 +281,10 @@ namespace Jaldazo.Stubs.ShopApi
                 var index = user.Addresses.FindIndex(a => a.Id == address?.Id);
                 if (index < 0) throw new ApiFailure(404, shop.Text("Error_AddressNotFound", "Diese Adresse gibt es nicht."));
                 Views.CheckAddress(shop, address);
+                Views.Apply(q, upd.Order);
                 user.Addresses[index] = address;
-                return Views.OrderResponse<ApiOrderResponse>(q, upd.Order);
+                UseAsDefault(q, user, address);
+                return Views.OrderResponse<ApiOrderResponse>(q, null);
             });
             r.Post<RemoveAddressViewModel>("/address/remove", (q, rem) =>
             {
@@ -304,9 +305,10 @@ namespace Jaldazo.Stubs.ShopApi
                 var bill = user.Addresses.FirstOrDefault(a => a.Id == d?.DefaultBillingUserAddress);
                 if (d?.DefaultBillingUserAddress != null && (bill == null || !Views.CanBill(bill)))
                     throw new ApiFailure(400, shop.Text("Error_BillingAddress", "Eine Packstation oder Filiale kann keine Rechnungsadresse sein."));
+                Views.Apply(q, d?.Order);
                 if (ship != null) { user.DefaultShipping = ship.Id; q.Cart.ShippingAddress = ship.Id; }
                 if (bill != null) { user.DefaultBilling = bill.Id; q.Cart.BillingAddress = bill.Id; }
-                return Views.OrderResponse<ApiOrderResponse>(q, d?.Order);
+                return Views.OrderResponse<ApiOrderResponse>(q, null);
             });
             r.Get("/address/address-types", q => Views.AddressTypes(shop, q.Q("country"), q.User));
             r.Post<AustrianPackingStationAddressViewModel>("/address/search", (q, s) =>
@@ -324,6 +326,13 @@ namespace Jaldazo.Stubs.ShopApi
                             ?? throw new ApiFailure(404, shop.Text("Error_OrderNotFound", "Diese Bestellung gibt es nicht."));
                 return Views.OrderDetails(shop, order);
             });
+        }
+
+        /// <summary>A default address (the user's first, or one marked "use as delivery/billing address") becomes the cart's too.</summary>
+        static void UseAsDefault(Req q, User user, AddressBaseViewModel address)
+        {
+            if (user.DefaultShipping == null || address.IsDefaultShippingAddress) user.DefaultShipping = q.Cart.ShippingAddress = address.Id;
+            if (Views.CanBill(address) && (user.DefaultBilling == null || address.IsDefaultBillingAddress)) user.DefaultBilling = q.Cart.BillingAddress = address.Id;
         }
     }
 }
