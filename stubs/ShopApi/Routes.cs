@@ -211,6 +211,7 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 var user = q.NeedUser();
                 user.Newsletter = true;
+                q.SendUser();
                 shop.SendMail(user.Email, shop.Text("Mail_NewsletterSubject", "Bitte bestätige deine Newsletter-Anmeldung"), "https://shop.example/Newsletter/Confirm?u=" + user.Id);
                 return shop.Text("Newsletter_Subscribed", "Fast geschafft: Bitte bestätige die Anmeldung in der E-Mail, die wir dir geschickt haben.");
             });
@@ -218,6 +219,7 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 var user = q.NeedUser();
                 user.Newsletter = user.NewsletterConfirmed = false;
+                q.SendUser();
                 return shop.Text("Newsletter_Unsubscribed", "Du erhältst keinen Newsletter mehr.");
             });
             r.Post("/Account/NewsletterResendEmail", q =>
@@ -319,12 +321,12 @@ namespace Jaldazo.Stubs.ShopApi
                 new PostNordServicePointResponseViewModel { Addresses = new(Views.Pickups(shop, "PostNordServicePoint", s?.SearchText ?? s?.PostCode).Select(Views.PostNord)) });
 
             // ---- orders ----
-            r.Get("/order/userorders", q => new ApiUserOrdersResponse { Success = true, Orders = q.NeedUser().Orders.Select(o => Views.OrderOverview<OrdersOverviewViewModel>(shop, o)).ToList() });
+            r.Get("/order/userorders", q => new ApiUserOrdersResponse { Success = true, Orders = q.NeedUser().Orders.Select(o => Views.OrderOverview<OrdersOverviewViewModel>(shop, o, Host(q))).ToList() });
             r.Get("/order/userorder", q =>
             {
                 var order = q.NeedUser().Orders.FirstOrDefault(o => o.Id == q.QInt("orderId") || o.Number == q.QInt("orderId"))
                             ?? throw new ApiFailure(404, shop.Text("Error_OrderNotFound", "Diese Bestellung gibt es nicht."));
-                return Views.OrderDetails(shop, order);
+                return Views.OrderDetails(shop, order, Host(q));
             });
         }
 

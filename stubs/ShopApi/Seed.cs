@@ -192,5 +192,18 @@ namespace Jaldazo.Stubs.ShopApi
         public string Forename { get; set; }
         public string Name { get; set; }
         public string Gender { get; set; }
+        public List<SeedOrder> Orders { get; set; } = new();
+    }
+
+    /// <summary>An order the user placed before: variation id -> amount, days since ordered and sent.</summary>
+    public class SeedOrder
+    {
+        public int DaysAgo { get; set; }
+        public int? SentDaysAgo { get; set; }
+        public string State { get; set; }
+        public string Payment { get; set; }
+        public string TrackingNumber { get; set; }
+        public Dictionary<string, int> Lines { get; set; } = new();
+        public Jaldazo.Shop.ViewModels.DefaultAddressViewModel Address { get; set; }
     }
 }

@@ -49,7 +49,8 @@ namespace Jaldazo.Stubs.ShopApi
         public int Id, Number;
         public DateTime Date;
         public Totals Totals;
-        public string Payment, Shipping, Coupon, ReturnState;
+        public string Payment, Shipping, Coupon, ReturnState, TrackingNumber;
+        public DateTime? Sent;
         public AddressBaseViewModel ShippingAddress, BillingAddress;
         public string State = "Offen";
         public int? ReturnReason;
@@ -104,7 +105,20 @@ namespace Jaldazo.Stubs.ShopApi
             foreach (var g in seed.GiftCards)
                 GiftCardBalance[g.Code] = g.Balance;
             foreach (var u in seed.Users)
-                AddUser(u.Email, u.Password, u.Forename, u.Name, u.Gender);
+            {
+                var user = AddUser(u.Email, u.Password, u.Forename, u.Name, u.Gender);
+                foreach (var o in u.Orders)
+                {
+                    var cart = new Cart { Lines = o.Lines.Select(l => new CartLine { VariationId = int.Parse(l.Key), Amount = l.Value }).ToList() };
+                    user.Orders.Add(new Order
+                    {
+                        Id = NextId(), Number = _nextOrderNumber++, Date = DateTime.Now.AddDays(-o.DaysAgo), Totals = Compute(cart, user, o.Address.Country),
+                        Payment = o.Payment, Shipping = ShippingFor(cart, o.Address.Country)?.Type, State = o.State, TrackingNumber = o.TrackingNumber,
+                        Sent = o.SentDaysAgo.HasValue ? DateTime.Now.AddDays(-o.SentDaysAgo.Value) : null,
+                        ShippingAddress = Views.Address(user, o.Address), BillingAddress = o.Address
+                    });
+                }
+            }
         }
 
         public int NextId() => ++_nextId;

@@ -383,7 +383,7 @@ namespace Jaldazo.Stubs.ShopApi
                 CouponCardBalance = Shop.Money(cards),
                 CouponAccountBalance = Shop.Money(0),
                 TotalAssets = Shop.Money(cards),
-                UserAssets = Shop.Money(cards)
+                UserAssets = Shop.Money(0)
             };
         }
 

@@ -229,7 +229,7 @@ namespace Jaldazo.Stubs.ShopApi
 
         // ---------------- orders of the user ----------------
 
-        public static T OrderOverview<T>(Shop shop, Order o) where T : OrdersOverviewViewModel, new()
+        public static T OrderOverview<T>(Shop shop, Order o, string host) where T : OrdersOverviewViewModel, new()
         {
             var t = o.Totals;
             var vm = new T
@@ -256,12 +256,15 @@ namespace Jaldazo.Stubs.ShopApi
             vm.ShippingAddress = o.ShippingAddress;
             vm.OrderStatuts = Parse<OrderState>(o.State);
             if (o.ReturnState != null) vm.ReturnState = Parse<ReturnState>(o.ReturnState);
+            vm.OrderSent = o.Sent;
+            vm.TrackingNumber = o.TrackingNumber;
+            vm.TrackingLink = o.TrackingNumber == null ? null : host + "/StandIn/Tracking?number=" + o.TrackingNumber;
             return vm;
         }
 
-        public static OrderDetailsViewModel OrderDetails(Shop shop, Order o)
+        public static OrderDetailsViewModel OrderDetails(Shop shop, Order o, string host)
         {
-            var vm = OrderOverview<OrderDetailsViewModel>(shop, o);
+            var vm = OrderOverview<OrderDetailsViewModel>(shop, o, host);
             foreach (var l in o.Totals.Lines)
                 vm.OrderPoOrderRows.Add(new ApiOrderPositionRowViewModel
                 {
@@ -270,14 +273,20 @@ namespace Jaldazo.Stubs.ShopApi
                     ItemNumber = l.Variation.Id.ToString(), ProductImageUrl = shop.Image(l.Variation.Images.FirstOrDefault()),
                     FormattedPrice = Shop.Money(l.Total), FormattedSingePrice = Shop.Money(l.Variation.Price), ProductVM = Product(shop, l.Product)
                 });
+            Sums(shop, o.Totals, vm.OrderPoOrderRows);
+            if (vm.CanReturnWholeOrder)
+                vm.OrderPoOrderRows.Add(new RadioRowViewModel { LeftText = shop.Text("Order_Return", "Bestellung zurückschicken") });
             vm.ShippingInformationCardVM = new ShippingInformationCardViewModel
             {
                 HeaderText = vm.StatusText ?? o.State,
                 OrderedDate = o.Date.ToString("dd.MM.yyyy"),
+                SentDate = o.Sent?.ToString("dd.MM.yyyy"),
+                TrackingLink = vm.TrackingLink,
+                ShowTrackingLink = vm.TrackingLink != null,
                 ShippingAddress = o.ShippingAddress,
                 IsPaidItemVisible = o.State != "Offen",
                 IsCanceled = o.State.StartsWith("Abbruch"),
-                ShippingInformationCardType = o.State == "Bezahlt" ? ShippingInformationCardType.Paid : ShippingInformationCardType.Ordered
+                ShippingInformationCardType = o.State switch { "Bezahlt" => ShippingInformationCardType.Paid, "Versendet" => ShippingInformationCardType.Sent, _ => ShippingInformationCardType.Ordered }
             };
             return vm;
         }
