@@ -32,6 +32,7 @@ namespace Jaldazo.Stubs.ShopApi
         public List<SeedGiftCard> GiftCards { get; set; } = new();
         public List<SeedShipping> Shipping { get; set; } = new();
         public List<SeedPaymentGroup> PaymentGroups { get; set; } = new();
+        public List<SeedPayment> ExpressPayments { get; set; } = new();
         public List<SeedAddressType> AddressTypes { get; set; } = new();
         public List<SeedPickupPoint> PickupPoints { get; set; } = new();
         public List<SeedUser> Users { get; set; } = new();

@@ -505,7 +505,8 @@ namespace Jaldazo.Stubs.ShopApi
             if (cart.Coupon != null)
                 user?.UsedCoupons.Add(cart.Coupon);
             user?.Orders.Insert(0, order);
-            Carts.Remove(cartKey);
+            // An empty cart, not none: a cart the server does not know takes up the lines the app posts.
+            Carts[cartKey] = new Cart();
             if (user != null)
                 SendMail(user.Email, Text("Mail_OrderSubject", "Deine Bestellung") + " " + order.Number,
                     string.Join("\n", totals.Lines.Select(l => $"{l.Line.Amount} x {l.Product.Name} {l.Variation.Name} {Money(l.Total)}")) + "\n" + Money(totals.ToPay));

@@ -321,7 +321,9 @@ namespace Jaldazo.Stubs.ShopApi
                 {
                     LanguageId = q.LanguageId,
                     PaymentGroups = groups,
-                    AvailablePayments = shop.Data.PaymentGroups.SelectMany(g => g.Methods).Select(PaymentInfo(shop)).ToList(),
+                    // The express entries (the cart's express buttons) are allowed but in no group: the checkout's list leaves them out.
+                    AvailablePayments = shop.Data.PaymentGroups.SelectMany(g => g.Methods).Select(PaymentInfo(shop))
+                        .Concat(shop.Data.ExpressPayments.Select(PaymentInfo(shop)).Select(p => { p.ShowInPaymentCloudControl = false; return p; })).ToList(),
                     AvailableShippingProviders = shop.Data.Shipping.Select(s => new ShippingProviderInfo { Id = s.Id, Name = s.Name, Image = shop.Image("Ship/" + s.Type + ".png") }).ToList(),
                     HotlinePhoneNumber = shop.Data.HotlinePhoneNumber,
                     FreeShippingFromText = string.Format("Gratis Versand ab {0}", Shop.Money(shop.Data.FreeShippingFrom)),
