@@ -25,7 +25,13 @@ namespace Jaldazo.XamarinApp.Core.Payments
                     {
                         return new ApiPayPalPaymentData();
                     }
-                // All three TeleCash variants share one data type.
+                // The card form's methods pay through TeleCash and share its data type.
+                case AvailablePayments.Creditcard:
+                case AvailablePayments.CreditcardAdyen:
+                case AvailablePayments.CreditcardUid:
+                case AvailablePayments.CreditcardBarzahlen:
+                case AvailablePayments.VorUeber:
+                case AvailablePayments.VorUeberCalc:
                 case AvailablePayments.TeleCashGiropay:
                 case AvailablePayments.TeleCashMaestro:
                 case AvailablePayments.TeleCashVisaMastercard:
