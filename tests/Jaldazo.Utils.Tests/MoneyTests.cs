@@ -21,6 +21,16 @@ namespace Jaldazo.Utils.Tests
             Assert.Equal(expected, Renderer.MoneyAsString(new Money.Money(amount, currency), noZeroDecimalPlaces: noZeroDecimals));
         }
 
+        /// <summary>Each renderer prints the symbol of its own map, also for a culture and currency another one
+        /// rendered before.</summary>
+        [Fact]
+        public void RenderersKeepTheirOwnSymbols()
+        {
+            var money = new Money.Money(5m, CurrencyCode.EUR);
+            Assert.Equal("€5.00", Renderer.MoneyAsString(money));
+            Assert.Equal("Euro5.00", new MoneyRenderer(CultureInfo.InvariantCulture, new Dictionary<CurrencyCode, string> { { CurrencyCode.EUR, "Euro" } }).MoneyAsString(money));
+        }
+
         [Fact]
         public void RendersStarredFixedPointAndParses()
         {

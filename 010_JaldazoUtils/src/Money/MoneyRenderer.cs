@@ -157,7 +157,7 @@ namespace Jaldazo.Utils.Money
         private CultureInfo GetCachedCultureWithOverriddenCurrencySymbol(CultureInfo culture, CurrencyCode currencyCode, CurrencySymbolRenderType currencySymbolRenderType)
         {
             CultureInfo originalCulture = culture ?? _culture;
-            var cacheKey = (originalCulture is GigantCulture ? "G" : "C") + originalCulture.Name + currencyCode + currencySymbolRenderType;
+            var cacheKey = (originalCulture is GigantCulture ? "G" : "C") + originalCulture.Name + currencyCode + currencySymbolRenderType + GetSymbol(currencyCode, currencySymbolRenderType);
             CultureInfo cultureToUse;
             if (!_culturesCache.TryGetValue(cacheKey, out cultureToUse))
             {
