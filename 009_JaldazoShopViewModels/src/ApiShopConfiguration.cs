@@ -46,9 +46,9 @@ namespace Jaldazo.Shop.ViewModels
                 case 8192:
                     return "fi";
                 case 16384:
-                    return "pt";
-                case 32768:
                     return "pl";
+                case 32768:
+                    return "pt";
                 case 65536:
                     return "cz";
                 default:

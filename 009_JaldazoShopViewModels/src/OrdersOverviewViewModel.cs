@@ -18,9 +18,7 @@ namespace Jaldazo.Shop.ViewModels
         private AddressBaseViewModel _shippingAddress;
 
         /// <summary>
-        /// Return states are applied first, but every OrderState branch below overwrites
-        /// StatusText, colour and icon, so a return state is visible only through StateBox, and
-        /// only for the default branch.
+        /// A return state wins over the order state.
         /// </summary>
         private void SetFields()
         {
@@ -31,13 +29,13 @@ namespace Jaldazo.Shop.ViewModels
                     OrderStateColor = "#daeed7";
                     DeliveryStateIcon = "partly_retourned";
                     StateBox = StateBox.PartlyReturned;
-                    break;
+                    return;
                 case ReturnState.WholeReturn:
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Returned");
                     OrderStateColor = "#daeed7";
                     DeliveryStateIcon = "returned";
                     StateBox = StateBox.Returned;
-                    break;
+                    return;
             }
 
             switch (OrderStatuts)
@@ -97,8 +95,7 @@ namespace Jaldazo.Shop.ViewModels
                     StateBox = StateBox.SentExternalPostShop;
                     return;
                 default:
-                    // The default branch leaves StateBox unchanged, so a return state set earlier
-                    // stays in place.
+                    // The default branch leaves StateBox unchanged.
                     OrderStateColor = "#c1dcd3";
                     StatusText = LanguageService.GetTranslation("OrdersOverviewViewModels_SetFields_Process");
                     DeliveryStateIcon = "";

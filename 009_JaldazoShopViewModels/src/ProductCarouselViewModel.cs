@@ -13,13 +13,13 @@ namespace Jaldazo.Shop.ViewModels
         {
         }
         /// <summary>
-        /// Splits the products into pages of productsPerPartition each; 14 products with the
-        /// default of 6 give pages of 6, 6 and 2. maxPartitions is not applied. Null products give
+        /// Splits the products into pages of productsPerPartition each, at most maxPartitions pages;
+        /// 14 products with the defaults of 6 and 3 give pages of 6, 6 and 2. Null products give
         /// an empty page list.
         /// </summary>
         public ProductCarouselViewModel(IEnumerable<ProductViewModel> products, int productsPerPartition = 6, int maxPartitions = 3)
         {
-            this.ProductPages = products?.PartitionOnEnumerable(productsPerPartition).ToList() ?? new List<List<ProductViewModel>>();
+            this.ProductPages = products?.PartitionOnEnumerable(productsPerPartition).Take(maxPartitions).ToList() ?? new List<List<ProductViewModel>>();
         }
 
         private List<List<ProductViewModel>> _productPages;

@@ -26,7 +26,7 @@ namespace Jaldazo.Shop.ViewModels.Tests
             public string GetTranslation(string key, string defaultValue) => "T:" + key;
         }
 
-        class Language : ILanguageService
+        internal class Language : ILanguageService
         {
             public List<AppTranslation> Texts { get; } = new List<AppTranslation>();
             public IDictionary<string, string> Translations { get; } = new Dictionary<string, string>();
