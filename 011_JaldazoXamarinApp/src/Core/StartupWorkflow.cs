@@ -78,7 +78,7 @@ namespace Jaldazo.XamarinApp.Core
             // user's language is fetched below.
             bool loggedIn = await LoadInitialData();
 
-            int languageId = 0;
+            int languageId = LanguageId;
 
             if (loggedIn)
             {
@@ -91,8 +91,7 @@ namespace Jaldazo.XamarinApp.Core
                 }
                 catch (Exception e)
                 {
-                    // When the settings call fails, languageId stays 0. That differs from
-                    // LanguageId, so InitLanguage(0) is then called.
+                    // When the settings call fails, the language stays as it is.
                     Microsoft.AppCenter.Crashes.Crashes.TrackError(e);
                 }
             }
@@ -147,6 +146,7 @@ namespace Jaldazo.XamarinApp.Core
                 case "es-es":
                     return (int)ELanguageCodes.es;
                 case "nl":
+                case "nl-nl":
                     return (int)ELanguageCodes.nl;
                 case "nl-be":
                     return (int)ELanguageCodes.be;
@@ -188,8 +188,8 @@ namespace Jaldazo.XamarinApp.Core
                 {
                     loggedIn = await AutoLogin();
                     result.IsAutoLoggedIn = loggedIn;
-                    await InitAppContext(LanguageId);
                 }
+                await InitAppContext(LanguageId);
 
                 _tcsStart.TrySetResult(result);
             }
