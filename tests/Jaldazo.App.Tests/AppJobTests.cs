@@ -86,6 +86,23 @@ namespace Jaldazo.App.Tests
 			Assert.Matches ("Nivea Soft(.|\n)*Gesamtsumme", app.Tab (4, "=== CartPage(.|\\n)*Nivea Soft"));
 		}
 
+		/// <summary>A coupon redeemed on the cart takes its discount off; removed, the code can be entered again.</summary>
+		[Fact]
+		public void A_coupon_is_redeemed_and_removed_on_the_cart ()
+		{
+			app.Tab (1, "=== DashboardPage(.|\\n)*Chance Eau Tendre");
+			app.Tap ("(?m)^Chance Eau Tendre");
+			app.WaitFor ("=== ProductDetailPage(.|\\n)*Chance Eau Tendre");
+			app.Tap ("button: Add to cart");
+			app.Tab (4, "=== CartPage(.|\\n)*Chance");
+			app.Tap ("image: arrow_down");
+			app.Type ("entry: .Discount code", "FUENF");
+			app.Tap ("button: Redeem");
+			app.WaitFor ("Gutschein\n  -5,00 €");
+			app.Tap ("button: Remove");
+			app.WaitFor ("entry: .Discount code");
+		}
+
 		/// <summary>A product put on the wishlist from its detail page shows on the wishlist tab.</summary>
 		[Fact]
 		public void A_product_detail_adds_to_the_wishlist ()

@@ -24,11 +24,11 @@ namespace Jaldazo.XamarinApp.Controls
         /// </summary>
         public static readonly BindableProperty SaveButtonClickCommandParameterProperty =
             BindableProperty.Create(nameof(SaveButtonClickCommandParameter), typeof(object),
-                typeof(JaldazoCouponsControl), null, BindingMode.OneWayToSource);
+                typeof(JaldazoCouponsControl), null, BindingMode.OneWay);
 
         public static readonly BindableProperty RemoveButtonClickCommandProperty =
             BindableProperty.Create(nameof(RemoveButtonClickCommand), typeof(ICommand),
-                typeof(JaldazoCouponsControl), null, BindingMode.OneWayToSource);
+                typeof(JaldazoCouponsControl), null, BindingMode.OneWay);
 
         /// <summary>
         /// Save and Remove share one grid cell; CodeSuccessfullyAdded decides which one is visible,
@@ -36,7 +36,7 @@ namespace Jaldazo.XamarinApp.Controls
         /// </summary>
         public static readonly BindableProperty SaveButtonClickCommandProperty =
             BindableProperty.Create(nameof(SaveButtonClickCommand), typeof(ICommand),
-                typeof(JaldazoCouponsControl), null, BindingMode.OneWayToSource);
+                typeof(JaldazoCouponsControl), null, BindingMode.OneWay);
 
         /// <summary>
         /// The confirmation label shows this value rather than the entry text, so it must hold the
@@ -44,7 +44,7 @@ namespace Jaldazo.XamarinApp.Controls
         /// </summary>
         public static readonly BindableProperty PendingCouponCodeProperty =
             BindableProperty.Create(nameof(PendingCouponCode), typeof(string),
-                typeof(JaldazoCouponsControl), string.Empty, BindingMode.OneWayToSource);
+                typeof(JaldazoCouponsControl), string.Empty, BindingMode.OneWay);
 
         public JaldazoCouponsControl()
         {
