@@ -254,9 +254,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 await _authService.Login(login);
 
 
-                // This login path reports the AddToWishlist event type to the tracking service,
-                // not a login event.
-                await _architectureSpecific.TrackAdjustEvent(AdjustEventType.AddToWishlist);
+                await _architectureSpecific.TrackAdjustEvent(AdjustEventType.Login);
 
 
                 await ProceedAfterLogin();

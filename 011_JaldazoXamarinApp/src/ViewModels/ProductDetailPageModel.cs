@@ -301,7 +301,6 @@ namespace Jaldazo.XamarinApp.ViewModels
             if (initData is ProductViewModel)
             {
                 Product = initData as ProductViewModel;
-                // The tracked id is ArticleId here but Id in the article-number branch below.
                 _architectureSpecific.TrackSolretecItemView(Product.ArticleId.ToString());
             }
             else if (initData is int)
@@ -313,7 +312,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 {
                     var newProduct = products.Products[0];
                     Product = newProduct;
-                    _architectureSpecific.TrackSolretecItemView(Product.Id.ToString());
+                    _architectureSpecific.TrackSolretecItemView(Product.ArticleId.ToString());
                 }
             }
 
