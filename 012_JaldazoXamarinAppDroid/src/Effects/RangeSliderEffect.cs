@@ -41,9 +41,7 @@ namespace Jaldazo.XamarinApp.Droid.Effects
             rangeSlider.SetCustomThumbPressedImage(drawableNormal);
 
             var originalDrawable2 = context.Resources.GetDrawable(Resource.Drawable.ic_rangeslider_thumb);
-            // Raw pixels, not density-scaled, so this image is only larger than the normal one on
-            // low-density screens.
-            var drawablePressed = ConvertToBitmap(originalDrawable2, 36, 37);
+            var drawablePressed = ConvertToBitmap(originalDrawable2, Convert.ToInt16(this.GetFormsScreenValue(36, scale)), Convert.ToInt16(this.GetFormsScreenValue(37, scale)));
             rangeSlider.SetCustomThumbPressedImage(drawablePressed);
         }
         private static Bitmap ConvertToBitmap(Drawable drawable, int widthPixels, int heightPixels)

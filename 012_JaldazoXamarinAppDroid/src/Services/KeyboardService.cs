@@ -37,13 +37,12 @@ namespace Jaldazo.XamarinApp.Droid.Services
 		{
 			GetInputMethodManager();
 
-			// Any layout pass while shown raises hidden, even if the keyboard is still up.
 			if (!wasShown && IsCurrentlyShown())
 			{
 				KeyboardIsShown?.Invoke(this, EventArgs.Empty);
 				wasShown = true;
 			}
-			else if (wasShown)
+			else if (wasShown && !IsCurrentlyShown())
 			{
 				KeyboardIsHidden?.Invoke(this, EventArgs.Empty);
 				wasShown = false;
