@@ -9,6 +9,7 @@ namespace Android.OS
 	{
 		Lollipop = 21,
 		M = 23,
+		O = 26,
 		R = 30,
 	}
 

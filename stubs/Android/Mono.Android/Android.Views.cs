@@ -10,6 +10,10 @@ namespace Android.Views
 {
 	public class View : Java.Lang.Object
 	{
+		public const string AutofillHintUsername = "username";
+		public const string AutofillHintPassword = "password";
+		public const string AutofillHintCreditCardNumber = "creditCardNumber";
+
 		static readonly IBinder windowToken = new Binder ();
 		IOnTouchListener touchListener;
 		ViewTreeObserver observer;
@@ -30,6 +34,9 @@ namespace Android.Views
 		public IBinder WindowToken => windowToken;
 		public bool IsFocused => Focused == this;
 		public ViewTreeObserver ViewTreeObserver => observer ?? (observer = new ViewTreeObserver ());
+		public ImportantForAutofill ImportantForAutofill { get; set; }
+		/// <summary>What the autofill service is told the view holds (API 26).</summary>
+		public string[] AutofillHints { get; private set; }
 
 		public void Layout (int l, int t, int r, int b)
 		{
@@ -39,6 +46,7 @@ namespace Android.Views
 
 		public void SetPadding (int left, int top, int right, int bottom) => Padding = new [] { left, top, right, bottom };
 		public void SetMinimumHeight (int minHeight) => MinimumHeight = minHeight;
+		public void SetAutofillHints (params string[] autofillHints) => AutofillHints = autofillHints;
 		public bool RequestFocus () { Focused = this; return true; }
 		public void ClearFocus () { if (Focused == this) Focused = null; }
 		public void SetOnTouchListener (IOnTouchListener l) => touchListener = l;
@@ -59,6 +67,9 @@ namespace Android.Views
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IList<View> Children { get; } = new List<View> ();
+
+		/// <summary>The child at the index, or null past the children.</summary>
+		public View GetChildAt (int index) => index >= 0 && index < Children.Count ? Children [index] : null;
 
 		public virtual bool OnInterceptTouchEvent (MotionEvent ev) => false;
 
@@ -95,6 +106,8 @@ namespace Android.Views
 
 	[Flags]
 	public enum StatusBarVisibility { Visible = 0 }
+
+	public enum ImportantForAutofill { Auto = 0, Yes = 1 }
 
 	[Flags]
 	public enum SystemUiFlags { LightStatusBar = 0x2000 }
