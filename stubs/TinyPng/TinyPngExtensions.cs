@@ -1,6 +1,6 @@
-// Stands in for TinyPng's task extensions: Download and SaveImageToDisk read the local result file instead of the web service.
-using System;
+// Stands in for TinyPng's task extensions: Download fetches the result from the URL the client named; SaveImageToDisk writes it.
 using System.IO;
+using System.Net.Http;
 using System.Threading.Tasks;
 using TinyPng.Responses;
 
@@ -8,10 +8,12 @@ namespace TinyPng
 {
     public static class TinyPngExtensions
     {
+        private static readonly HttpClient Http = new HttpClient();
+
         public static async Task<TinyPngImageResponse> Download(this Task<TinyPngCompressResponse> compressResponse, PreserveMetadata metadata)
         {
             var response = await compressResponse.ConfigureAwait(false);
-            return new TinyPngImageResponse(File.ReadAllBytes(new Uri(response.Output.Url).LocalPath));
+            return new TinyPngImageResponse(await Http.GetByteArrayAsync(response.Output.Url).ConfigureAwait(false));
         }
 
         public static async Task SaveImageToDisk(this Task<TinyPngImageResponse> imageResponse, string filePath)
