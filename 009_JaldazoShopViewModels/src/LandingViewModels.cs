@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using Jaldazo.Utils.Base.Services;
 using Newtonsoft.Json;
 
 namespace Jaldazo.Shop.ViewModels
@@ -116,5 +117,11 @@ namespace Jaldazo.Shop.ViewModels
         public int ArticlesCount { get; set; }
         public string[] PositionImageUrls { get; set; }
         public string ShippingStateText { get; set; }
+
+        /// <summary>
+        /// The texts for the view's binding, which cannot bind the static ViewModelBase.LanguageService.
+        /// </summary>
+        [JsonIgnore]
+        public new ILanguageService LanguageService => ViewModelBase.LanguageService;
     }
 }

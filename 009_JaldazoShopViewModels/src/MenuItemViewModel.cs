@@ -9,6 +9,11 @@ namespace Jaldazo.Shop.ViewModels
     public class MenuItemViewModel : NavigationBase
     {
         public List<MenuItemViewModel> Children { get; set; }
+
+        /// <summary>
+        /// The last entry of its group, shown without a divider below.
+        /// </summary>
+        public bool LastElement { get; set; }
     }
 
     /// <summary>
@@ -32,6 +37,7 @@ namespace Jaldazo.Shop.ViewModels
                 {
                     var result = new MenuItemGroupViewModel { Name = group.Key, ShortName = group.Key };
                     result.AddRange(group);
+                    result[result.Count - 1].LastElement = true;
                     return result;
                 })
                 .ToList();

@@ -14,5 +14,10 @@ namespace Jaldazo.Shop.ViewModels
     public class ImageViewModel : RowControlBaseViewModel
     {
         public double Height { get; set; }
+
+        /// <summary>
+        /// A second text under Text, e.g. on a category's header image.
+        /// </summary>
+        public string Text2 { get; set; }
     }
 }

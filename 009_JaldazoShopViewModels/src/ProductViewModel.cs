@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Input;
+using Jaldazo.Utils.Base.Services;
 using Jaldazo.Utils.DataAccess;
 using Newtonsoft.Json;
 
@@ -19,6 +20,7 @@ namespace Jaldazo.Shop.ViewModels
         public string SecondCategory { get; set; }
         public int SecondCategoryId { get; set; }
         public string Description { get; set; }
+        public string DescriptionByManufacturer { get; set; }
         public string AdditionalDescription { get; set; }
         public string DetailedDescription { get; set; }
         public string MediumImageUrl { get; set; }
@@ -40,6 +42,7 @@ namespace Jaldazo.Shop.ViewModels
         public PriceDisplayFlags PriceDisplayFlags { get; set; }
         public string RenderStrikeThrough { get; set; }
         public bool RenderThirtyDaysLowestPrice { get; set; }
+        public bool RenderFireIcon { get; set; }
         public bool IsNew { get; set; }
         public bool IsSale { get; set; }
         public string MarginIsSale { get; set; }
@@ -50,6 +53,12 @@ namespace Jaldazo.Shop.ViewModels
         /// A placeholder tile shown while the list loads.
         /// </summary>
         public bool IsDummy { get; set; }
+
+        /// <summary>
+        /// The texts for the view's binding, which cannot bind the static ViewModelBase.LanguageService.
+        /// </summary>
+        [JsonIgnore]
+        public new ILanguageService LanguageService => ViewModelBase.LanguageService;
     }
 
     /// <summary>
@@ -58,12 +67,28 @@ namespace Jaldazo.Shop.ViewModels
     public class ProductVariationViewModel : ViewModelBase
     {
         public int Id { get; set; }
+        public string ArticleDescription { get; set; }
+        public string Description { get; set; }
+        public string Size { get; set; }
+        public string ImageUrl { get; set; }
         public Availability Availability { get; set; }
+        public string AvailabilityText { get; set; }
+
+        /// <summary>
+        /// The colour of AvailabilityText as a hex string; none shows green.
+        /// </summary>
+        public string AvailabilityColor { get; set; }
         public string FormattedPrice { get; set; }
         public string FormattedPricePer100 { get; set; }
         public string FormattedUvp { get; set; }
+        public string FormattedDiscount { get; set; }
+        public bool RenderDiscountBatch { get; set; }
+        public string YouSaveText { get; set; }
         public string ThirtyDaysLowestPrice { get; set; }
+        public bool RenderThirtyDaysLowestPrice { get; set; }
         public string RenderStrikeThrough { get; set; }
+        public bool RenderFireIcon { get; set; }
+        public bool IsPremium { get; set; }
     }
 
     /// <summary>

@@ -20,6 +20,18 @@ namespace Jaldazo.Shop.ViewModels
 
         [JsonIgnore]
         public bool AnySelected => SelectedCount > 0;
+
+        /// <summary>
+        /// The name of the first selected value, shown beside the filter's name.
+        /// </summary>
+        [JsonIgnore]
+        public string FirstSelectedString => Attributes?.FirstOrDefault(x => x.Selected)?.Name;
+
+        /// <summary>
+        /// The number of selected values for the filter's badge; none while nothing is selected.
+        /// </summary>
+        [JsonIgnore]
+        public string SelectedBadgeCount => AnySelected ? SelectedCount.ToString() : null;
     }
 
     /// <summary>

@@ -32,6 +32,7 @@ namespace Jaldazo.Stubs.ShopApi
                 ArticleId = p.Id,
                 Text = p.Name,
                 Description = p.Name,
+                DescriptionByManufacturer = p.Name,
                 AdditionalDescription = p.Variations.Count == 1 ? v.Name : null,
                 DetailedDescription = p.Text,
                 Manufacturer = brand?.Name,
@@ -69,7 +70,9 @@ namespace Jaldazo.Stubs.ShopApi
             FormattedPricePer100 = v.PricePer100 == null ? v.Name : v.Name + " | " + v.PricePer100,
             FormattedUvp = v.OldPrice.HasValue ? Shop.Money(v.OldPrice.Value) : null,
             ThirtyDaysLowestPrice = v.OldPrice.HasValue ? Shop.Money(v.Price) : null,
-            RenderStrikeThrough = v.OldPrice.HasValue ? "StrikeThrough" : null
+            RenderStrikeThrough = v.OldPrice.HasValue ? "StrikeThrough" : null,
+            AvailabilityText = v.Stock > 0 ? shop.Text("Availability_InStock", "Sofort lieferbar") : shop.Text("Availability_SoldOut", "Ausverkauft"),
+            AvailabilityColor = v.Stock > 0 ? null : "#C32F40"
         };
 
         public static ProductDetailsViewModel Details(Shop shop, SeedProduct p) => new ProductDetailsViewModel
