@@ -5,7 +5,8 @@ namespace Jaldazo.XamarinApp.Controls.Rows
 {
     /// <summary>
     /// A row of the main menu: the menu item's text with an arrow and a divider below. A tap runs
-    /// the menu page model's MenuClicked with the item.
+    /// the ItemTappedCommand of the page model that shows the row (main menu, dashboard, landing page)
+    /// with the item.
     /// </summary>
     public class JaldazoMainMenuRow : ItemTappedContentView
     {
@@ -30,8 +31,8 @@ namespace Jaldazo.XamarinApp.Controls.Rows
             layout.GestureRecognizers.Add(tap);
             Content = layout;
 
-            SetBinding(ItemTappedCommandProperty, new Binding(nameof(MainMenuPageModel.MenuClicked),
-                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(MainMenuPageModel))));
+            SetBinding(ItemTappedCommandProperty, new Binding(nameof(BasePageModel.ItemTappedCommand),
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(BasePageModel))));
         }
     }
 }
