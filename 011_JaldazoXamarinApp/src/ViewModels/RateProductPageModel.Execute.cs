@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Jaldazo.XamarinApp.Services;
 using Jaldazo.XamarinApp.Utils;
@@ -8,8 +9,9 @@ namespace Jaldazo.XamarinApp.ViewModels
     public partial class RateProductPageModel
     {
         /// <summary>
-        /// Sends the rating; on success the confirmation page follows, on a server validation
-        /// error the fields show it and the form stays open.
+        /// Sends the rating; on success the confirmation page follows. The form has no field that
+        /// shows a server validation error (no stars chosen), so the refusal shows as the page
+        /// error and the form stays open.
         /// </summary>
         private async Task<VoidType> ExecuteRateProduct()
         {
@@ -22,7 +24,10 @@ namespace Jaldazo.XamarinApp.ViewModels
             catch (ApiException ex)
             {
                 SetValidationErrors(ex);
-                await SetPageError(ex);
+                if (ex.Details?.FieldErrors?.Any() == true)
+                    await SetPageError(string.Join("\n", ex.Details.FieldErrors.SelectMany(x => x.Value)));
+                else
+                    await SetPageError(ex);
             }
             catch (Exception ex)
             {
