@@ -98,6 +98,26 @@ namespace Jaldazo.App.Tests
 			app.Tab (3, "=== WishlistPage(.|\\n)*Chance\\n");
 		}
 
+		/// <summary>Issue 15: a second size chosen from the product's "+2 more" goes into the cart; a rating with no
+		/// stars shows why the server refused it.</summary>
+		[Fact]
+		public void A_second_size_goes_into_the_cart_and_a_rating_without_stars_shows_the_refusal ()
+		{
+			app.LogIn ();
+			app.Tab (1, "=== DashboardPage(.|\\n)*My Way");
+			app.Tap ("(?m)^My Way");
+			app.Tap ("\\+2 more");
+			app.Tap ("(?m)^  50 ml \\|");
+			app.WaitFor ("=== ProductDetailPage(.|\\n)*\n50 ml \\| 169,90");
+			app.Tap ("button: Add to cart");
+			app.Tap ("(?m)^  \\(2\\)");
+			app.Tap ("button: Write a review");
+			app.Tap ("button: Submit rating");
+			app.WaitFor ("=== ErrorOverlayPopup(.|\\n)*Bitte vergib 1 bis 5 Sterne");
+			app.Tap ("button: OK");
+			app.Tab (4, "=== CartPage(.|\\n)*My Way My Way 50 ml");
+		}
+
 		/// <summary>Checkout: a new address shows on the checkout page; PayPal's approval page returns to the app,
 		/// which places the order and thanks.</summary>
 		[Fact]
