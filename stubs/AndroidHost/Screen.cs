@@ -1,11 +1,13 @@
-// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries and list items (numbered for tap and type), and the dialogs.
+// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers (numbered for tap and type), and the dialogs.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Xamarin.RangeSlider.Forms;
 
 namespace AndroidHost
 {
@@ -99,7 +101,7 @@ namespace AndroidHost
 		/// <summary>One line for an element the user sees or uses; null for layouts and the like.</summary>
 		string Describe (Element element)
 		{
-			if (element is View item && item.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None)
+			if (element is View item && item.Parent is SelectableItemsView items && items.SelectionMode != SelectionMode.None && items.ItemsSource?.Cast<object> ().Contains (item.BindingContext) == true)
 				return Number (() => items.SelectedItem = item.BindingContext) + "item: " + Line (element);
 			if (element is View row && row.Parent is ViewCell cell && cell.Parent is ListView list && !IsGroupHeader (list, cell))
 				return Number (() => TapRow (list, cell)) + "item: " + Line (element);
@@ -128,6 +130,8 @@ namespace AndroidHost
 				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
 			case Image image when image.Source is FileImageSource file && image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (image) + "image: " + file.File;
+			case RangeSlider slider when Platform.GetRenderer (slider) is RangeSliderRenderer renderer && renderer.Control != null:
+				return Number (() => { }, t => Drag (renderer.Control, t)) + FormattableString.Invariant ($"range: {slider.LowerValue} - {slider.UpperValue} (of {slider.MinimumValue} - {slider.MaximumValue}; type N lower upper)");
 			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (view) + "(tappable)";
 			default:
@@ -142,6 +146,16 @@ namespace AndroidHost
 			if (tap == null)
 				return "";
 			return Number (() => typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (tap, new object [] { view }));
+		}
+
+		/// <summary>Drags a range slider's thumbs to the two values typed.</summary>
+		static void Drag (Xamarin.RangeSlider.RangeSliderControl control, string text)
+		{
+			var values = text.Split (new [] { ' ', '-' }, StringSplitOptions.RemoveEmptyEntries).Select (v => float.TryParse (v, NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f : float.NaN).ToList ();
+			if (values.Count == 2 && !values.Any (float.IsNaN))
+				control.Drag (values [0], values [1]);
+			else
+				Console.WriteLine ("? type N lower upper");
 		}
 
 		static bool IsGroupHeader (ListView list, Cell cell)

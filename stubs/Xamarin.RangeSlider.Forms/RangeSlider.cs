@@ -45,5 +45,8 @@ namespace Xamarin.RangeSlider.Forms
         public bool StepValueContinuously { get => (bool)GetValue(StepValueContinuouslyProperty); set => SetValue(StepValueContinuouslyProperty, value); }
 
         public double TextSize { get => (double)GetValue(TextSizeProperty); set => SetValue(TextSizeProperty, value); }
+
+        /// <summary>Called by the platform renderer when the user has let go of a thumb.</summary>
+        public void OnDragCompleted() => DragCompleted?.Invoke(this, EventArgs.Empty);
     }
 }

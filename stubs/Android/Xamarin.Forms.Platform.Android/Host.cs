@@ -140,26 +140,42 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		/// <summary>The views made from an items view's template for its items, made again when the items change.</summary>
+		/// <summary>The views made from an items view's template for its items, made again when the items change
+		/// (a row keeps its view only for the same item object), between the header and footer views.</summary>
 		sealed class Realized
 		{
 			List<object> items = new List<object> ();
 			List<View> views = new List<View> ();
+			View header, footer;
 
-			public List<View> Views (ItemsView owner)
+			public IEnumerable<View> Views (ItemsView owner)
 			{
 				var now = owner.ItemsSource?.Cast<object> ().ToList () ?? new List<object> ();
-				if (now.SequenceEqual (items))
-					return views;
-				var old = items.Select ((item, i) => (item, views [i])).ToList ();
-				items = now;
-				views = now.Select (item => old.FirstOrDefault (o => ReferenceEquals (o.item, item)).Item2 ?? Make (owner, item)).ToList ();
-				return views;
+				if (now.Count != items.Count || now.Where ((item, i) => !ReferenceEquals (item, items [i])).Any ()) {
+					var old = items.Select ((item, i) => (item, views [i])).ToList ();
+					items = now;
+					views = now.Select (item => old.FirstOrDefault (o => ReferenceEquals (o.item, item)).Item2 ?? Make (owner, item, owner.ItemTemplate)).ToList ();
+				}
+				var structured = owner as StructuredItemsView;
+				header = Decoration (owner, structured?.Header, structured?.HeaderTemplate, header);
+				footer = Decoration (owner, structured?.Footer, structured?.FooterTemplate, footer);
+				return new [] { header }.Concat (views).Concat (new [] { footer }).Where (v => v != null);
 			}
 
-			static View Make (ItemsView owner, object item)
+			/// <summary>A header or footer: the view given, or one made from its template for the object given.</summary>
+			static View Decoration (ItemsView owner, object content, DataTemplate template, View made)
 			{
-				var template = owner.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, owner) : owner.ItemTemplate;
+				if (content is View view) {
+					if (view.Parent == null)
+						owner.AddLogicalChild (view);
+					return view;
+				}
+				return content == null ? null : made != null && made.BindingContext == content ? made : Make (owner, content, template);
+			}
+
+			static View Make (ItemsView owner, object item, DataTemplate itemTemplate)
+			{
+				var template = itemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, owner) : itemTemplate;
 				var view = template?.CreateContent () as View ?? new Label { Text = item?.ToString () };
 				view.BindingContext = item;
 				owner.AddLogicalChild (view);
