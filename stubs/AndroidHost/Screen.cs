@@ -128,7 +128,8 @@ namespace AndroidHost
 				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
 			case CheckBox check:
 				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
-			case Image image when image.Source is FileImageSource file && image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
+			case Image image when image.Source is FileImageSource file && (image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any () || !string.IsNullOrEmpty (file.File) && image.Parent is View parent && parent.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ()):
+				// An image in a tappable view (a checkbox's box, a toggle's state) shows its file name too.
 				return Tappable (image) + "image: " + file.File;
 			case RangeSlider slider when Platform.GetRenderer (slider) is RangeSliderRenderer renderer && renderer.Control != null:
 				return Number (() => { }, t => Drag (renderer.Control, t)) + FormattableString.Invariant ($"range: {slider.LowerValue} - {slider.UpperValue} (of {slider.MinimumValue} - {slider.MaximumValue}; type N lower upper)");
@@ -139,13 +140,14 @@ namespace AndroidHost
 			}
 		}
 
-		/// <summary>A number when the view has a tap gesture: tapping raises it.</summary>
+		/// <summary>A number when the view has tap gestures: tapping raises each of them, as a phone does.</summary>
 		string Tappable (View view)
 		{
-			var tap = view.GestureRecognizers.OfType<TapGestureRecognizer> ().FirstOrDefault ();
-			if (tap == null)
+			var recognizers = view.GestureRecognizers.OfType<TapGestureRecognizer> ().ToList ();
+			if (recognizers.Count == 0)
 				return "";
-			return Number (() => typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (tap, new object [] { view }));
+			var sendTapped = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			return Number (() => recognizers.ForEach (tap => sendTapped.Invoke (tap, new object [] { view })));
 		}
 
 		/// <summary>Drags a range slider's thumbs to the two values typed.</summary>
