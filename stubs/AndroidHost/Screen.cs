@@ -119,11 +119,11 @@ namespace AndroidHost
 			case ImageButton imageButton:
 				return Number (() => ((IButtonController) imageButton).SendClicked ()) + "button: " + ((imageButton.Source as FileImageSource)?.File ?? "image");
 			case SearchBar search:
-				return Number (() => ((ISearchBarController) search).OnSearchButtonPressed (), t => search.Text = t) + "search: " + Value (search.Text, search.Placeholder);
+				return Number (() => ((ISearchBarController) search).OnSearchButtonPressed (), t => { search.Focus (); search.Text = t; }) + "search: " + Value (search.Text, search.Placeholder);
 			case Entry entry:
-				return Number (() => ((IEntryController) entry).SendCompleted (), t => entry.Text = t) + "entry: " + Value (entry.IsPassword && !string.IsNullOrEmpty (entry.Text) ? new string ('*', entry.Text.Length) : entry.Text, entry.Placeholder);
+				return Number (() => ((IEntryController) entry).SendCompleted (), t => { entry.Focus (); entry.Text = t; }) + "entry: " + Value (entry.IsPassword && !string.IsNullOrEmpty (entry.Text) ? new string ('*', entry.Text.Length) : entry.Text, entry.Placeholder);
 			case Editor editor:
-				return Number (() => { }, t => editor.Text = t) + "editor: " + Value (editor.Text, editor.Placeholder);
+				return Number (() => { }, t => { editor.Focus (); editor.Text = t; }) + "editor: " + Value (editor.Text, editor.Placeholder);
 			case Switch sw:
 				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
 			case CheckBox check:

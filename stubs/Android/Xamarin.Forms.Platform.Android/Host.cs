@@ -1,8 +1,9 @@
-// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing), the renderers of its elements, dialogs, opened links; the launcher reads and answers these.
+// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing), the renderers of its elements, the input focus, dialogs, opened links; the launcher reads and answers these.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms.Internals;
 
@@ -97,6 +98,8 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			var chain = VisibleChain (app);
 			var changed = VisiblePage != chain.LastOrDefault ();
+			if (changed)
+				SetFocus (null);
 			foreach (var gone in shown.AsEnumerable ().Reverse ().Where (p => !chain.Contains (p)))
 				((IPageController) gone).SendDisappearing ();
 			shown = chain;
@@ -106,6 +109,21 @@ namespace Xamarin.Forms.Platform.Android
 				Realize (chain [0], context);
 			Updated?.Invoke ();
 			return changed;
+		}
+
+		static VisualElement focused;
+
+		/// <summary>Gives the element the input focus (null: none), as a phone's window holds one focused view:
+		/// the one that had it is unfocused first. Raises Focused and Unfocused.</summary>
+		internal static void SetFocus (VisualElement element)
+		{
+			if (focused == element)
+				return;
+			var key = (BindablePropertyKey) typeof (VisualElement).GetField ("IsFocusedPropertyKey", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue (null);
+			var old = focused;
+			focused = element;
+			old?.SetValue (key, false);
+			element?.SetValue (key, true);
 		}
 
 		static void Realize (Element element, global::Android.Content.Context context)

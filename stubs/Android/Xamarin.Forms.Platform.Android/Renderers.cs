@@ -76,17 +76,31 @@ namespace Xamarin.Forms.Platform.Android
 		public void SetElement (VisualElement element)
 		{
 			var old = Element;
-			if (old != null)
+			if (old != null) {
 				old.PropertyChanged -= OnElementPropertyChanged;
+				old.FocusChangeRequested -= OnFocusChangeRequested;
+			}
 			Element = (TElement) element;
-			if (Element != null)
+			if (Element != null) {
 				Element.PropertyChanged += OnElementPropertyChanged;
+				Element.FocusChangeRequested += OnFocusChangeRequested;
+			}
 			OnElementChanged (new ElementChangedEventArgs<TElement> (old, Element));
 			if (Element == null)
 				return;
 			// The element is on a platform now: its pending alerts are sent and it can be measured.
 			setPlatformEnabled.Invoke (Element, new object [] { true });
 			Element.EffectControlProvider = this;
+		}
+
+		/// <summary>Focus() and Unfocus() of the element: the native view takes or gives up the input focus.</summary>
+		void OnFocusChangeRequested (object sender, VisualElement.FocusRequestArgs e)
+		{
+			if (e.Focus)
+				Host.SetFocus (Element);
+			else if (Element.IsFocused)
+				Host.SetFocus (null);
+			e.Result = true;
 		}
 
 		protected virtual void OnElementChanged (ElementChangedEventArgs<TElement> e) { }
