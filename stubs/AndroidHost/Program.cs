@@ -121,7 +121,8 @@ namespace AndroidHost
 			MainLoop.Current.Quit ();
 		}
 
-		/// <summary>Commands: tap N, type N text, answer N, back, quit (an empty line shows the screen again).
+		/// <summary>Commands: tap N, type N text, scroll [N] (the list holding item N, else the first, to its end),
+		/// answer N, back, quit (an empty line shows the screen again).
 		/// At the end of the input the launcher waits until the screen has been still for 3 s, then quits.</summary>
 		static void ReadCommands ()
 		{
@@ -150,6 +151,9 @@ namespace AndroidHost
 			case "type":
 				screen.Type (n, parts.Length > 2 ? parts [2] : "");
 				break;
+			case "scroll":
+				screen.Scroll (n);
+				break;
 			case "answer":
 				var dialog = Host.Dialogs.LastOrDefault ();
 				if (dialog == null || n < 1 || n > dialog.Buttons.Count)
@@ -165,7 +169,7 @@ namespace AndroidHost
 				Quit ();
 				break;
 			default:
-				Console.WriteLine ("? commands: tap N, type N text, answer N, back, quit");
+				Console.WriteLine ("? commands: tap N, type N text, scroll [N], answer N, back, quit");
 				break;
 			}
 		}

@@ -1,4 +1,4 @@
-// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers (numbered for tap and type), and the dialogs.
+// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers (numbered for tap and type), and the dialogs; lists scroll.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,6 +15,10 @@ namespace AndroidHost
 	{
 		readonly List<Action> taps = new List<Action> ();
 		readonly List<Action<string>> typing = new List<Action<string>> ();
+		/// <summary>For each number, the list it is shown in (null when none), and the lists of the page in order.</summary>
+		readonly List<ItemsView> owners = new List<ItemsView> ();
+		readonly List<ItemsView> lists = new List<ItemsView> ();
+		ItemsView list;
 		string shown;
 
 		public DateTime LastChange { get; private set; } = DateTime.UtcNow;
@@ -57,10 +61,27 @@ namespace AndroidHost
 				typing [n - 1] (text);
 		}
 
+		/// <summary>Scrolls a list to its end, as a phone's user does (the list holding item n, else the page's first):
+		/// it raises Scrolled and, where the list asks for it, RemainingItemsThresholdReached.</summary>
+		public void Scroll (int n)
+		{
+			var items = n == 0 ? lists.FirstOrDefault () : n <= owners.Count ? owners [n - 1] : null;
+			if (items == null) {
+				Console.WriteLine ("? no list " + (n == 0 ? "shown" : "holds " + n));
+				return;
+			}
+			var count = items.ItemsSource?.Cast<object> ().Count () ?? 0;
+			items.SendScrolled (new ItemsViewScrolledEventArgs { FirstVisibleItemIndex = Math.Max (0, count - 4), CenterItemIndex = Math.Max (0, count - 2), LastVisibleItemIndex = count - 1 });
+			if (items.RemainingItemsThreshold >= 0 && count > 0)
+				items.SendRemainingItemsThresholdReached ();
+		}
+
 		string Render ()
 		{
 			taps.Clear ();
 			typing.Clear ();
+			owners.Clear ();
+			lists.Clear ();
 			var page = Host.VisiblePage;
 			var chain = Host.VisibleChain (Application.Current);
 			var text = new StringBuilder ();
@@ -81,6 +102,7 @@ namespace AndroidHost
 		{
 			taps.Add (tap);
 			typing.Add (type);
+			owners.Add (list);
 			return "[" + taps.Count + "] ";
 		}
 
@@ -93,9 +115,13 @@ namespace AndroidHost
 				text.Append (' ', 2 * Math.Min (depth, 6)).AppendLine (line);
 			if (element is Button || element is Entry || element is Editor || element is SearchBar || element is Label)
 				return;
+			var outer = list;
+			if (element is ItemsView items)
+				lists.Add (list = items);
 			foreach (var child in Host.Children (element))
 				if (!(child is Page))
 					Walk (child, text, line != null ? depth + 1 : depth);
+			list = outer;
 		}
 
 		/// <summary>One line for an element the user sees or uses; null for layouts and the like.</summary>
