@@ -1,4 +1,4 @@
-// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers (numbered for tap and type), and the dialogs; lists scroll.
+// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers, swipe items (numbered for tap and type), and the dialogs; lists scroll.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -110,6 +110,8 @@ namespace AndroidHost
 		{
 			if (element is VisualElement v && !v.IsVisible)
 				return;
+			if (element is SwipeItem swipeItem && !swipeItem.IsVisible)
+				return;
 			var line = Describe (element);
 			if (line != null)
 				text.Append (' ', 2 * Math.Min (depth, 6)).AppendLine (line);
@@ -159,6 +161,10 @@ namespace AndroidHost
 				return Tappable (image) + "image: " + file.File;
 			case RangeSlider slider when Platform.GetRenderer (slider) is RangeSliderRenderer renderer && renderer.Control != null:
 				return Number (() => { }, t => Drag (renderer.Control, t)) + FormattableString.Invariant ($"range: {slider.LowerValue} - {slider.UpperValue} (of {slider.MinimumValue} - {slider.MaximumValue}; type N lower upper)");
+			case SwipeItem swipeItem:
+				return Number (swipeItem.OnInvoked) + "swipe item: " + (swipeItem.Text ?? (swipeItem.IconImageSource as FileImageSource)?.File);
+			case SwipeItemView swipeItemView:
+				return Number (swipeItemView.OnInvoked) + "swipe item: " + Caption (swipeItemView);
 			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (view) + "(tappable)";
 			default:
@@ -185,6 +191,12 @@ namespace AndroidHost
 			else
 				Console.WriteLine ("? type N lower upper");
 		}
+
+		/// <summary>The first text or image file name inside the element.</summary>
+		static string Caption (Element element)
+			=> element is Label label ? label.Text
+			: element is Image image && image.Source is FileImageSource file ? file.File
+			: ((IElementController) element).LogicalChildren.Select (Caption).FirstOrDefault (c => !string.IsNullOrEmpty (c));
 
 		static bool IsGroupHeader (ListView list, Cell cell)
 			=> list.IsGroupingEnabled && Enumerable.Range (0, list.TemplatedItems.Count).Any (g => ((ITemplatedItemsView<Cell>) list).TemplatedItems.GetGroup (g).HeaderContent == cell);

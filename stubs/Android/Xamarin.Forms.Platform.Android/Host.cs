@@ -151,6 +151,12 @@ namespace Xamarin.Forms.Platform.Android
 				foreach (var view in realized.GetValue (items, _ => new Realized ()).Views (items))
 					yield return view;
 				break;
+			case SwipeView swipe:
+				foreach (var child in ((IElementController) swipe).LogicalChildren)
+					yield return child;
+				foreach (var item in new [] { swipe.LeftItems, swipe.RightItems, swipe.TopItems, swipe.BottomItems }.SelectMany (s => s).OfType<Element> ())
+					yield return item;
+				break;
 			default:
 				foreach (var child in ((IElementController) element).LogicalChildren)
 					yield return child;
