@@ -1,5 +1,6 @@
-// Stands in for Xamarin.Forms' Android activity (FormsAppCompatActivity): loads the Forms application and starts, sleeps and resumes it as the activity's lifecycle goes; shows its pages on each pass of the main loop.
+// Stands in for Xamarin.Forms' Android activity (FormsAppCompatActivity): loads the Forms application and starts, sleeps and resumes it as the activity's lifecycle goes; shows its pages on each pass of the main loop, a new main page in place of the old one and its modal pages.
 using System;
+using System.ComponentModel;
 using System.Linq;
 using AndroidX.AppCompat.App;
 
@@ -15,11 +16,19 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			this.application = application ?? throw new ArgumentNullException (nameof (application));
 			Xamarin.Forms.Application.Current = application;
+			application.ModalPopping += Host.OnModalPopping;
+			application.PropertyChanged += OnApplicationPropertyChanged;
 			MainLoop.Current.Idle += OnIdle;
 			if (!started) {
 				started = true;
 				application.SendStart ();
 			}
+		}
+
+		void OnApplicationPropertyChanged (object sender, PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof (Xamarin.Forms.Application.MainPage))
+				Host.DropModalPages (application);
 		}
 
 		void OnIdle (object sender, EventArgs e)
@@ -49,6 +58,10 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnDestroy ()
 		{
 			MainLoop.Current.Idle -= OnIdle;
+			if (application != null) {
+				application.ModalPopping -= Host.OnModalPopping;
+				application.PropertyChanged -= OnApplicationPropertyChanged;
+			}
 			base.OnDestroy ();
 		}
 

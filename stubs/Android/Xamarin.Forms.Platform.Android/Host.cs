@@ -1,10 +1,11 @@
-// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing), the renderers of its elements, the input focus, dialogs, opened links; the launcher reads and answers these.
+// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing, a popped page's during the pop), the renderers of its elements, the input focus, dialogs, opened links; the launcher reads and answers these.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
@@ -103,12 +104,37 @@ namespace Xamarin.Forms.Platform.Android
 			foreach (var gone in shown.AsEnumerable ().Reverse ().Where (p => !chain.Contains (p)))
 				((IPageController) gone).SendDisappearing ();
 			shown = chain;
-			foreach (var page in chain)
+			foreach (var page in chain) {
+				if (page is NavigationPage navigation) {
+					navigation.Popped -= OnPopped;
+					navigation.Popped += OnPopped;
+					navigation.PoppedToRoot -= OnPopped;
+					navigation.PoppedToRoot += OnPopped;
+				}
 				((IPageController) page).SendAppearing ();
+			}
 			if (chain.Count > 0)
 				Realize (chain [0], context);
 			Updated?.Invoke ();
 			return changed;
+		}
+
+		/// <summary>A page popped from a navigation page disappears during the pop, as on a phone (a popped
+		/// modal page: <see cref="OnModalPopping"/>).</summary>
+		static void OnPopped (object sender, NavigationEventArgs e)
+		{
+			foreach (var page in (e as PoppedToRootEventArgs)?.PoppedPages ?? new [] { e.Page })
+				((IPageController) page).SendDisappearing ();
+		}
+
+		internal static void OnModalPopping (object sender, ModalPoppingEventArgs e) => ((IPageController) e.Modal).SendDisappearing ();
+
+		/// <summary>A new main page takes the screen as Android shows it: the modal pages shown over the old one
+		/// go with it (they disappear on the next pass); pop-ups stay over the new one.</summary>
+		internal static void DropModalPages (Application app)
+		{
+			if (app.MainPage?.Navigation.ModalStack is List<Page> modals)
+				modals.RemoveAll (page => !(page is PopupPage));
 		}
 
 		static VisualElement focused;
