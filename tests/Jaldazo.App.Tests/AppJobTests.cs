@@ -126,6 +126,43 @@ namespace Jaldazo.App.Tests
 			app.Tap ("button: Back to the shop");
 		}
 
+		/// <summary>Issue 12: the country chooser, pushed onto the new-address form's modal page, returns to the form
+		/// with the country chosen (it closed the whole form).</summary>
+		[Fact]
+		public void The_address_forms_country_chooser_returns_to_the_form ()
+		{
+			app.LogIn ();
+			app.Tap ("(?m)^  My addresses");
+			app.Tap ("button: Add new address");
+			app.Type ("entry: .First name", "Max");
+			app.Tap ("(?m)^  Country");
+			app.Tap ("(?m)^  AT");
+			app.Tap ("button: Apply");
+			app.WaitFor ("=== AddAddressPage(.|\n)*entry: \"Max\"(.|\n)*Country\n  AT\n");
+		}
+
+		/// <summary>Issue 12: deleting the account, pushed onto personal data's modal page, closes both pages and ends
+		/// on the splash page (the second close popped an empty modal stack and showed an error).</summary>
+		[Fact]
+		public void Deleting_the_account_ends_on_the_splash_page ()
+		{
+			if (Regex.IsMatch (app.Tab (5, "=== AccountPage"), "Log out"))
+				app.LogOut ();
+			app.Tab (5, "=== AccountPage");
+			app.Tap ("button: Register");
+			app.Tap ("(?m)^  Register$");
+			app.Tap ("(?m)^  Mrs");
+			foreach (var (field, text) in new [] { ("First name", "Lea"), ("Last name", "Weg"), ("Email address", "lea@shop.example"), ("Password", "Geheim123!") })
+				app.Type ("entry: ." + field, text);
+			app.Tap ("button: Create account");
+			app.Tab (5, "Hello\nLea");
+			app.Tap ("(?m)^  Personal data");
+			app.Tap ("(?m)button: Delete account$");
+			app.Tap ("(?m)^  The account is of no use to me");
+			app.Tap ("button: Delete account permanently");
+			app.WaitFor ("=== SplashPage");
+		}
+
 		/// <summary>Password forgotten: the app asks for the reset mail; its link, opened as an app link, starts the
 		/// app on the new-password step, which sets the password and goes on to the dashboard.</summary>
 		[Fact]

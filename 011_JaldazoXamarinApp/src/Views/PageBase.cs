@@ -124,9 +124,9 @@ namespace Jaldazo.XamarinApp.Views
             if (!_initialized)
             {
                 HeaderBarNavigationType navigationImage = HeaderBarNavigationType.Back;
-                // Any modal stack makes the modal branch win, and the navigation stack is then not
-                // inspected even if this page sits there.
-                if (Navigation.ModalStack.Count > 0)
+                // A modal stack makes the modal branch win, unless this page sits above another on
+                // its navigation stack (pushed without modal, also onto a modal page's stack).
+                if (Navigation.ModalStack.Count > 0 && Navigation.NavigationStack.Count < 2)
                 {
                     var lastPage = Navigation.ModalStack.LastOrDefault();
                     if (lastPage != null)
