@@ -1,4 +1,4 @@
-// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers, swipe items (numbered for tap and type), and the dialogs; lists scroll.
+// Stands in for the phone's screen, in plain text: the page in front with its title, texts, buttons, entries, list items with their headers and footers, swipe items and web pages' links (numbered for tap and type), and the dialogs; lists scroll.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -113,8 +113,8 @@ namespace AndroidHost
 			if (element is SwipeItem swipeItem && !swipeItem.IsVisible)
 				return;
 			var line = Describe (element);
-			if (line != null)
-				text.Append (' ', 2 * Math.Min (depth, 6)).AppendLine (line);
+			foreach (var part in line?.Split ('\n') ?? new string [0])
+				text.Append (' ', 2 * Math.Min (depth, 6)).AppendLine (part);
 			if (element is Button || element is Entry || element is Editor || element is SearchBar || element is Label)
 				return;
 			var outer = list;
@@ -165,6 +165,8 @@ namespace AndroidHost
 				return Number (swipeItem.OnInvoked) + "swipe item: " + (swipeItem.Text ?? (swipeItem.IconImageSource as FileImageSource)?.File);
 			case SwipeItemView swipeItemView:
 				return Number (swipeItemView.OnInvoked) + "swipe item: " + Caption (swipeItemView);
+			case WebView web when Platform.GetRenderer (web) is WebViewRenderer renderer && renderer.Control != null:
+				return "web page: " + renderer.Control.Url + string.Concat (renderer.Control.Tappable ().Select (t => "\n  " + Number (t.Value) + t.Key));
 			case View view when view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ():
 				return Tappable (view) + "(tappable)";
 			default:

@@ -1,8 +1,12 @@
-// Stands in for the Android host (Mono.Android's Android.Webkit): a web view without a script engine that loads its pages over HTTP one redirect hop at a time and tells its client of each, as a browser does.
+// Stands in for the Android host (Mono.Android's Android.Webkit): a web view without a script engine that loads its pages over HTTP one redirect hop at a time and tells its client of each, as a browser does; it follows a page's meta refresh, and its links and form buttons can be tapped.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
@@ -41,17 +45,99 @@ namespace Android.Webkit
 
 		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
 		{
+			ui = SynchronizationContext.Current;
+			var navigation = ++navigations;
 			Url = baseUrl;
 			Html = data;
 			client.OnPageStarted (this, baseUrl, null);
 			client.OnPageFinished (this, baseUrl);
+			Refresh (navigation);
 		}
+
+		int navigations;
 
 		void Start (string url, HttpMethod method, byte[] body)
 		{
 			ui = SynchronizationContext.Current;
-			Task.Run (() => Load (url, method, body));
+			var navigation = ++navigations;
+			Task.Run (() => Load (url, method, body, navigation));
 		}
+
+		/// <summary>The page's own navigation to a URL (a tapped link, a meta refresh): the client may take it over first.</summary>
+		void Navigate (string url)
+		{
+			if (!client.ShouldOverrideUrlLoading (this, new Request (url, "GET")))
+				Start (url, HttpMethod.Get, null);
+		}
+
+		/// <summary>A meta refresh in the page loaded goes to its URL after its seconds, unless another load came first.</summary>
+		void Refresh (int navigation)
+		{
+			var refresh = Regex.Match (Html ?? "", "<meta\\s[^>]*http-equiv\\s*=\\s*[\"']?refresh[^>]*>", RegexOptions.IgnoreCase);
+			var content = Regex.Match (Attribute (refresh.Value, "content") ?? "", "^\\s*(\\d*)[^;,]*[;,]\\s*url\\s*=\\s*['\"]?([^'\"]+)", RegexOptions.IgnoreCase);
+			var target = content.Success ? Resolve (content.Groups [2].Value.Trim ()) : null;
+			if (target == null)
+				return;
+			int.TryParse (content.Groups [1].Value, out var seconds);
+			Task.Delay (seconds * 1000).ContinueWith (_ => OnUi (() => {
+				if (navigation == navigations)
+					Navigate (target);
+				return 0;
+			}));
+		}
+
+		/// <summary>What the user can tap on the page shown: its links, and its forms' buttons (a form is sent
+		/// with its fields' values, and the button's own).</summary>
+		public List<KeyValuePair<string, Action>> Tappable ()
+		{
+			var found = new List<KeyValuePair<string, Action>> ();
+			foreach (Match link in Regex.Matches (Html ?? "", "<a\\s([^>]*)>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline)) {
+				var target = Resolve (Attribute (link.Groups [1].Value, "href"));
+				if (target != null && !target.StartsWith ("javascript:", StringComparison.OrdinalIgnoreCase))
+					found.Add (new KeyValuePair<string, Action> ("link: " + Text (link.Groups [2].Value), () => Navigate (target)));
+			}
+			foreach (Match form in Regex.Matches (Html ?? "", "<form\\b([^>]*)>(.*?)</form>", RegexOptions.IgnoreCase | RegexOptions.Singleline)) {
+				var action = Resolve (Attribute (form.Groups [1].Value, "action") ?? "") ?? Url;
+				var post = string.Equals (Attribute (form.Groups [1].Value, "method"), "post", StringComparison.OrdinalIgnoreCase);
+				var fields = Regex.Matches (form.Groups [2].Value, "<input\\b[^>]*>", RegexOptions.IgnoreCase).Cast<Match> ().Select (m => m.Value)
+					.Where (i => Attribute (i, "name") != null && !Regex.IsMatch (Attribute (i, "type") ?? "", "^(submit|button|reset|image)$", RegexOptions.IgnoreCase)
+						&& (!Regex.IsMatch (Attribute (i, "type") ?? "", "^(checkbox|radio)$", RegexOptions.IgnoreCase) || Regex.IsMatch (i, "\\schecked\\b", RegexOptions.IgnoreCase)))
+					.Select (i => Attribute (i, "name") + "=" + Uri.EscapeDataString (Attribute (i, "value") ?? "")).ToList ();
+				var buttons = Regex.Matches (form.Groups [2].Value, "<button\\b([^>]*)>(.*?)</button>|<input\\b([^>]*\\btype\\s*=\\s*[\"']?submit[^>]*)>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+				foreach (Match button in buttons) {
+					var tag = button.Groups [1].Success ? button.Groups [1].Value : button.Groups [3].Value;
+					if (Regex.IsMatch (Attribute (tag, "type") ?? "submit", "^(button|reset)$", RegexOptions.IgnoreCase))
+						continue;
+					var name = Attribute (tag, "name");
+					var data = string.Join ("&", name == null ? fields : fields.Concat (new [] { name + "=" + Uri.EscapeDataString (Attribute (tag, "value") ?? "") }));
+					var text = button.Groups [1].Success ? Text (button.Groups [2].Value) : Attribute (tag, "value") ?? "Submit";
+					found.Add (new KeyValuePair<string, Action> ("form button: " + text, () => {
+						if (post)
+							PostUrl (action, Encoding.UTF8.GetBytes (data));
+						else
+							Navigate (action.Split ('?') [0] + "?" + data);
+					}));
+				}
+			}
+			return found;
+		}
+
+		/// <summary>A URL of the page, made absolute against the page's own; null when there is none.</summary>
+		string Resolve (string url)
+		{
+			if (url == null)
+				return null;
+			url = WebUtility.HtmlDecode (url);
+			return System.Uri.TryCreate (Url, UriKind.Absolute, out var page) && System.Uri.TryCreate (page, url, out var absolute) || System.Uri.TryCreate (url, UriKind.Absolute, out absolute) ? absolute.ToString () : null;
+		}
+
+		static string Attribute (string tag, string name)
+		{
+			var m = Regex.Match (tag, "\\b" + name + "\\s*=\\s*(\"([^\"]*)\"|'([^']*)'|([^\\s>]+))", RegexOptions.IgnoreCase);
+			return !m.Success ? null : WebUtility.HtmlDecode (m.Groups [2].Success ? m.Groups [2].Value : m.Groups [3].Success ? m.Groups [3].Value : m.Groups [4].Value);
+		}
+
+		static string Text (string html) => WebUtility.HtmlDecode (Regex.Replace (Regex.Replace (html, "<[^>]*>", " "), "\\s+", " ")).Trim ();
 
 		/// <summary>Runs on the UI thread (the one that asked for the load) and waits for the answer.</summary>
 		T OnUi<T> (Func<T> f)
@@ -63,7 +149,7 @@ namespace Android.Webkit
 			return done.Task.GetAwaiter ().GetResult ();
 		}
 
-		async Task Load (string url, HttpMethod method, byte[] body)
+		async Task Load (string url, HttpMethod method, byte[] body, int navigation)
 		{
 			for (int hop = 0; hop < 20; hop++) {
 				var request = new Request (url, method.Method);
@@ -74,7 +160,7 @@ namespace Android.Webkit
 				try {
 					var intercepted = client.ShouldInterceptRequest (this, request);
 					if (intercepted != null) {
-						Finish (url, new StreamReader (intercepted.Data ?? Stream.Null).ReadToEnd ());
+						Finish (url, new StreamReader (intercepted.Data ?? Stream.Null).ReadToEnd (), navigation);
 						return;
 					}
 					var message = new HttpRequestMessage (method, url);
@@ -90,7 +176,7 @@ namespace Android.Webkit
 							}
 							continue;
 						}
-						Finish (url, await response.Content.ReadAsStringAsync ());
+						Finish (url, await response.Content.ReadAsStringAsync (), navigation);
 						return;
 					}
 				} catch (Exception e) {
@@ -100,12 +186,13 @@ namespace Android.Webkit
 			}
 		}
 
-		void Finish (string url, string html)
+		void Finish (string url, string html, int navigation)
 		{
 			OnUi (() => {
 				Url = url;
 				Html = html;
 				client.OnPageFinished (this, url);
+				Refresh (navigation);
 				return 0;
 			});
 		}
