@@ -1,9 +1,11 @@
-// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing), the renderers of its elements, dialogs, opened links; the launcher reads and answers these.
+// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing, a popped page's during the pop), the renderers of its elements, the input focus, dialogs, opened links; the launcher reads and answers these.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
+using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
@@ -97,15 +99,57 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			var chain = VisibleChain (app);
 			var changed = VisiblePage != chain.LastOrDefault ();
+			if (changed)
+				SetFocus (null);
 			foreach (var gone in shown.AsEnumerable ().Reverse ().Where (p => !chain.Contains (p)))
 				((IPageController) gone).SendDisappearing ();
 			shown = chain;
-			foreach (var page in chain)
+			foreach (var page in chain) {
+				if (page is NavigationPage navigation) {
+					navigation.Popped -= OnPopped;
+					navigation.Popped += OnPopped;
+					navigation.PoppedToRoot -= OnPopped;
+					navigation.PoppedToRoot += OnPopped;
+				}
 				((IPageController) page).SendAppearing ();
+			}
 			if (chain.Count > 0)
 				Realize (chain [0], context);
 			Updated?.Invoke ();
 			return changed;
+		}
+
+		/// <summary>A page popped from a navigation page disappears during the pop, as on a phone (a popped
+		/// modal page: <see cref="OnModalPopping"/>).</summary>
+		static void OnPopped (object sender, NavigationEventArgs e)
+		{
+			foreach (var page in (e as PoppedToRootEventArgs)?.PoppedPages ?? new [] { e.Page })
+				((IPageController) page).SendDisappearing ();
+		}
+
+		internal static void OnModalPopping (object sender, ModalPoppingEventArgs e) => ((IPageController) e.Modal).SendDisappearing ();
+
+		/// <summary>A new main page takes the screen as Android shows it: the modal pages shown over the old one
+		/// go with it (they disappear on the next pass); pop-ups stay over the new one.</summary>
+		internal static void DropModalPages (Application app)
+		{
+			if (app.MainPage?.Navigation.ModalStack is List<Page> modals)
+				modals.RemoveAll (page => !(page is PopupPage));
+		}
+
+		static VisualElement focused;
+
+		/// <summary>Gives the element the input focus (null: none), as a phone's window holds one focused view:
+		/// the one that had it is unfocused first. Raises Focused and Unfocused.</summary>
+		internal static void SetFocus (VisualElement element)
+		{
+			if (focused == element)
+				return;
+			var key = (BindablePropertyKey) typeof (VisualElement).GetField ("IsFocusedPropertyKey", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue (null);
+			var old = focused;
+			focused = element;
+			old?.SetValue (key, false);
+			element?.SetValue (key, true);
 		}
 
 		static void Realize (Element element, global::Android.Content.Context context)
@@ -133,6 +177,12 @@ namespace Xamarin.Forms.Platform.Android
 				foreach (var view in realized.GetValue (items, _ => new Realized ()).Views (items))
 					yield return view;
 				break;
+			case SwipeView swipe:
+				foreach (var child in ((IElementController) swipe).LogicalChildren)
+					yield return child;
+				foreach (var item in new [] { swipe.LeftItems, swipe.RightItems, swipe.TopItems, swipe.BottomItems }.SelectMany (s => s).OfType<Element> ())
+					yield return item;
+				break;
 			default:
 				foreach (var child in ((IElementController) element).LogicalChildren)
 					yield return child;
@@ -140,26 +190,42 @@ namespace Xamarin.Forms.Platform.Android
 			}
 		}
 
-		/// <summary>The views made from an items view's template for its items, made again when the items change.</summary>
+		/// <summary>The views made from an items view's template for its items, made again when the items change
+		/// (a row keeps its view only for the same item object), between the header and footer views.</summary>
 		sealed class Realized
 		{
 			List<object> items = new List<object> ();
 			List<View> views = new List<View> ();
+			View header, footer;
 
-			public List<View> Views (ItemsView owner)
+			public IEnumerable<View> Views (ItemsView owner)
 			{
 				var now = owner.ItemsSource?.Cast<object> ().ToList () ?? new List<object> ();
-				if (now.SequenceEqual (items))
-					return views;
-				var old = items.Select ((item, i) => (item, views [i])).ToList ();
-				items = now;
-				views = now.Select (item => old.FirstOrDefault (o => ReferenceEquals (o.item, item)).Item2 ?? Make (owner, item)).ToList ();
-				return views;
+				if (now.Count != items.Count || now.Where ((item, i) => !ReferenceEquals (item, items [i])).Any ()) {
+					var old = items.Select ((item, i) => (item, views [i])).ToList ();
+					items = now;
+					views = now.Select (item => old.FirstOrDefault (o => ReferenceEquals (o.item, item)).Item2 ?? Make (owner, item, owner.ItemTemplate)).ToList ();
+				}
+				var structured = owner as StructuredItemsView;
+				header = Decoration (owner, structured?.Header, structured?.HeaderTemplate, header);
+				footer = Decoration (owner, structured?.Footer, structured?.FooterTemplate, footer);
+				return new [] { header }.Concat (views).Concat (new [] { footer }).Where (v => v != null);
 			}
 
-			static View Make (ItemsView owner, object item)
+			/// <summary>A header or footer: the view given, or one made from its template for the object given.</summary>
+			static View Decoration (ItemsView owner, object content, DataTemplate template, View made)
 			{
-				var template = owner.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, owner) : owner.ItemTemplate;
+				if (content is View view) {
+					if (view.Parent == null)
+						owner.AddLogicalChild (view);
+					return view;
+				}
+				return content == null ? null : made != null && made.BindingContext == content ? made : Make (owner, content, template);
+			}
+
+			static View Make (ItemsView owner, object item, DataTemplate itemTemplate)
+			{
+				var template = itemTemplate is DataTemplateSelector selector ? selector.SelectTemplate (item, owner) : itemTemplate;
 				var view = template?.CreateContent () as View ?? new Label { Text = item?.ToString () };
 				view.BindingContext = item;
 				owner.AddLogicalChild (view);
