@@ -161,14 +161,16 @@ namespace Jaldazo.Stubs.ShopApi
                 "Sale" => "Offers",
                 _ => mode
             };
+            // The app never sets PriceFilterActive: a range moved off the defaults this server sent is a price filter.
+            var priceActive = nav.PriceFilterActive || nav.PriceMin != nav.PriceMinDef || nav.PriceMax != nav.PriceMaxDef;
             var r = shop.Search(mode, query, nav.CustomParameters, Selected(nav),
-                nav.PriceFilterActive ? nav.PriceMin : null, nav.PriceFilterActive && nav.PriceMax > 0 ? nav.PriceMax : null,
+                priceActive ? nav.PriceMin : null, priceActive && nav.PriceMax > 0 ? nav.PriceMax : null,
                 nav.SortOrder.ToString(), nav.Offset, nav.Limit);
             nav.TotalCount = r.Total;
             nav.PriceRangeMin = r.PriceRangeMin;
             nav.PriceRangeMax = r.PriceRangeMax;
             nav.InitialPriceMax = r.PriceRangeMax;
-            if (!nav.PriceFilterActive)
+            if (!priceActive)
             {
                 nav.PriceMin = nav.PriceMinDef = r.PriceRangeMin;
                 nav.PriceMax = nav.PriceMaxDef = r.PriceRangeMax;
