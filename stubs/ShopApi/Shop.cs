@@ -130,7 +130,9 @@ namespace Jaldazo.Stubs.ShopApi
         public SeedVariation Variation(int id) =>
             ByVariation.TryGetValue(id.ToString(), out var p) ? p.Variations.First(v => v.Id == id) : null;
 
-        public int LineId(string line) => Data.Products.Select(p => p.Line).Distinct().ToList().IndexOf(line) + 1;
+        // Lines are numbered after the brands (from 101): the product page's brand and line links both search an id alone.
+        public int LineId(string line) => Data.Products.Select(p => p.Line).Distinct().ToList().IndexOf(line) + 101;
+        public string Line(int id) => Data.Products.Select(p => p.Line).Distinct().ElementAtOrDefault(id - 101);
 
         public SeedProduct Product(int id) => Data.Products.FirstOrDefault(p => p.Id == id);
         public SeedBrand Brand(int id) => Data.Brands.FirstOrDefault(b => b.Id == id);
@@ -216,6 +218,7 @@ namespace Jaldazo.Stubs.ShopApi
             var categoryId = Param("categoryId");
             if (query.StartsWith("brand:")) brandId = int.Parse(query.Substring(6));
             if (query.StartsWith("category:")) categoryId = int.Parse(query.Substring(9));
+            if (query.StartsWith("line:")) all = all.Where(p => p.Line == Line(int.Parse(query.Substring(5))));
             if (brandId.HasValue) all = all.Where(p => p.BrandId == brandId);
             if (categoryId.HasValue)
             {

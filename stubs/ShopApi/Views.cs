@@ -145,6 +145,12 @@ namespace Jaldazo.Stubs.ShopApi
         {
             ResolveAppLink(nav);
             var mode = nav.SearchMode.ToString();
+            // The product page's brand and line links send the brand's or line's id in no mode.
+            if (mode == "Default" && int.TryParse(nav.Query, out var id))
+            {
+                if (shop.Brand(id) != null) nav.Query = "brand:" + id;
+                else if (shop.Line(id) != null) { nav.Query = "line:" + id; nav.HeaderBarText ??= shop.Line(id); }
+            }
             var query = nav.Query;
             if (query?.StartsWith("product:") == true) { mode = "ArticleIds"; query = query.Substring(8); }
             switch (query)
@@ -213,10 +219,9 @@ namespace Jaldazo.Stubs.ShopApi
                 HasFilter = true,
                 HeaderText = nav.HeaderBarText ?? brand?.Name ?? category?.Name,
                 HeaderImage = image,
-                // Products two by two, as the list pages count them (a TwoProductViewModel is two products).
-                Items = r.Page.Select((p, i) => (p, i)).GroupBy(x => x.i / 2).Select(g => g.Count() == 2
-                    ? (RowControlBaseViewModel)new TwoProductViewModel { LeftProduct = Product(shop, g.First().p), RightProduct = Product(shop, g.Last().p) }
-                    : Product(shop, g.First().p)).ToList(),
+                // Products two by two, an odd last one alone on the left, as the list pages pair them (they take any other row for a header row).
+                Items = r.Page.Chunk(2).Select(g => (RowControlBaseViewModel)new TwoProductViewModel
+                    { LeftProduct = Product(shop, g[0]), RightProduct = g.Length == 2 ? Product(shop, g[1]) : null }).ToList(),
                 HeaderItems = brand?.Text == null ? new List<RowControlBaseViewModel>() : new List<RowControlBaseViewModel> { new MultiLineTextViewModel { Text = brand.Text } }
             };
             if (withImage && image != null)

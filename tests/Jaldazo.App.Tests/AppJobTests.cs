@@ -115,6 +115,16 @@ namespace Jaldazo.App.Tests
 			app.Tab (3, "=== WishlistPage(.|\\n)*Chance\\n");
 		}
 
+		/// <summary>The product page's line name lists the line's products (one here, alone in its row).</summary>
+		[Fact]
+		public void A_products_line_name_lists_the_line ()
+		{
+			app.Tab (1, "=== DashboardPage(.|\\n)*Chance Eau Tendre");
+			app.Tap ("(?m)^Chance Eau Tendre");
+			app.Tap ("(?m)^\\[\\d+\\] Chance$");
+			app.WaitFor ("=== ProductListHeaderPage(.|\\n)*Chance Eau Tendre");
+		}
+
 		/// <summary>Issue 15: a second size chosen from the product's "+2 more" goes into the cart; a rating with no
 		/// stars shows why the server refused it.</summary>
 		[Fact]
