@@ -377,7 +377,6 @@ namespace Jaldazo.Stubs.ShopApi
         public static List<AddressTypeViewModel> AddressTypes(Shop shop, string country, User user)
         {
             country = string.IsNullOrEmpty(country) ? "DE" : country.ToUpperInvariant();
-            var countries = shop.Data.AddressTypes.SelectMany(t => t.Countries).Distinct().Select(c => new ConfigData<string>(c.ToLowerInvariant(), c)).ToList();
             return shop.Data.AddressTypes.Where(t => t.Countries.Contains(country)).Select(t =>
             {
                 var vm = new AddressTypeViewModel(user?.Addresses.Where(a => a.Type.ToString() == t.Type).Select(a => Address(user, a)) ?? Enumerable.Empty<AddressBaseViewModel>())
@@ -386,7 +385,8 @@ namespace Jaldazo.Stubs.ShopApi
                     Name = t.Name,
                     IsExpressAllowed = t.IsExpressAllowed,
                     IsGuest = user == null,
-                    Countries = countries
+                    // The form takes the first country as the new address's: the shop's own.
+                    Countries = t.Countries.OrderBy(c => c != country).Select(c => new ConfigData<string>(c.ToLowerInvariant(), c)).ToList()
                 };
                 return vm;
             }).ToList();
