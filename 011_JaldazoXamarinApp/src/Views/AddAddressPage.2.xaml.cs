@@ -972,19 +972,21 @@ namespace Jaldazo.XamarinApp.Views
 
         // The two Austrian searches start from their search text; the PostNord service point
         // search runs the page model's SearchCommand and shows "No results" for an empty list.
+        // Each is the template's content itself, so it gets the address as binding context (a
+        // control template's root gets none, and the typed text reached no address).
         private sealed class AustrianPackingStationTemplateLoader : TemplateLoaderBase
         {
-            internal object LoadDataTemplate() => new ContentView { ControlTemplate = root.CreateAddressSearchTemplate() };
+            internal object LoadDataTemplate() => root.CreateAddressSearchTemplate().CreateContent();
         }
 
         private sealed class AustrianPostOfficeTemplateLoader : TemplateLoaderBase
         {
-            internal object LoadDataTemplate() => new ContentView { ControlTemplate = root.CreateAddressSearchTemplate() };
+            internal object LoadDataTemplate() => root.CreateAddressSearchTemplate().CreateContent();
         }
 
         private sealed class PostNordServicePointTemplateLoader : TemplateLoaderBase
         {
-            internal object LoadDataTemplate() => new ContentView { ControlTemplate = root.CreateAddressSearchWithEmptyViewTemplate() };
+            internal object LoadDataTemplate() => root.CreateAddressSearchWithEmptyViewTemplate().CreateContent();
         }
     }
 }
