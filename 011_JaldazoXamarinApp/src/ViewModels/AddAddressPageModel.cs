@@ -372,14 +372,17 @@ namespace Jaldazo.XamarinApp.ViewModels
                     break;
                 case Jaldazo.Utils.Enums.AddressTypes.AustrianPackingStation:
                     Address = _austrianPackingStationAddressVM;
-                    // Saving for this type stays hidden until a search result is picked.
+                    // Saving for the three searched types stays hidden until a search result is
+                    // picked, as after cancelling a pick: the search shows no field errors.
                     IsSavingVisible = false;
                     break;
                 case Jaldazo.Utils.Enums.AddressTypes.AustrianPostOffice:
                     Address = _austrianPostOfficeAddressVM;
+                    IsSavingVisible = false;
                     break;
                 case Jaldazo.Utils.Enums.AddressTypes.PostNordServicePoint:
                     Address = _postNordServicePointAddressVM;
+                    IsSavingVisible = false;
                     break;
                 default:
                     Address = null;
