@@ -1,4 +1,4 @@
-// Stands in for Xamarin.Forms' Android renderers: the renderer and effect bases the Android head derives from, each holding its native view (TextView, EditText, ImageView, WebView ...) filled from its element.
+// Stands in for Xamarin.Forms' Android renderers: the renderer and effect bases the Android head derives from, each holding its native view (TextView, EditText, ImageView, WebView, a tabbed page's bottom navigation view ...) filled from its element.
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -14,6 +14,7 @@ using AWebView = Android.Webkit.WebView;
 
 [assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.VisualElement), typeof (Xamarin.Forms.Platform.Android.DefaultRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Page), typeof (Xamarin.Forms.Platform.Android.PageRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.TabbedPage), typeof (Xamarin.Forms.Platform.Android.TabbedPageRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Label), typeof (Xamarin.Forms.Platform.Android.LabelRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Editor), typeof (Xamarin.Forms.Platform.Android.EditorRenderer))]
 [assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Image), typeof (Xamarin.Forms.Platform.Android.ImageRenderer))]
@@ -246,6 +247,23 @@ namespace Xamarin.Forms.Platform.Android
 		public PageRenderer (Context context) : base (context) { }
 		[Obsolete ("Use PageRenderer(Context) instead.")]
 		public PageRenderer () : base (Forms.Context) { }
+	}
+
+	/// <summary>The tabbed page's renderer: with the tabs at the bottom it holds one layout, the pages' pager
+	/// first and the bottom navigation view second, as Forms lays them out.</summary>
+	public class TabbedPageRenderer : VisualElementRenderer<TabbedPage>
+	{
+		public TabbedPageRenderer (Context context) : base (context) { }
+
+		protected override void OnElementChanged (ElementChangedEventArgs<TabbedPage> e)
+		{
+			if (Children.Count > 0 || e.NewElement == null || PlatformConfiguration.AndroidSpecific.TabbedPage.GetToolbarPlacement (e.NewElement) != PlatformConfiguration.AndroidSpecific.ToolbarPlacement.Bottom)
+				return;
+			var layout = new ViewGroup (Context);
+			layout.Children.Add (new ViewGroup (Context));
+			layout.Children.Add (new Google.Android.Material.BottomNavigation.BottomNavigationView (Context));
+			Children.Add (layout);
+		}
 	}
 
 	public class WebViewRenderer : ViewRenderer<WebView, AWebView>
