@@ -139,6 +139,8 @@ namespace Jaldazo.Stubs.ShopApi
                 }
                 var user = q.User;
                 var order = shop.Place(user, q.CartKey, cart, totals, Views.AddressOf(user, cart.ShippingAddress), Views.AddressOf(user, cart.BillingAddress));
+                // The next cart keeps the payment method: the app keeps its payment data for it after the order and asks the server for the new order.
+                q.Cart.Payment = method;
                 order.State = method == Views.SofortMethod && totals.ToPay > 0 ? "Offen" : "Bezahlt";
                 PaySession sofort = null;
                 if (method == Views.SofortMethod && totals.ToPay > 0)

@@ -136,7 +136,7 @@ namespace Jaldazo.App.Tests
 		}
 
 		/// <summary>Checkout: a new address shows on the checkout page; PayPal's approval page returns to the app,
-		/// which places the order and thanks.</summary>
+		/// which places the order and thanks; the cart is then empty and the checkout keeps PayPal.</summary>
 		[Fact]
 		public void Checkout_with_a_new_address_and_paypal_places_the_order ()
 		{
@@ -161,6 +161,9 @@ namespace Jaldazo.App.Tests
 			app.Tap ("button: Continue to payment");
 			app.WaitFor ("=== CheckoutThankyouPage(.|\\n)*We have received your order");
 			app.Tap ("button: Back to the shop");
+			app.Tab (4, "=== CheckoutPage(.|\\n)*Payment\\n.*\\n  PayPal\\n");
+			app.Tap ("button: Back to cart");
+			app.WaitFor ("=== CartPage(.|\\n)*Your cart is empty");
 		}
 
 		/// <summary>Issue 12: the country chooser, pushed onto the new-address form's modal page, returns to the form
