@@ -1,4 +1,4 @@
-// Stands in for the Android host (Mono.Android's Android.Webkit): a web view without a script engine that loads its pages over HTTP one redirect hop at a time and tells its client of each, as a browser does; it follows a page's meta refresh, and its links and form buttons can be tapped.
+// Stands in for the Android host (Mono.Android's Android.Webkit): a web view without a script engine that loads its pages over HTTP one redirect hop at a time (a later load cancels an earlier one) and tells its client of each, as a browser does; it follows a page's meta refresh, and its links and form buttons can be tapped.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,7 +60,11 @@ namespace Android.Webkit
 		{
 			ui = SynchronizationContext.Current;
 			var navigation = ++navigations;
-			Task.Run (() => Load (url, method, body, navigation));
+			// As on Android, the load begins once the code that asked for it has returned; a later load cancels it.
+			if (ui == null)
+				Task.Run (() => Load (url, method, body, navigation));
+			else
+				ui.Post (_ => { if (navigation == navigations) Task.Run (() => Load (url, method, body, navigation)); }, null);
 		}
 
 		/// <summary>The page's own navigation to a URL (a tapped link, a meta refresh): the client may take it over first.</summary>
@@ -151,7 +155,7 @@ namespace Android.Webkit
 
 		async Task Load (string url, HttpMethod method, byte[] body, int navigation)
 		{
-			for (int hop = 0; hop < 20; hop++) {
+			for (int hop = 0; hop < 20 && navigation == navigations; hop++) {
 				var request = new Request (url, method.Method);
 				// The first URL was asked for by the code; each redirect is offered to the client first.
 				if (hop > 0 && OnUi (() => client.ShouldOverrideUrlLoading (this, request)))
@@ -189,6 +193,8 @@ namespace Android.Webkit
 		void Finish (string url, string html, int navigation)
 		{
 			OnUi (() => {
+				if (navigation != navigations)
+					return 0;
 				Url = url;
 				Html = html;
 				client.OnPageFinished (this, url);
