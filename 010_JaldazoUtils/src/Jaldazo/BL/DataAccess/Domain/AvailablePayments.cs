@@ -48,7 +48,7 @@ namespace Jaldazo.BL.DataAccess.Domain
         KskUeber = KlarnaInvoice,
         Sofort = Sofortueberweisung,
         SofortueberweisungMP = 37,
-        AmazonPaymentMethodName = 38,
+        AmazonPaymentMethodName = AmazonPay,
         ApplePay = 39,
         GooglePay = 40,
         JaldazoGift = 41,
