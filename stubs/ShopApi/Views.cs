@@ -157,7 +157,8 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 case "offers": mode = "Offers"; query = null; break;
                 case "new": mode = "NewProducts"; query = null; break;
-                case "bestselling": nav.SortOrder = SortOrderType.BestSelling; query = null; break;
+                // Best-selling is only the default: a sort the user picked stays.
+                case "bestselling": if (nav.SortOrder == SortOrderType.None) nav.SortOrder = SortOrderType.BestSelling; query = null; break;
             }
             mode = mode switch
             {
