@@ -168,8 +168,9 @@ namespace Jaldazo.Stubs.ShopApi
                 "Sale" => "Offers",
                 _ => mode
             };
-            // The app never sets PriceFilterActive: a range moved off the defaults this server sent is a price filter.
-            var priceActive = nav.PriceFilterActive || nav.PriceMin != nav.PriceMinDef || nav.PriceMax != nav.PriceMaxDef;
+            // The app never sets PriceFilterActive: a range moved off the defaults this server sent is a price filter, until "Reset all" (PriceFilterReset).
+            var priceActive = !nav.PriceFilterReset && (nav.PriceFilterActive || nav.PriceMin != nav.PriceMinDef || nav.PriceMax != nav.PriceMaxDef);
+            nav.PriceFilterReset = false;
             var r = shop.Search(mode, query, nav.CustomParameters, Selected(nav),
                 priceActive ? nav.PriceMin : null, priceActive && nav.PriceMax > 0 ? nav.PriceMax : null,
                 nav.SortOrder.ToString(), nav.Offset, nav.Limit);
