@@ -69,6 +69,9 @@ namespace Jaldazo.Stubs.ShopApi
                 r.Raw(images, ctx => System.Threading.Tasks.Task.FromResult(Results.Bytes(Views.Png, "image/png")));
         }
 
+        /// <summary>The register rule (RegisterUserViewModelValidator.PasswordPattern) in words, as the app's DE text Validation_Password_not_match says it.</summary>
+        const string PasswordRule = "Das Passwort muss 6 bis 24 Zeichen lang sein und einen Großbuchstaben und eine Ziffer enthalten.";
+
         static void MapAccount(Router r, Shop shop)
         {
             // ---- auth: tokens and user go back in the response headers ----
@@ -160,8 +163,8 @@ namespace Jaldazo.Stubs.ShopApi
                 var user = q.NeedUser();
                 if (!Shop.CheckPassword(user, pw?.OldPassword))
                     throw ApiFailure.Field("OldPassword", shop.Text("Error_OldPassword", "Das bisherige Passwort stimmt nicht."));
-                if (string.IsNullOrEmpty(pw.NewPassword) || pw.NewPassword.Length < 6)
-                    throw ApiFailure.Field("NewPassword", shop.Text("Error_PasswordShort", "Das Passwort muss mindestens 6 Zeichen haben."));
+                if (!System.Text.RegularExpressions.Regex.IsMatch(pw.NewPassword ?? "", RegisterUserViewModelValidator.PasswordPattern))
+                    throw ApiFailure.Field("NewPassword", shop.Text("Validation_Password_not_match", PasswordRule));
                 Shop.SetPassword(user, pw.NewPassword);
                 return Api.Empty();
             });
@@ -183,8 +186,8 @@ namespace Jaldazo.Stubs.ShopApi
                 var user = shop.FindUser(fr?.Email);
                 if (user == null || user.ResetCode == null || user.ResetCode != fr.QueryCode || user.ResetUntil < DateTime.UtcNow)
                     throw new ApiFailure(400, shop.Text("Error_ResetLink", "Dieser Link ist ungültig oder abgelaufen. Bitte fordere einen neuen an."));
-                if (string.IsNullOrEmpty(fr.NewPassword) || fr.NewPassword.Length < 6)
-                    throw ApiFailure.Field("NewPassword", shop.Text("Error_PasswordShort", "Das Passwort muss mindestens 6 Zeichen haben."));
+                if (!System.Text.RegularExpressions.Regex.IsMatch(fr.NewPassword ?? "", RegisterUserViewModelValidator.PasswordPattern))
+                    throw ApiFailure.Field("NewPassword", shop.Text("Validation_Password_not_match", PasswordRule));
                 Shop.SetPassword(user, fr.NewPassword);
                 user.ResetCode = null;
                 shop.DropTokens(user);
