@@ -198,7 +198,12 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 var user = q.NeedUser();
                 Views.ApplySettings(user, s?.NewSettings);
-                var response = Views.OrderResponse<ApiSaveUserSettingsResponse>(q, s?.Order);
+                Views.Apply(q, s?.Order);
+                // The free-samples popup sends that setting alone: "For this order only" (PresentOnEveryOrder) keeps it on but takes the samples off this order
+                // (after Apply, which takes the posted lines into a cart the server has not seen yet).
+                if (s?.NewSettings is { FreeSamplesSetting: FreeSamplesSetting.PresentOnEveryOrder, LanguageID: null, Newsletters: null, PushNotifications: null })
+                    q.Cart.NoSamples = true;
+                var response = Views.OrderResponse<ApiSaveUserSettingsResponse>(q, null);
                 response.UserSettings = Views.Settings(user, q.LanguageId);
                 return response;
             });

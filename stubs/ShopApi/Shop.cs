@@ -42,6 +42,7 @@ namespace Jaldazo.Stubs.ShopApi
         public string Payment, Shipping;
         public int? ShippingAddress, BillingAddress;
         public string PaymentReference;
+        public bool NoSamples; // "For this order only": no free samples in this cart's order
     }
 
     public class Order

@@ -174,7 +174,7 @@ namespace Jaldazo.Stubs.ShopApi
                 });
             foreach (var inc in t.Incentives)
                 vm.OrderPoOrderRows.Add(new ApiIncentiveRowViewModel { IncentiveId = inc.Id, Text = inc.GiftName, RightText = Shop.Money(0), LeftImageUrl = shop.Image(inc.Image) });
-            if (t.Lines.Count > 0 && user?.FreeSamples == true)
+            if (t.Lines.Count > 0 && user?.FreeSamples == true && !cart.NoSamples)
                 vm.OrderPoOrderRows.Add(new ApiSampleRowViewModel
                 {
                     IsCheckboxVisible = true,
