@@ -43,15 +43,33 @@ namespace Jaldazo.XamarinApp.Controls
         /// <summary>
         /// The product shown, for a tile placed in another view's layout (the two-product box):
         /// the tile's content binds to it, and a tap reports it, while the tile's own bindings
-        /// keep the surrounding binding context. Unset, the binding context is the product.
+        /// keep the surrounding binding context. Unset, the binding context is the product. Set to
+        /// null (the empty tile of an odd row), the tile shows nothing and its tap does nothing.
         /// </summary>
         public static readonly BindableProperty ProductProperty =
             BindableProperty.Create(nameof(Product), typeof(Shop.ViewModels.ProductViewModel), typeof(JaldazoSingleProduct), null,
-                propertyChanged: (b, o, n) => { if (((JaldazoSingleProduct)b).Content is View content) content.BindingContext = n; });
+                propertyChanged: (b, o, n) => ((JaldazoSingleProduct)b).ShowProduct());
         public Shop.ViewModels.ProductViewModel Product
         {
             get { return (Shop.ViewModels.ProductViewModel)GetValue(ProductProperty); }
             set { SetValue(ProductProperty, value); }
+        }
+
+        // A binding that gives null raises no propertyChanged, so a set Product is shown again here.
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (IsSet(ProductProperty))
+                ShowProduct();
+        }
+
+        void ShowProduct()
+        {
+            if (Content is View content)
+            {
+                content.BindingContext = Product;
+                content.IsVisible = Product != null;
+            }
         }
 
         public JaldazoSingleProduct()
@@ -74,7 +92,9 @@ namespace Jaldazo.XamarinApp.Controls
 
         void TapGestureRecogniser_Tapped(object sender, EventArgs e)
         {
-            var bindingContext = (object)Product ?? BindingContext;
+            var bindingContext = IsSet(ProductProperty) ? Product : BindingContext;
+            if (bindingContext == null)
+                return;
             // Execute runs only when a command is bound and CanExecute accepts the current
             // BindingContext, so a null command or a refusing CanExecute skips it without
             // throwing.
