@@ -199,9 +199,9 @@ namespace Jaldazo.App.Tests
 			if (Regex.IsMatch (app.Tab (5, "=== AccountPage"), "Log out"))
 				app.LogOut ();
 			app.Tab (5, "=== AccountPage");
-			app.Tap ("button: Register");
+			app.Tap ("button: Log in");
 			app.Tap ("(?m)^  Register$");
-			app.Tap ("(?m)^  Mrs");
+			app.Tap ("(?m)^  Ms");
 			foreach (var (field, text) in new [] { ("First name", "Lea"), ("Last name", "Weg"), ("Email address", "lea@shop.example"), ("Password", "Geheim123!") })
 				app.Type ("entry: ." + field, text);
 			app.Tap ("button: Create account");
@@ -213,6 +213,21 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== SplashPage");
 		}
 
+		/// <summary>Issue 19: a sent contact request's confirmation takes the form's place, so its Back goes to the
+		/// contact page, not back to the filled form, which would send the request again.</summary>
+		[Fact]
+		public void A_sent_contact_request_goes_back_to_the_contact_page ()
+		{
+			app.Tab (5, "=== AccountPage");
+			app.Tap ("(?m)button: Contact$");
+			app.Tap ("button: Contact form");
+			foreach (var (field, text) in new [] { ("entry: .Name", "Lea Weg"), ("entry: .Email address", "lea@shop.example"), ("entry: .Subject", "Proben"), ("editor: .Your message", "Gibt es Proben?") })
+				app.Type (field, text);
+			app.Tap ("button: Send request");
+			app.Tap ("button: Back");
+			app.WaitFor ("=== AccountContactPage");
+		}
+
 		/// <summary>Password forgotten: the app asks for the reset mail; its link, opened as an app link, starts the
 		/// app on the new-password step, which sets the password and goes on to the dashboard.</summary>
 		[Fact]
@@ -221,7 +236,7 @@ namespace Jaldazo.App.Tests
 			if (Regex.IsMatch (app.Tab (5, "=== AccountPage"), "Log out"))
 				app.LogOut ();
 			app.Tab (5, "=== AccountPage");
-			app.Tap ("button: Register");
+			app.Tap ("button: Log in");
 			app.Tap ("button: Forgot your password");
 			app.Type ("entry: .Email address", "demo@shop.example");
 			app.Tap ("button: Reset password");

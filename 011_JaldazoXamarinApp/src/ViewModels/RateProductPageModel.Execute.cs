@@ -9,7 +9,8 @@ namespace Jaldazo.XamarinApp.ViewModels
     public partial class RateProductPageModel
     {
         /// <summary>
-        /// Sends the rating; on success the confirmation page follows. The form has no field that
+        /// Sends the rating; on success the confirmation page takes the form's place, so its Back
+        /// returns to the page that opened the form. The form has no field that
         /// shows a server validation error (no stars chosen), so the refusal shows as the page
         /// error and the form stays open.
         /// </summary>
@@ -19,7 +20,8 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 await _api.AddRating(VM);
                 ClearValidationErrors();
-                await CoreMethods.PushPageModel<RateProductConfirmPageModel>();
+                await CoreMethods.PopPageModel(PageIsModal, false);
+                await CoreMethods.PushPageModel<RateProductConfirmPageModel>(null, PageIsModal);
             }
             catch (ApiException ex)
             {

@@ -9,9 +9,9 @@ namespace Jaldazo.XamarinApp.ViewModels
     public partial class ServiceRequestPageModel
     {
         /// <summary>
-        /// Checks the form on the device, then sends it; on success the confirmation page
-        /// follows. Field errors, from the device or the server, are shown on the form, which
-        /// stays open.
+        /// Checks the form on the device, then sends it; on success the confirmation page takes
+        /// the form's place, so its Back returns to the page that opened the form. Field errors,
+        /// from the device or the server, are shown on the form, which stays open.
         /// </summary>
         private async Task<VoidType> ExecuteSendMessage()
         {
@@ -20,7 +20,8 @@ namespace Jaldazo.XamarinApp.ViewModels
                 _validator.FluentValidateAndThrow(ContactFormVM);
                 await _api.SendContactForm(ContactFormVM);
                 ClearValidationErrors();
-                await CoreMethods.PushPageModel<ServiceRequestConfirmPageModel>();
+                await CoreMethods.PopPageModel(PageIsModal, false);
+                await CoreMethods.PushPageModel<ServiceRequestConfirmPageModel>(null, PageIsModal);
             }
             catch (ApiException ex)
             {
