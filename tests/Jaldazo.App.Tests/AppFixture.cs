@@ -92,7 +92,7 @@ namespace Jaldazo.App.Tests
 			Tab (5, "=== AccountPage");
 			if (Regex.IsMatch (Screen, "Log out"))
 				return;
-			Tap ("button: Register");
+			Tap ("button: Log in");
 			Type ("entry: .Email address", "demo@shop.example");
 			Type ("entry: .Your password", "Demo1234!");
 			Tap ("button: Log in");
