@@ -314,12 +314,13 @@ namespace Jaldazo.Stubs.ShopApi
         {
             a.IsDefaultShippingAddress = a.Id == u.DefaultShipping;
             a.IsDefaultBillingAddress = a.Id == u.DefaultBilling;
-            a.CompactFormat = Format(a, ", ");
-            a.DefaultFormat = Format(a, "\n");
+            // The views that show DefaultFormat (order details, address list) print the name above it; the checkout's CompactFormat stands alone.
+            a.CompactFormat = Format(a, ", ", a.FullName);
+            a.DefaultFormat = Format(a, "\n", null);
             return a;
         }
 
-        static string Format(AddressBaseViewModel a, string sep)
+        static string Format(AddressBaseViewModel a, string sep, string name)
         {
             var street = a switch
             {
@@ -332,7 +333,7 @@ namespace Jaldazo.Stubs.ShopApi
                 PostNordServicePointAddressViewModel p => p.Title + ", " + p.Street + " " + p.HouseNumber,
                 _ => null
             };
-            return string.Join(sep, new[] { a.FullName, street, a.PostCode + " " + a.City, a.Country }.Where(s => !string.IsNullOrWhiteSpace(s)));
+            return string.Join(sep, new[] { name, street, a.PostCode + " " + a.City, a.Country }.Where(s => !string.IsNullOrWhiteSpace(s)));
         }
 
         public static bool CanBill(AddressBaseViewModel a) => a is DefaultAddressViewModel;
