@@ -75,12 +75,17 @@ namespace Jaldazo.Stubs.ShopApi
                 var refusal = shop.CouponRefusal(coupon, user);
                 if (refusal != null)
                 {
-                    // Refused: the coupon row shows the code as not added, with the reason as its hint.
+                    // Refused: the coupon row shows the code as not added, with the reason as its hint in the cart; the checkout
+                    // hides that hint and shows hint rows, so from there the reason is a hint row after the coupon row.
                     var refused = Views.OrderResponse<ApiOrderResponse>(q, null);
-                    var row = refused.ViewModel.OrderPoOrderRows.OfType<ApiCouponInputRowViewModel>().First();
+                    var rows = refused.ViewModel.OrderPoOrderRows;
+                    var row = rows.OfType<ApiCouponInputRowViewModel>().First();
                     row.Code = q.Q("coupon");
                     row.CodeSuccessfullyAdded = false;
-                    row.Hint = new ApiHintRowViewModel(refusal, null, HintType.Error);
+                    if (q.QBool("fromCart"))
+                        row.Hint = new ApiHintRowViewModel(refusal, null, HintType.Error);
+                    else
+                        rows.Insert(rows.IndexOf(row) + 1, new ApiHintRowViewModel(refusal, null, HintType.Error) { ShowInCheckout = true });
                     return refused;
                 }
                 q.Cart.Coupon = coupon.Code;
