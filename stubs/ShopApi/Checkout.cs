@@ -105,7 +105,14 @@ namespace Jaldazo.Stubs.ShopApi
                 var refusal = !shop.GiftCardBalance.TryGetValue(code, out var balance) ? shop.Text("GiftCard_Unknown", "Diese Geschenkkarte ist uns nicht bekannt.")
                     : balance <= 0 ? shop.Text("GiftCard_Empty", "Das Guthaben dieser Geschenkkarte ist aufgebraucht.")
                     : q.Cart.GiftCards.Contains(code, StringComparer.OrdinalIgnoreCase) ? shop.Text("GiftCard_Twice", "Diese Geschenkkarte ist bereits eingelöst.") : null;
-                if (refusal == null)
+                // Paying with the shop wallet, the card tops up the user's wallet credit instead of paying this order.
+                var toWallet = refusal == null && q.User != null && q.Cart.Payment?.StartsWith("VorUeberShopWallet") == true;
+                if (toWallet)
+                {
+                    q.User.Credit += balance;
+                    shop.GiftCardBalance[code] = 0;
+                }
+                else if (refusal == null)
                     q.Cart.GiftCards.Add(code);
                 // A refusal is no success, with the reason as a page hint (AddGiftCardPageModel marks the field).
                 var response = Views.OrderResponse<ApiOrderResponse>(q, null);
@@ -114,6 +121,8 @@ namespace Jaldazo.Stubs.ShopApi
                     response.Success = false;
                     response.Hints.Add(ApiToastViewModel.LightError(refusal));
                 }
+                if (toWallet)
+                    response.Hints.Add(new ApiToastViewModel(string.Format(shop.Text("GiftCard_ToWallet", "{0} wurden deinem Guthaben gutgeschrieben."), Shop.Money(balance)), null, HintType.Success));
                 return response;
             });
             r.Post<ApiOrder>("/Order/GetShippingProviders", (q, order) =>
@@ -131,8 +140,12 @@ namespace Jaldazo.Stubs.ShopApi
                 var totals = Validate(q, data?.Order);
                 var cart = q.Cart;
                 var method = cart.Payment;
+                var user = q.User;
+                var wallet = method.StartsWith("VorUeberShopWallet");
+                if (wallet && user.Credit < totals.ToPay)
+                    throw new ApiFailure(402, string.Format(shop.Text("Error_WalletCredit", "Dein Guthaben von {0} reicht nicht für {1}."), Shop.Money(user.Credit), Shop.Money(totals.ToPay)));
                 PaySession session = null;
-                if (method != Views.SofortMethod && !method.StartsWith("VorUeberShopWallet") && totals.ToPay > 0)
+                if (method != Views.SofortMethod && !wallet && totals.ToPay > 0)
                 {
                     var proof = Views.PaymentProof(data.PaymentData);
                     session = proof == null ? null : shop.PaySessions.GetValueOrDefault(proof);
@@ -142,7 +155,8 @@ namespace Jaldazo.Stubs.ShopApi
                         throw new ApiFailure(409, shop.Text("Error_PaymentAmount", "Dein Warenkorb hat sich geändert. Bitte bezahle erneut."));
                     shop.PaySessions.Remove(session.Id);
                 }
-                var user = q.User;
+                if (wallet)
+                    user.Credit -= totals.ToPay;
                 var order = shop.Place(user, q.CartKey, cart, totals, Views.AddressOf(user, cart.ShippingAddress), Views.AddressOf(user, cart.BillingAddress));
                 // The next cart keeps the payment method: the app keeps its payment data for it after the order and asks the server for the new order.
                 q.Cart.Payment = method;

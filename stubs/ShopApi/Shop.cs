@@ -25,6 +25,7 @@ namespace Jaldazo.Stubs.ShopApi
         public string ResetCode;
         public DateTime ResetUntil;
         public List<string> Ratings = new();
+        public decimal Credit;
     }
 
     public class CartLine

@@ -389,7 +389,8 @@ namespace Jaldazo.Stubs.ShopApi
 
         public static AssetsInfoViewModel Assets(Shop shop, User u)
         {
-            var cards = shop.CartOf("u:" + u.Id).GiftCards.Sum(c => shop.GiftCardBalance.GetValueOrDefault(c));
+            // The wallet's credit comes from gift cards: it counts with them.
+            var cards = shop.CartOf("u:" + u.Id).GiftCards.Sum(c => shop.GiftCardBalance.GetValueOrDefault(c)) + u.Credit;
             return new AssetsInfoViewModel
             {
                 CouponCardBalance = Shop.Money(cards),
