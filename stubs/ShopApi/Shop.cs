@@ -391,7 +391,12 @@ namespace Jaldazo.Stubs.ShopApi
                 list.InsertRange(0, wishes.Where(w => !list.Contains(w)).ToList());
                 Wishlists.Remove(fromKey);
             }
-            if (fromKey == null || !Carts.TryGetValue(fromKey, out var from) || from.Lines.Count == 0)
+            if (fromKey == null)
+                return;
+            // The device keeps a cart, empty and known: the order the app posts after a logout holds the user's lines, not the guest's.
+            var from = CartOf(fromKey);
+            Carts[fromKey] = new Cart();
+            if (from.Lines.Count == 0)
                 return;
             var to = CartOf(toKey);
             foreach (var line in from.Lines)
@@ -402,7 +407,6 @@ namespace Jaldazo.Stubs.ShopApi
             }
             to.Coupon ??= from.Coupon;
             to.PendingCoupon ??= from.PendingCoupon;
-            Carts.Remove(fromKey);
         }
 
         public SeedCoupon Coupon(string code) =>
