@@ -75,12 +75,17 @@ namespace Jaldazo.Stubs.ShopApi
                 var refusal = shop.CouponRefusal(coupon, user);
                 if (refusal != null)
                 {
-                    // Refused: the coupon row shows the code as not added, with the reason as its hint.
+                    // Refused: the coupon row shows the code as not added, with the reason as its hint in the cart; the checkout
+                    // hides that hint and shows hint rows, so from there the reason is a hint row after the coupon row.
                     var refused = Views.OrderResponse<ApiOrderResponse>(q, null);
-                    var row = refused.ViewModel.OrderPoOrderRows.OfType<ApiCouponInputRowViewModel>().First();
+                    var rows = refused.ViewModel.OrderPoOrderRows;
+                    var row = rows.OfType<ApiCouponInputRowViewModel>().First();
                     row.Code = q.Q("coupon");
                     row.CodeSuccessfullyAdded = false;
-                    row.Hint = new ApiHintRowViewModel(refusal, null, HintType.Error);
+                    if (q.QBool("fromCart"))
+                        row.Hint = new ApiHintRowViewModel(refusal, null, HintType.Error);
+                    else
+                        rows.Insert(rows.IndexOf(row) + 1, new ApiHintRowViewModel(refusal, null, HintType.Error) { ShowInCheckout = true });
                     return refused;
                 }
                 q.Cart.Coupon = coupon.Code;
@@ -100,7 +105,14 @@ namespace Jaldazo.Stubs.ShopApi
                 var refusal = !shop.GiftCardBalance.TryGetValue(code, out var balance) ? shop.Text("GiftCard_Unknown", "Diese Geschenkkarte ist uns nicht bekannt.")
                     : balance <= 0 ? shop.Text("GiftCard_Empty", "Das Guthaben dieser Geschenkkarte ist aufgebraucht.")
                     : q.Cart.GiftCards.Contains(code, StringComparer.OrdinalIgnoreCase) ? shop.Text("GiftCard_Twice", "Diese Geschenkkarte ist bereits eingelöst.") : null;
-                if (refusal == null)
+                // Paying with the shop wallet, the card tops up the user's wallet credit instead of paying this order.
+                var toWallet = refusal == null && q.User != null && q.Cart.Payment?.StartsWith("VorUeberShopWallet") == true;
+                if (toWallet)
+                {
+                    q.User.Credit += balance;
+                    shop.GiftCardBalance[code] = 0;
+                }
+                else if (refusal == null)
                     q.Cart.GiftCards.Add(code);
                 // A refusal is no success, with the reason as a page hint (AddGiftCardPageModel marks the field).
                 var response = Views.OrderResponse<ApiOrderResponse>(q, null);
@@ -109,6 +121,8 @@ namespace Jaldazo.Stubs.ShopApi
                     response.Success = false;
                     response.Hints.Add(ApiToastViewModel.LightError(refusal));
                 }
+                if (toWallet)
+                    response.Hints.Add(new ApiToastViewModel(string.Format(shop.Text("GiftCard_ToWallet", "{0} wurden deinem Guthaben gutgeschrieben."), Shop.Money(balance)), null, HintType.Success));
                 return response;
             });
             r.Post<ApiOrder>("/Order/GetShippingProviders", (q, order) =>
@@ -126,8 +140,12 @@ namespace Jaldazo.Stubs.ShopApi
                 var totals = Validate(q, data?.Order);
                 var cart = q.Cart;
                 var method = cart.Payment;
+                var user = q.User;
+                var wallet = method.StartsWith("VorUeberShopWallet");
+                if (wallet && user.Credit < totals.ToPay)
+                    throw new ApiFailure(402, string.Format(shop.Text("Error_WalletCredit", "Dein Guthaben von {0} reicht nicht für {1}."), Shop.Money(user.Credit), Shop.Money(totals.ToPay)));
                 PaySession session = null;
-                if (method != Views.SofortMethod && !method.StartsWith("VorUeberShopWallet") && totals.ToPay > 0)
+                if (method != Views.SofortMethod && !wallet && totals.ToPay > 0)
                 {
                     var proof = Views.PaymentProof(data.PaymentData);
                     session = proof == null ? null : shop.PaySessions.GetValueOrDefault(proof);
@@ -137,7 +155,8 @@ namespace Jaldazo.Stubs.ShopApi
                         throw new ApiFailure(409, shop.Text("Error_PaymentAmount", "Dein Warenkorb hat sich geändert. Bitte bezahle erneut."));
                     shop.PaySessions.Remove(session.Id);
                 }
-                var user = q.User;
+                if (wallet)
+                    user.Credit -= totals.ToPay;
                 var order = shop.Place(user, q.CartKey, cart, totals, Views.AddressOf(user, cart.ShippingAddress), Views.AddressOf(user, cart.BillingAddress));
                 // The next cart keeps the payment method: the app keeps its payment data for it after the order and asks the server for the new order.
                 q.Cart.Payment = method;
