@@ -71,7 +71,8 @@ namespace AndroidHost
 				return;
 			}
 			var count = items.ItemsSource?.Cast<object> ().Count () ?? 0;
-			items.SendScrolled (new ItemsViewScrolledEventArgs { FirstVisibleItemIndex = Math.Max (0, count - 4), CenterItemIndex = Math.Max (0, count - 2), LastVisibleItemIndex = count - 1 });
+			var end = Host.Children (items).OfType<View> ().Select (v => v.Bounds.Bottom).DefaultIfEmpty ().Max () - items.Height;
+			items.SendScrolled (new ItemsViewScrolledEventArgs { VerticalOffset = Math.Max (0, end), FirstVisibleItemIndex = Math.Max (0, count - 4), CenterItemIndex = Math.Max (0, count - 2), LastVisibleItemIndex = count - 1 });
 			if (items.RemainingItemsThreshold >= 0 && count > 0)
 				items.SendRemainingItemsThresholdReached ();
 		}

@@ -1,4 +1,4 @@
-// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing, a popped page's during the pop), the renderers of its elements, the input focus, dialogs, opened links; the launcher reads and answers these.
+// Stands in for the screen side of Xamarin.Forms' Android platform: which page is shown (with its Appearing and Disappearing, a popped page's during the pop), the renderers of its elements, its layout at the screen's size, the input focus, dialogs, opened links; the launcher reads and answers these.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,6 +40,7 @@ namespace Xamarin.Forms.Platform.Android
 		static readonly object subscriber = new object ();
 		static readonly ConditionalWeakTable<ItemsView, Realized> realized = new ConditionalWeakTable<ItemsView, Realized> ();
 		static List<Page> shown = new List<Page> ();
+		static readonly List<ItemsView> lists = new List<ItemsView> ();
 
 		/// <summary>Dialogs waiting for an answer, the newest last.</summary>
 		public static List<HostDialog> Dialogs { get; } = new List<HostDialog> ();
@@ -113,8 +114,10 @@ namespace Xamarin.Forms.Platform.Android
 				}
 				((IPageController) page).SendAppearing ();
 			}
-			if (chain.Count > 0)
+			if (chain.Count > 0) {
 				Realize (chain [0], context);
+				LayOut (chain [0]);
+			}
 			Updated?.Invoke ();
 			return changed;
 		}
@@ -156,9 +159,21 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			if (element is VisualElement visual && Platform.GetRenderer (visual) == null)
 				Platform.SetRenderer (visual, Platform.CreateRendererWithContext (visual, context));
+			if (element is ItemsView items)
+				lists.Add (items);
 			foreach (var child in Children (element))
 				if (!(child is Page) || shown.Contains (child))
 					Realize (child, context);
+		}
+
+		/// <summary>Lays the page out at the screen's size, and then each list shown (outer lists first) as its
+		/// native view does: header, items and footer one under another at the list's width.</summary>
+		static void LayOut (Page page)
+		{
+			page.Layout (new Rectangle (Point.Zero, Device.Info.ScaledScreenSize));
+			foreach (var items in lists)
+				realized.GetValue (items, i => new Realized (i)).Arrange (items);
+			lists.Clear ();
 		}
 
 		/// <summary>An element's children as shown: its logical children, and for lists and collection
@@ -174,7 +189,7 @@ namespace Xamarin.Forms.Platform.Android
 					yield return cell is ViewCell vc ? (Element) vc.View : cell;
 				break;
 			case ItemsView items:
-				foreach (var view in realized.GetValue (items, _ => new Realized ()).Views (items))
+				foreach (var view in realized.GetValue (items, i => new Realized (i)).Views (items))
 					yield return view;
 				break;
 			case SwipeView swipe:
@@ -196,7 +211,31 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			List<object> items = new List<object> ();
 			List<View> views = new List<View> ();
+			List<View> arranged = new List<View> ();
 			View header, footer;
+			double offset;
+
+			/// <summary>Keeps the list's scroll position, as the native view does.</summary>
+			public Realized (ItemsView owner) => owner.Scrolled += (sender, e) => offset = e.VerticalOffset;
+
+			/// <summary>Lays the views out one under another. A collection view whose views changed reports its
+			/// scroll position, as Android's RecyclerView reports a scroll after a layout that changed the items
+			/// it shows (the first layout too).</summary>
+			public void Arrange (ItemsView owner)
+			{
+				if (owner.Width <= 0)
+					return;
+				var shown = Views (owner).ToList ();
+				var y = 0.0;
+				foreach (var view in shown) {
+					var height = view.Measure (owner.Width, double.PositiveInfinity, MeasureFlags.IncludeMargins).Request.Height;
+					Layout.LayoutChildIntoBoundingRegion (view, new Rectangle (0, y, owner.Width, height));
+					y += height;
+				}
+				if (owner is CollectionView && !shown.SequenceEqual (arranged))
+					owner.SendScrolled (new ItemsViewScrolledEventArgs { VerticalOffset = offset });
+				arranged = shown;
+			}
 
 			public IEnumerable<View> Views (ItemsView owner)
 			{
