@@ -11,6 +11,8 @@ namespace Jaldazo.XamarinApp.Controls
         public bool _scollingDisabled = false;
         public JaldazoCollectionView()
         {
+            // Android reports the scroll position through Scrolled only; the pages listen to XScolled.
+            Scrolled += (sender, e) => XScrolled(e.VerticalOffset, 0);
         }
 
         /// <summary>
