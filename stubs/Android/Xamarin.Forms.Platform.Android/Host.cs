@@ -76,12 +76,22 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		/// <summary>The pages shown, from the application's root page to the page in front.</summary>
-		public static List<Page> VisibleChain (Application app)
+		public static List<Page> VisibleChain (Application app) => Chain (app?.MainPage?.Navigation.ModalStack.LastOrDefault () ?? app?.MainPage);
+
+		/// <summary>The pages on the screen: pop-ups lie over the page beneath them, which stays shown (it does not
+		/// disappear when one opens nor appear again when it closes).</summary>
+		static List<Page> OnScreen (Application app)
+		{
+			var modals = app?.MainPage?.Navigation.ModalStack ?? new List<Page> ();
+			var popups = modals.Reverse ().TakeWhile (p => p is PopupPage).Reverse ().ToList ();
+			return Chain (modals.Take (modals.Count - popups.Count).LastOrDefault () ?? app?.MainPage).Concat (popups).ToList ();
+		}
+
+		/// <summary>The page and the pages shown in it, down through navigation, tabs and flyout.</summary>
+		static List<Page> Chain (Page page)
 		{
 			var chain = new List<Page> ();
-			var page = app?.MainPage;
-			var modal = page?.Navigation.ModalStack.LastOrDefault ();
-			for (page = modal ?? page; page != null;) {
+			for (; page != null;) {
 				chain.Add (page);
 				page = page is NavigationPage n ? n.CurrentPage
 					: page is TabbedPage t ? t.CurrentPage
@@ -97,7 +107,7 @@ namespace Xamarin.Forms.Platform.Android
 		/// renderer (with its effects attached). Returns whether the page in front changed.</summary>
 		internal static bool Update (Application app, global::Android.Content.Context context)
 		{
-			var chain = VisibleChain (app);
+			var chain = OnScreen (app);
 			var changed = VisiblePage != chain.LastOrDefault ();
 			if (changed)
 				SetFocus (null);
@@ -115,6 +125,8 @@ namespace Xamarin.Forms.Platform.Android
 			}
 			if (chain.Count > 0)
 				Realize (chain [0], context);
+			foreach (var popup in chain.OfType<PopupPage> ())
+				Realize (popup, context);
 			Updated?.Invoke ();
 			return changed;
 		}
