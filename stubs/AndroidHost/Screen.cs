@@ -156,8 +156,8 @@ namespace AndroidHost
 				return Number (() => sw.IsToggled = !sw.IsToggled) + "switch: " + (sw.IsToggled ? "on" : "off");
 			case CheckBox check:
 				return Number (() => check.IsChecked = !check.IsChecked) + "checkbox: " + (check.IsChecked ? "[x]" : "[ ]");
-			case Image image when image.Source is FileImageSource file && (image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any () || !string.IsNullOrEmpty (file.File) && image.Parent is View parent && parent.GestureRecognizers.OfType<TapGestureRecognizer> ().Any ()):
-				// An image in a tappable view (a checkbox's box, a toggle's state) shows its file name too.
+			case Image image when image.Source is FileImageSource file && (image.GestureRecognizers.OfType<TapGestureRecognizer> ().Any () || !string.IsNullOrEmpty (file.File) && (image.Parent is View parent && parent.GestureRecognizers.OfType<TapGestureRecognizer> ().Any () || image.Parent is Layout<View> box && box.Children.Count == 1 && InTappable (box.Parent))):
+				// An image in a tappable view (a checkbox's box, a toggle's state), or alone in a layout within one (a radio row's circle), shows its file name too.
 				return Tappable (image) + "image: " + file.File;
 			case RangeSlider slider when Platform.GetRenderer (slider) is RangeSliderRenderer renderer && renderer.Control != null:
 				return Number (() => { }, t => Drag (renderer.Control, t)) + FormattableString.Invariant ($"range: {slider.LowerValue} - {slider.UpperValue} (of {slider.MinimumValue} - {slider.MaximumValue}; type N lower upper)");
@@ -183,6 +183,10 @@ namespace AndroidHost
 			var sendTapped = typeof (TapGestureRecognizer).GetMethod ("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			return Number (() => recognizers.ForEach (tap => sendTapped.Invoke (tap, new object [] { view })));
 		}
+
+		/// <summary>Whether the element is a view with tap gestures or a layout that lies in one through layouts.</summary>
+		static bool InTappable (Element element)
+			=> element is View view && (view.GestureRecognizers.OfType<TapGestureRecognizer> ().Any () || view is Layout<View> && InTappable (view.Parent));
 
 		/// <summary>Drags a range slider's thumbs to the two values typed.</summary>
 		static void Drag (Xamarin.RangeSlider.RangeSliderControl control, string text)
