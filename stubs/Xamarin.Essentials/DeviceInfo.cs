@@ -1,6 +1,7 @@
-// Stands in for Xamarin.Essentials' DeviceInfo, DeviceDisplay and AppInfo: this machine, running the Android head, is the device.
+// Stands in for Xamarin.Essentials' DeviceInfo, DeviceDisplay and AppInfo: this machine, running the Android head, is the device; the app's version comes from its package manifest.
 using System;
-using System.Reflection;
+using System.IO;
+using System.Xml.Linq;
 
 namespace Xamarin.Essentials
 {
@@ -68,11 +69,17 @@ namespace Xamarin.Essentials
 
     public static class AppInfo
     {
-        private static Version Version => (Assembly.GetEntryAssembly() ?? typeof(AppInfo).Assembly).GetName().Version ?? new Version(1, 0);
+        private static readonly string ManifestPath = Path.Combine(AppContext.BaseDirectory, "AndroidManifest.xml");
 
-        /// <summary>Major.minor.build of the program that runs the app.</summary>
-        public static string VersionString => $"{Version.Major}.{Version.Minor}.{Math.Max(Version.Build, 0)}";
+        /// <summary>The app package's manifest, which the Android head puts beside the program (none when the app runs without it).</summary>
+        private static readonly XElement Manifest = File.Exists(ManifestPath) ? XElement.Load(ManifestPath) : new XElement("manifest");
 
-        public static string BuildString => Math.Max(Version.Revision, 0).ToString();
+        private static string Attribute(string name) => (string)Manifest.Attribute(XNamespace.Get("http://schemas.android.com/apk/res/android") + name);
+
+        /// <summary>The package's versionName, as on Android.</summary>
+        public static string VersionString => Attribute("versionName");
+
+        /// <summary>The package's versionCode, as on Android.</summary>
+        public static string BuildString => Attribute("versionCode");
     }
 }
