@@ -69,8 +69,13 @@ namespace Jaldazo.Stubs.ShopApi
                 r.Raw(images, ctx => System.Threading.Tasks.Task.FromResult(Results.Bytes(Views.Png, "image/png")));
         }
 
-        /// <summary>The register rule (RegisterUserViewModelValidator.PasswordPattern) in words, as the app's DE text Validation_Password_not_match says it.</summary>
-        const string PasswordRule = "Das Passwort muss 6 bis 24 Zeichen lang sein und einen Großbuchstaben und eine Ziffer enthalten.";
+        /// <summary>A new password follows the shop's rule, the one the app's RegisterUserViewModelValidator applies
+        /// (PasswordPattern: 6 to 24 characters, a capital letter and a digit); a refusal names the rule on the field.</summary>
+        static void CheckNewPassword(Shop shop, string field, string password)
+        {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(password ?? "", RegisterUserViewModelValidator.PasswordPattern))
+                throw ApiFailure.Field(field, shop.Text("Validation_Password_not_match", "Das Passwort muss 6 bis 24 Zeichen lang sein und einen Großbuchstaben und eine Ziffer enthalten."));
+        }
 
         static void MapAccount(Router r, Shop shop)
         {
@@ -87,8 +92,7 @@ namespace Jaldazo.Stubs.ShopApi
             {
                 if (reg == null || string.IsNullOrWhiteSpace(reg.Email) || !reg.Email.Contains('@'))
                     throw ApiFailure.Field("Email", shop.Text("Error_Email", "Bitte gib eine gültige E-Mail-Adresse ein."));
-                if (string.IsNullOrEmpty(reg.Password) || reg.Password.Length < 6)
-                    throw ApiFailure.Field("Password", shop.Text("Error_PasswordShort", "Das Passwort muss mindestens 6 Zeichen haben."));
+                CheckNewPassword(shop, "Password", reg.Password);
                 if (shop.FindUser(reg.Email) != null)
                     throw ApiFailure.Field("Email", shop.Text("Error_EmailTaken", "Zu dieser E-Mail-Adresse gibt es schon ein Konto."));
                 var user = shop.AddUser(reg.Email, reg.Password, reg.Forename, reg.Name, reg.Gender.ToString());
@@ -163,8 +167,7 @@ namespace Jaldazo.Stubs.ShopApi
                 var user = q.NeedUser();
                 if (!Shop.CheckPassword(user, pw?.OldPassword))
                     throw ApiFailure.Field("OldPassword", shop.Text("Error_OldPassword", "Das bisherige Passwort stimmt nicht."));
-                if (!System.Text.RegularExpressions.Regex.IsMatch(pw.NewPassword ?? "", RegisterUserViewModelValidator.PasswordPattern))
-                    throw ApiFailure.Field("NewPassword", shop.Text("Validation_Password_not_match", PasswordRule));
+                CheckNewPassword(shop, "NewPassword", pw.NewPassword);
                 Shop.SetPassword(user, pw.NewPassword);
                 return Api.Empty();
             });
@@ -186,8 +189,7 @@ namespace Jaldazo.Stubs.ShopApi
                 var user = shop.FindUser(fr?.Email);
                 if (user == null || user.ResetCode == null || user.ResetCode != fr.QueryCode || user.ResetUntil < DateTime.UtcNow)
                     throw new ApiFailure(400, shop.Text("Error_ResetLink", "Dieser Link ist ungültig oder abgelaufen. Bitte fordere einen neuen an."));
-                if (!System.Text.RegularExpressions.Regex.IsMatch(fr.NewPassword ?? "", RegisterUserViewModelValidator.PasswordPattern))
-                    throw ApiFailure.Field("NewPassword", shop.Text("Validation_Password_not_match", PasswordRule));
+                CheckNewPassword(shop, "NewPassword", fr.NewPassword);
                 Shop.SetPassword(user, fr.NewPassword);
                 user.ResetCode = null;
                 shop.DropTokens(user);

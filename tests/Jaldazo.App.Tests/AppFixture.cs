@@ -87,6 +87,16 @@ namespace Jaldazo.App.Tests
 			return WaitFor (shows);
 		}
 
+		/// <summary>Opens the product from the dashboard, adds it to the cart and shows the cart tab; returns the output.</summary>
+		public string AddToCart (string product)
+		{
+			Tab (1, "=== DashboardPage(.|\\n)*" + product);
+			Tap ("(?m)^" + product);
+			WaitFor ("=== ProductDetailPage(.|\\n)*" + product);
+			Tap ("button: Add to cart");
+			return Tab (4, "=== CartPage(.|\\n)*" + product);
+		}
+
 		public void LogIn ()
 		{
 			Tab (5, "=== AccountPage");

@@ -79,22 +79,14 @@ namespace Jaldazo.App.Tests
 		[Fact]
 		public void A_product_detail_adds_to_the_cart ()
 		{
-			app.Tab (1, "=== DashboardPage(.|\\n)*Nivea Soft");
-			app.Tap ("(?m)^Nivea Soft");
-			app.WaitFor ("=== ProductDetailPage(.|\\n)*Nivea Soft");
-			app.Tap ("button: Add to cart");
-			Assert.Matches ("Nivea Soft(.|\n)*Gesamtsumme", app.Tab (4, "=== CartPage(.|\\n)*Nivea Soft"));
+			Assert.Matches ("Nivea Soft(.|\n)*Gesamtsumme", app.AddToCart ("Nivea Soft"));
 		}
 
 		/// <summary>A coupon redeemed on the cart takes its discount off; removed, the code can be entered again.</summary>
 		[Fact]
 		public void A_coupon_is_redeemed_and_removed_on_the_cart ()
 		{
-			app.Tab (1, "=== DashboardPage(.|\\n)*Chance Eau Tendre");
-			app.Tap ("(?m)^Chance Eau Tendre");
-			app.WaitFor ("=== ProductDetailPage(.|\\n)*Chance Eau Tendre");
-			app.Tap ("button: Add to cart");
-			app.Tab (4, "=== CartPage(.|\\n)*Chance");
+			app.AddToCart ("Chance Eau Tendre");
 			app.Tap ("image: arrow_down");
 			app.Type ("entry: .Discount code", "FUENF");
 			app.Tap ("button: Redeem");
@@ -151,11 +143,7 @@ namespace Jaldazo.App.Tests
 		public void Checkout_with_a_new_address_and_paypal_places_the_order ()
 		{
 			app.LogIn ();
-			app.Tab (1, "=== DashboardPage(.|\\n)*Nivea Creme");
-			app.Tap ("(?m)^Nivea Creme");
-			app.WaitFor ("=== ProductDetailPage(.|\\n)*Nivea Creme");
-			app.Tap ("button: Add to cart");
-			app.Tab (4, "=== CartPage(.|\\n)*Nivea Creme");
+			app.AddToCart ("Nivea Creme");
 			app.Tap ("button: To checkout");
 			app.WaitFor ("=== CheckoutPage");
 			app.Tap ("(?m)^  Add address");
