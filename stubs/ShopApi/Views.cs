@@ -50,7 +50,7 @@ namespace Jaldazo.Stubs.ShopApi
                 DefaultVariation = Variation(shop, p, v),
                 VariationsCount = p.Variations.Count,
                 PlusVariationsText = p.Variations.Count > 1 ? "+" + (p.Variations.Count - 1) + " weitere" : null,
-                ArticleRating = (decimal)Shop.Stars(p),
+                ArticleRating = Math.Round((decimal)Shop.Stars(p), 1, MidpointRounding.AwayFromZero),
                 ArticleRatingAmount = p.Ratings.Count,
                 ArticleRatingAmountText = "(" + p.Ratings.Count + ")",
                 IsNew = p.IsNew,
@@ -102,7 +102,7 @@ namespace Jaldazo.Stubs.ShopApi
             ArticleDescription = p.Name,
             Manufacturer = shop.Brand(p.BrandId)?.Name,
             ImageUrl = shop.Image(Shop.Cheapest(p).Images.FirstOrDefault()),
-            AverageRating = (decimal)Shop.Stars(p),
+            AverageRating = Math.Round((decimal)Shop.Stars(p), 1, MidpointRounding.AwayFromZero),
             RatingCount = p.Ratings.Count,
             Ratings = p.Ratings.Select(r => new RatingViewModel { Stars = r.Stars, Message = r.Text, Date = r.Date, DisplayString = r.Author + ", " + r.Date.ToString("dd.MM.yyyy") }).ToList()
         };
