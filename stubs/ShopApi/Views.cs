@@ -50,7 +50,7 @@ namespace Jaldazo.Stubs.ShopApi
                 DefaultVariation = Variation(shop, p, v),
                 VariationsCount = p.Variations.Count,
                 PlusVariationsText = p.Variations.Count > 1 ? "+" + (p.Variations.Count - 1) + " weitere" : null,
-                ArticleRating = Math.Round((decimal)Shop.Stars(p), 1, MidpointRounding.AwayFromZero),
+                ArticleRating = Average(p),
                 ArticleRatingAmount = p.Ratings.Count,
                 ArticleRatingAmountText = "(" + p.Ratings.Count + ")",
                 IsNew = p.IsNew,
@@ -102,10 +102,13 @@ namespace Jaldazo.Stubs.ShopApi
             ArticleDescription = p.Name,
             Manufacturer = shop.Brand(p.BrandId)?.Name,
             ImageUrl = shop.Image(Shop.Cheapest(p).Images.FirstOrDefault()),
-            AverageRating = Math.Round((decimal)Shop.Stars(p), 1, MidpointRounding.AwayFromZero),
+            AverageRating = Average(p),
             RatingCount = p.Ratings.Count,
             Ratings = p.Ratings.Select(r => new RatingViewModel { Stars = r.Stars, Message = r.Text, Date = r.Date, DisplayString = r.Author + ", " + r.Date.ToString("dd.MM.yyyy") }).ToList()
         };
+
+        /// <summary>The rating average as the app shows it, to one decimal (the best-rated sort keeps the raw mean).</summary>
+        static decimal Average(SeedProduct p) => Math.Round((decimal)Shop.Stars(p), 1, MidpointRounding.AwayFromZero);
 
         public static int Stars(CreateRatingViewModel r) => r.SelectedStars;
         public static string RatingText(CreateRatingViewModel r) => r.Message;
@@ -149,7 +152,7 @@ namespace Jaldazo.Stubs.ShopApi
             if (mode == "Default" && int.TryParse(nav.Query, out var id))
             {
                 if (shop.Brand(id) != null) nav.Query = "brand:" + id;
-                else if (shop.Line(id) != null) { nav.Query = "line:" + id; nav.HeaderBarText ??= shop.Line(id); }
+                else if (shop.Line(id) is string line) { nav.Query = "line:" + id; nav.HeaderBarText ??= line; }
             }
             var query = nav.Query;
             if (query?.StartsWith("product:") == true) { mode = "ArticleIds"; query = query.Substring(8); }
