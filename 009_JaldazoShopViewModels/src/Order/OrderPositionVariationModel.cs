@@ -8,6 +8,6 @@ namespace Jaldazo.Shop.ViewModels.Order
         /// <value>The variation id.</value>
         public int VariationId { get; set; }
 
-        public int? VirtualSetVariationId { get; }
+        public int? VirtualSetVariationId { get; set; }
     }
 }
