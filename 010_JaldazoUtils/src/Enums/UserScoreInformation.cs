@@ -57,11 +57,11 @@ namespace Jaldazo.Utils.Enums
       public static UserScoreAddressInfo RcsAdressString2USerScoreAdressInfo(string momo)
       {
          momo = momo.ToLower();
-         if (momo.LastIndexOf("person unbekannt/anschrift bekannt") > 0) return UserScoreAddressInfo.Person_unbekannt_Adresse_bekannt;
-         if (momo.LastIndexOf("person unbekannt") > 0) return UserScoreAddressInfo.Person_unbekannt;
-         if (momo.LastIndexOf("person und anschrift bekannt") > 0) return UserScoreAddressInfo.Person_bekannt_Adresse_bekannt;
-         if (momo.LastIndexOf("person/anschrift abweichend") > 0) return UserScoreAddressInfo.Person_Anschrift_abweichend;
-         if (momo.LastIndexOf("mehrere personen bekannt") > 0) return UserScoreAddressInfo.Mehrere_Personen_bekannt;
+         if (momo.LastIndexOf("person unbekannt/anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt_Adresse_bekannt;
+         if (momo.LastIndexOf("person unbekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt;
+         if (momo.LastIndexOf("person und anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_bekannt_Adresse_bekannt;
+         if (momo.LastIndexOf("person/anschrift abweichend") >= 0) return UserScoreAddressInfo.Person_Anschrift_abweichend;
+         if (momo.LastIndexOf("mehrere personen bekannt") >= 0) return UserScoreAddressInfo.Mehrere_Personen_bekannt;
 
          return UserScoreAddressInfo.Nicht_gesetzt;
       }
