@@ -879,10 +879,10 @@ namespace Jaldazo.Utils.Extensions
             if (string.IsNullOrEmpty(value))
                 return null;
             //: 1110.23
-            if (Regex.IsMatch(value, @"\.\d{2}$"))
+            if (Regex.IsMatch(value, @"\.\d{1,2}$"))
                 retval = Convert.ToDecimal(value, CultureInfo.GetCultureInfo("en-US"));
             //: 1110,23
-            else if (Regex.IsMatch(value, @"\,\d{2}$"))
+            else if (Regex.IsMatch(value, @"\,\d{1,2}$"))
                 retval = Convert.ToDecimal(value, CultureInfo.GetCultureInfo("de-DE"));
             else
                 retval = Convert.ToDecimal(value);
