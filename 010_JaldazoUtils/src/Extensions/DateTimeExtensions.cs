@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Jaldazo.Utils.Extensions
 {
@@ -29,7 +30,7 @@ namespace Jaldazo.Utils.Extensions
         {
             // "K" adds "Z" for Utc values, an offset such as "+01:00" for Local values, and
             // nothing for Unspecified values.
-            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss.fffK");
+            return dateTime.ToString("yyyy-MM-ddTHH:mm:ss.fffK", CultureInfo.InvariantCulture);
         }
 
         public static string ToW3CDateString(this DateTime dateTime)
