@@ -47,6 +47,11 @@ namespace Jaldazo.Utils.Extensions
 			var enumValues = Enum.GetValues(type);
 			foreach (Enum value in enumValues)
 			{
+				if (EnumToStringDictionary[type].ContainsKey(value))
+				{
+					continue;
+				}
+
 				// The field is looked up by name, so the attributes come from the member that
 				// declared the value.
 				FieldInfo field = type.GetField(value.ToString());
@@ -157,8 +162,17 @@ namespace Jaldazo.Utils.Extensions
 		public static T ToEnum<T>(this string value)
 		{
 			Type type = typeof(T);
-			var res = (T)StringToEnumDictionary[type][value];
-			return res;
+			lock (_lock)
+			{
+				if (!StringToEnumDictionary.TryGetValue(type, out IDictionary<string, object> dictionary))
+				{
+					AddEnum(type);
+					dictionary = StringToEnumDictionary[type];
+				}
+
+				var res = (T)dictionary[value];
+				return res;
+			}
 		}
 
 		/// <summary>
