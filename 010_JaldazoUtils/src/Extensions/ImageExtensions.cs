@@ -13,8 +13,10 @@ namespace Jaldazo.Utils.Extensions
 		{
 			// The rectangle spans the whole image, so the clone keeps its size and is returned as
 			// a Bitmap.
-			var bitmap = new Bitmap(image);
-			return bitmap.Clone(new Rectangle(new Point(0, 0), image.Size), pixelFormat);
+			using (var bitmap = new Bitmap(image))
+			{
+				return bitmap.Clone(new Rectangle(new Point(0, 0), image.Size), pixelFormat);
+			}
 		}
 	}
 }
