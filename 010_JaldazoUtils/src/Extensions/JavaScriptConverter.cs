@@ -25,7 +25,7 @@ namespace Jaldazo.Utils.Extensions
 					return x.ToString();
 				}
 
-				return "'" + (x == null ? "" : x.ToString().Replace("'", "\\'")) + "'";
+				return "'" + (x == null ? "" : x.ToString().Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n")) + "'";
 			})) + "]";
 		}
 	}
