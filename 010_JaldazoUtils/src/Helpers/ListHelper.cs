@@ -100,6 +100,11 @@ namespace Jaldazo.Utils.Helpers
                     target.Add(item);
                 }
             }
+
+            while (target.Count > source.Count)
+            {
+                target.RemoveAt(target.Count - 1);
+            }
         }
     }
 }
