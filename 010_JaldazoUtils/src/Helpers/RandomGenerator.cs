@@ -64,7 +64,7 @@ namespace Jaldazo.Utils.Helpers
         {
             List<T> randomElements = new List<T>();
             int[] priorities = elements.Select(x => x.Priority).ToArray();
-            count = Math.Min(elements.Count, count);
+            count = Math.Min(priorities.Count(p => p > 0), count);
             while (randomElements.Count < count)
             {
                 int randomIndex = GetRamdomIndexWithPriority(priorities, random);
@@ -85,12 +85,13 @@ namespace Jaldazo.Utils.Helpers
         public static IList<T> GetRandomElements<T>(Random random, IList<T> elements, int count = 1)
         {
             List<T> randomElements = new List<T>();
+            var usedIndexes = new HashSet<int>();
             count = Math.Min(elements.Count, count);
             while (randomElements.Count < count)
             {
                 int randomIndex = random.Next(elements.Count);
                 T randomElement = elements[randomIndex];
-                if (!randomElements.Contains(randomElement))
+                if (usedIndexes.Add(randomIndex))
                     randomElements.Add(randomElement);
             }
 
