@@ -30,7 +30,7 @@ namespace Jaldazo.Utils.Helpers
         public bool SortVars
         {
             get { return _sortVars; }
-            set { _sortVars = false; }
+            set { _sortVars = value; }
         }
 
         public bool LongerVarFirst
@@ -99,7 +99,7 @@ namespace Jaldazo.Utils.Helpers
 
             for (int i = 0; i < _lastmatrix.Length; i++)
             {
-                if (var1[i] == var2[startVar2])
+                if (startVar2 < var2.Length && var1[i] == var2[startVar2])
                 {
                     _lastmatrix[i] = 1;
                     if (_putBack)
