@@ -55,7 +55,7 @@ namespace Jaldazo.Utils.Helpers
                 {
                     dictionary[keyValue[0].Trim()] = WebUtility.UrlDecode(keyValue[1]).Trim();
                 }
-                else
+                else if (keyValue.Length > 0)
                 {
                     // Covers a bare key such as "flag", stored with an empty value.
                     dictionary[keyValue[0].Trim()] = "";
