@@ -54,10 +54,14 @@ namespace Jaldazo.Utils.Helpers
         /// </summary>
         public static string ToJSON(this object obj, int recursionDepth)
         {
-            return JsonConvert.SerializeObject(obj, new JsonSerializerSettings()
+            var settings = new JsonSerializerSettings()
             {
                 MaxDepth = recursionDepth
-            });
+            };
+            var json = JsonConvert.SerializeObject(obj, settings);
+            // MaxDepth is applied when reading, so the output is read back to enforce it.
+            JsonConvert.DeserializeObject(json, settings);
+            return json;
         }
 
         /// <summary>
