@@ -20,7 +20,8 @@ namespace Jaldazo.Utils.Reflection
 
         public static List<QuickPropertyAccess<T>> GetAll()
         {
-            var props = typeof(T).GetProperties();
+            var props = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.GetIndexParameters().Length == 0 && p.GetGetMethod() != null);
             var result = props.Select(prop => new QuickPropertyAccess<T>(prop));
             return result.ToList();
         }
