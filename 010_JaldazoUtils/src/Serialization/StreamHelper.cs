@@ -83,7 +83,7 @@ namespace Jaldazo.Utils.Serialization {
             var buffer = new byte[bufferSize];
             int byteCountRead;
             int totalCountRead = 0;
-            while ((byteCountRead = input.Read(buffer, 0, bufferSize)) > 0) {
+            while ((byteCountRead = input.Read(buffer, 0, Math.Min(bufferSize, count - totalCountRead))) > 0) {
                 if (totalCountRead + byteCountRead > count) {
                     byteCountRead = count - totalCountRead;
                 }
@@ -200,7 +200,11 @@ namespace Jaldazo.Utils.Serialization {
         /// <param name="count">The maximum number of bytes to be read from the current stream.</param>
         public static byte[] ReadByteArray(this Stream stream, int count) {
             var buffer = new byte[count];
-            var bytesRead = stream.Read(buffer, 0, count);
+            var bytesRead = 0;
+            int chunkRead;
+            while (bytesRead < count && (chunkRead = stream.Read(buffer, bytesRead, count - bytesRead)) > 0) {
+                bytesRead += chunkRead;
+            }
             if (bytesRead != buffer.Length) {
                 throw new SerializationException("Couldn't read in the byte array.");
             }
@@ -265,9 +269,11 @@ namespace Jaldazo.Utils.Serialization {
         /// <param name="readItemCallback">Callback that is used to read single collection item from the stream.</param>
         public static IEnumerable<T> ReadCollection<T>(this Stream stream, Func<Stream, T> readItemCallback) {
             var count = stream.ReadInt32();
+            var items = new List<T>();
             for (int i = 0; i < count; i++) {
-                yield return readItemCallback(stream);
+                items.Add(readItemCallback(stream));
             }
+            return items;
         }
 
         /// <summary>
