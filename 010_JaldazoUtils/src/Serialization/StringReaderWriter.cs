@@ -113,7 +113,9 @@ namespace Jaldazo.Utils.Serialization {
             if (string.IsNullOrEmpty(value)) {
                 return;
             }
-            _sw = _sw ?? new StreamWriter(_stream, encoding, 1024);
+            if (_sw == null || !Equals(_sw.Encoding, encoding)) {
+                _sw = new StreamWriter(_stream, encoding, 1024);
+            }
             _sw.Write(value);
             _sw.Flush();
         }
@@ -147,7 +149,9 @@ namespace Jaldazo.Utils.Serialization {
             _maxLengthStream = _maxLengthStream ?? new MaxLengthStream(_stream);
 
             _maxLengthStream.Reset(byteCount);
-            _sr = _sr ?? new StreamReader(_maxLengthStream, encoding);
+            if (_sr == null || !Equals(_sr.CurrentEncoding, encoding)) {
+                _sr = new StreamReader(_maxLengthStream, encoding);
+            }
             return _sr.ReadToEnd();
         }
 
