@@ -882,11 +882,11 @@ namespace Jaldazo.Utils.Settings
                     // Everything else uses Convert.ChangeType.
                     if (!typeof(ICollection).IsAssignableFrom(prop.PropertyType) && !(prop.PropertyType.GetInterfaces().Where(x => x.IsGenericType).Select(x => x.GetGenericTypeDefinition()).Any(x => x == typeof(ICollection<>))))
                     {
-                        // Conversion uses the current culture, so decimals like ExchangeRate
-                        // depend on the machine's decimal separator. An empty string for an int or
+                        // Conversion uses the invariant culture, so decimals like ExchangeRate
+                        // are read with a dot separator on every machine. An empty string for an int or
                         // bool throws a FormatException. A nullable target such as DateTime? is
                         // not handled by ChangeType.
-                        converted = Convert.ChangeType(val, prop.PropertyType);
+                        converted = Convert.ChangeType(val, prop.PropertyType, CultureInfo.InvariantCulture);
                     }
                     else
                     {
