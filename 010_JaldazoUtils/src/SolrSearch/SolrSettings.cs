@@ -89,9 +89,9 @@ namespace Jaldazo.Utils.SolrSearch
 
             if (pT == typeof(float))
             {
-                // float.Parse uses the current culture, so "0.5" can fail or be read differently
-                // on a culture that uses a decimal comma.
-                p.SetValue(this, float.Parse(value));
+                // float.Parse uses the invariant culture, so "0.5" is read the same way
+                // on every machine.
+                p.SetValue(this, float.Parse(value, System.Globalization.CultureInfo.InvariantCulture));
             }
             else if (pT == typeof(int))
             {
