@@ -173,7 +173,11 @@ namespace Jaldazo.XamarinApp
                 }
             };
 
-            await ResolvePageModel().ProcessSearch(mainMenuRowViewModel);
+            BasePageModel pageModel = ResolvePageModel();
+            if (pageModel != null)
+            {
+                await pageModel.ProcessSearch(mainMenuRowViewModel);
+            }
         }
 
         private static async Task<StartupLoadDataResult> EnsureInitialDataIsLoaded()
