@@ -135,7 +135,7 @@ namespace Jaldazo.XamarinApp.Controls
 
 			// Lets a bound SelectedItem set from outside move the radio mark; multi mode ignores
 			// SelectedItem.
-			if (propertyName == SelectedItemProperty.PropertyName && !MultiSelect)
+			if (propertyName == SelectedItemProperty.PropertyName && !MultiSelect && ItemsSource != null)
 			{
 				SetSelectedItemState(SelectedItem);
 			}
@@ -305,10 +305,11 @@ namespace Jaldazo.XamarinApp.Controls
 
 				// Assigning SelectedItem re-enters SetSelectedItemState through OnPropertyChanged;
 				// this guard and the flag check above keep that second pass from setting it again,
-				// though the command runs on both passes.
+				// and the command then runs only on that second pass.
 				if (SelectedItem != currentItem)
 				{
 					SelectedItem = currentItem;
+					return;
 				}
 
 				// Command
