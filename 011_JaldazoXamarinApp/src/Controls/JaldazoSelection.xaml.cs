@@ -100,7 +100,7 @@ namespace Jaldazo.XamarinApp.Controls
                 {
                     if (collectionView.SelectedItem != tmp)
                     {
-                        collectionView.SelectedItem = SelectedItem;
+                        collectionView.SelectedItem = tmp;
                     }
                 }
             }
