@@ -14,9 +14,9 @@ namespace Jaldazo.XamarinApp.Converters
         public object Convert (object value, Type targetType, object parameter, CultureInfo culture)
         {
             double number;
-            // Parses the text form so that ints, strings and doubles all work. A null value throws
-            // here before the parse is reached.
-            if (double.TryParse (value.ToString (), out number) && number > 0)
+            // Parses the text form so that ints, strings and doubles all work. A null value fails
+            // the parse and fills.
+            if (double.TryParse (value?.ToString (), out number) && number > 0)
                 return LayoutOptions.CenterAndExpand;
 
             return LayoutOptions.FillAndExpand;
