@@ -17,11 +17,15 @@ namespace Jaldazo.XamarinApp.Converters
             if(value is string stringValue)
             {
                 string[] values = stringValue.Split(',');
-                // Fewer than four parts throws an out-of-range exception.
+                // One part is uniform, two are horizontal,vertical; other missing parts become 0.
                 double.TryParse(values[0], out double left);
+                if(values.Length == 1)
+                    return new Thickness(left);
                 double.TryParse(values[1], out double top);
-                double.TryParse(values[2], out double right);
-                double.TryParse(values[3], out double bottom);
+                if(values.Length == 2)
+                    return new Thickness(left, top);
+                double.TryParse(values.Length > 2 ? values[2] : null, out double right);
+                double.TryParse(values.Length > 3 ? values[3] : null, out double bottom);
                 return new Thickness(left, top, right, bottom);
             }
 
