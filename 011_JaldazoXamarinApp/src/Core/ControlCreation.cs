@@ -165,6 +165,8 @@ namespace Jaldazo.XamarinApp.Core
                     // FormatException.
                     int column = 0;
                     int row = 0;
+                    int columnSpan = 1;
+                    int rowSpan = 1;
 
                     if (childModel.GridColumn != null)
                     {
@@ -177,13 +179,13 @@ namespace Jaldazo.XamarinApp.Core
 
                     if (childModel.GridColumnSpan != null)
                     {
-                        // The span values are computed but never applied to the child view.
-                        int columnSpan = Math.Min(1, int.Parse(childModel.GridColumnSpan));
+                        // Spans below one are raised to one.
+                        columnSpan = Math.Max(1, int.Parse(childModel.GridColumnSpan));
                     }
 
                     if (childModel.GridRowSpan != null)
                     {
-                        int rowSpan = Math.Min(1, int.Parse(childModel.GridRowSpan));
+                        rowSpan = Math.Max(1, int.Parse(childModel.GridRowSpan));
                     }
 
                     // Children are built recursively, so grids can nest.
@@ -192,6 +194,8 @@ namespace Jaldazo.XamarinApp.Core
                     if (childView != null)
                     {
                         result.Children.Add(childView, column, row);
+                        Grid.SetColumnSpan(childView, columnSpan);
+                        Grid.SetRowSpan(childView, rowSpan);
                     }
                 }
             }
