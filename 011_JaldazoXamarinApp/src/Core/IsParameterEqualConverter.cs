@@ -17,7 +17,7 @@ namespace Jaldazo.XamarinApp.Core
 		}
 
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-			=> (value == Param && value != null) ? true : false;
+			=> (Equals(value, Param) && value != null) ? true : false;
 
 		/// <summary>
 		/// Passes the value back unchanged.
