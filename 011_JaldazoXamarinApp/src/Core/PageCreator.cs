@@ -18,7 +18,6 @@ namespace Jaldazo.XamarinApp.Core
             // bound to the same instance.
             var pageModel = FreshIOC.Container.Resolve<T>();
             var page = FreshPageModelResolver.ResolvePageModel<T>(data, pageModel);
-            FreshPageModelResolver.BindingPageModel(data, page, pageModel);
             return page;
         }
 
