@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
@@ -84,7 +85,7 @@ namespace Jaldazo.XamarinApp.Services
 		{
 			// A null engraving becomes an empty string before escaping; a null unitPrice
 			// interpolates as nothing, leaving "unitPrice=" with no value.
-			var url = $"Order/AddVariation?idVariation={idVariation}&amount={amount}&giftWrap={giftWrap}&setTotalAmount={setTotalAmount}&engraving={Uri.EscapeDataString(engraving ?? string.Empty)}&unitPrice={unitPrice}";
+			var url = $"Order/AddVariation?idVariation={idVariation}&amount={amount}&giftWrap={giftWrap}&setTotalAmount={setTotalAmount}&engraving={Uri.EscapeDataString(engraving ?? string.Empty)}&unitPrice={unitPrice?.ToString(CultureInfo.InvariantCulture)}";
 			return await PostObject<ApiOrderResponse>(url, order);
 		}
 
