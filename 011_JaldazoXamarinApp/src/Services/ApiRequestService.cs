@@ -398,6 +398,14 @@ namespace Jaldazo.XamarinApp.Services
 
 				using (var request = new HttpRequestMessage(HttpMethod.Get, _baseUrl + pathAndQuery))
 				{
+					if (headers != null)
+					{
+						foreach (var header in headers)
+						{
+							request.Headers.Add(header.Key, JsonConvert.SerializeObject(header.Value));
+						}
+					}
+
 					using (var response = await Client.SendAsync(request, cancellationToken))
 					{
 						// The body is read before the status check so an error response can be
