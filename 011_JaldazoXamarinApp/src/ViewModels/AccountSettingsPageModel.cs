@@ -186,8 +186,8 @@ namespace Jaldazo.XamarinApp.ViewModels
         }
 
         /// <summary>
-        /// Moves the newsletter state one step per call: Notsubscribed to Pending, Pending to
-        /// Subscribed after resending the email, Subscribed to Unsubscribe. Any other state only
+        /// Moves the newsletter state one step per call: Notsubscribed to Pending, Pending stays
+        /// Pending after resending the email, Subscribed to Unsubscribe. Any other state only
         /// refreshes the order.
         /// </summary>
         public async Task<VoidType> ExecuteNewsletterCommand()
@@ -200,7 +200,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             else if(NewsletterState == ENewsletterSubscription.Pending)
             {
                 await _applicationContext.DataService.NewsletterResendEmail();
-                NewsletterState = ENewsletterSubscription.Subscribed;
+                NewsletterState = ENewsletterSubscription.Pending;
             }
             else if (NewsletterState == ENewsletterSubscription.Subscribed)
             {
