@@ -133,7 +133,8 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 try
                 {
-                    _austrianPackingStationAddressVM.Addresses = new ObservableCollection<AustrianPackingStationAddressViewModel>();
+                    var results = new ObservableCollection<AustrianPackingStationAddressViewModel>();
+                    _austrianPackingStationAddressVM.Addresses = results;
 
                     // Fewer than three characters, or null text, only clears the list and sends no
                     // request. Each keystroke from three characters on sends a search, and nothing
@@ -147,7 +148,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                             austrianPackingStationAddressViewModel.SelectCommand = new Command<AustrianPackingStationAddressViewModel>(ExecuteSelectAustrianPackingStation);
                             austrianPackingStationAddressViewModel.CancelSelectCommand = new Command(CancelSelectAustrianPackingStation);
 
-                            _austrianPackingStationAddressVM.Addresses.Add(austrianPackingStationAddressViewModel);
+                            results.Add(austrianPackingStationAddressViewModel);
                         }
                     }
                 }
@@ -166,7 +167,8 @@ namespace Jaldazo.XamarinApp.ViewModels
             {
                 try
                 {
-                    _austrianPostOfficeAddressVM.Addresses = new ObservableCollection<AustrianPostOfficeAddressViewModel>();
+                    var results = new ObservableCollection<AustrianPostOfficeAddressViewModel>();
+                    _austrianPostOfficeAddressVM.Addresses = results;
 
                     if (_austrianPostOfficeAddressVM.SearchText?.Length >= 3)
                     {
@@ -176,7 +178,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                         {
                             austrianPostOfficeAddressViewModel.SelectCommand = new Command<AustrianPostOfficeAddressViewModel>(ExecuteSelectAustrianPostOffice);
                             austrianPostOfficeAddressViewModel.CancelSelectCommand = new Command(CancelSelectAustrianPostOffice);
-                            _austrianPostOfficeAddressVM.Addresses.Add(austrianPostOfficeAddressViewModel);
+                            results.Add(austrianPostOfficeAddressViewModel);
                         }
                     }
                 }
