@@ -125,9 +125,8 @@ namespace Jaldazo.XamarinApp.ViewModels
         /// </summary>
         public async Task<bool> ProcessSearch(NavigationBase nav)
         {
-            // nav.SearchNavigation is dereferenced below without a check, so callers must pass an
-            // item that carries one.
-            var snObj = nav.SearchNavigation;
+            // Items without their own SearchNavigation get one built from their reference type and Id.
+            var snObj = nav.SearchNavigation ?? GetSearchNavigatinViewModel(nav);
             var api = FreshIOC.Container.Resolve<IApiDataService>();
             // Disposing the scope clears IsBusy on every exit, including the early returns and
             // exceptions from the API call.
