@@ -112,9 +112,16 @@ namespace Jaldazo.XamarinApp.ViewModels
                     .PlaceOrder(placeOrderData).ConfigureAwait(true);
 
                 //  Track revenue
-                await _architectureSpecific.TrackAdjustRevenueEvent(placeOrderData.Order.ToPay)
-                    .ConfigureAwait(true);
-                // Reached only after the order was placed and revenue tracked; errors here are
+                try
+                {
+                    await _architectureSpecific.TrackAdjustRevenueEvent(placeOrderData.Order.ToPay)
+                        .ConfigureAwait(true);
+                }
+                catch (Exception)
+                {
+                    // The order is already placed; a tracking failure does not change the result.
+                }
+                // Reached only after the order was placed; errors here are
                 // shown but still count as a successful finish.
                 await AfterOrderWasSuccessful(placeOrderResponse).ConfigureAwait(true);
                 return true;
