@@ -93,7 +93,7 @@ namespace Jaldazo.XamarinApp.ViewModels
         private void ExecuteSearchTextChanged(object obj)
         {
             string searchText = obj.ToString();
-            Groups.ForEach((grp) => grp.FilterChildren(searchText));
+            Groups?.ForEach((grp) => grp.FilterChildren(searchText));
 
             if (searchText != null)
             {
