@@ -174,14 +174,21 @@ namespace Jaldazo.XamarinApp.ViewModels
         {
             base.Init(initData);
 
-            // Fetched before the order reload, so a failure here escapes the try below and is not
-            // shown as a page error.
-            var imageTextSliderContent = await _context.DataService.GetOrderConfirmServices();
-            // Empty or missing slider content keeps the previous value, so the slider stays hidden
-            // rather than showing nothing.
-            if (imageTextSliderContent?.Items?.Count > 0)
+            // Fetched before the order reload; a failure here is shown as a page error, and the
+            // order is still reloaded below.
+            try
             {
-                ImageTextSliderContent = imageTextSliderContent;
+                var imageTextSliderContent = await _context.DataService.GetOrderConfirmServices();
+                // Empty or missing slider content keeps the previous value, so the slider stays hidden
+                // rather than showing nothing.
+                if (imageTextSliderContent?.Items?.Count > 0)
+                {
+                    ImageTextSliderContent = imageTextSliderContent;
+                }
+            }
+            catch (Exception e)
+            {
+                await SetPageError(e);
             }
 
             
