@@ -132,6 +132,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 if (_context != null &&
                     _context.CurrentWishlist != null &&
                     _context.CurrentWishlist.Products != null &&
+                    this.Product != null &&
                     _context.CurrentWishlist.Products.Any(x => x.ArticleId == this.Product.ArticleId))
                     return true;
                 return false;
@@ -173,6 +174,11 @@ namespace Jaldazo.XamarinApp.ViewModels
                 // ProductDetails.
                 SetProperty(ref _productDetails, value);
                 RaisePropertyChanged(nameof(ProductDetails.ProductAttributesBoxViewModel));
+                (ShareClickedCommand as AsyncCommand)?.RaiseCanExecuteChanged();
+                (ProductDetailsTextClicked as AsyncCommand)?.RaiseCanExecuteChanged();
+                (IngredientsTextClicked as AsyncCommand)?.RaiseCanExecuteChanged();
+                (RatingsClicked as AsyncCommand)?.RaiseCanExecuteChanged();
+                (ShowMoreVariationsTappedCommand as AsyncCommand)?.RaiseCanExecuteChanged();
 
                 var catMoreOf = string.Format(_ls.GetTranslation("ProductDetailPageModel_MoreOf"), _product.Manufacturer);
                 // Each carousel gets the limits 6 and 3 and the Id of the brand or line, which the
