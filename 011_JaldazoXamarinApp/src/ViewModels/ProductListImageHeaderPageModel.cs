@@ -388,9 +388,9 @@ namespace Jaldazo.XamarinApp.ViewModels
             }
             else
             {
-                // Later pages only append product pairs. Rows must already exist from a first load
-                // here.
-                foreach (TwoProductViewModel item in headerPageViewModel.Items.Where(x => x is TwoProductViewModel))
+                // Later pages only append product pairs and single products. Rows must already
+                // exist from a first load here.
+                foreach (RowControlBaseViewModel item in headerPageViewModel.Items.Where(x => x is TwoProductViewModel || x is ProductViewModel))
                 {
                     Rows.Add(item);
                 }
