@@ -242,7 +242,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 					// do not overwrite that data.
 					if (_shouldNotTryReliablePageLoadAgain)
 						return true;
-					await Task.Run(() => LoadData(searchViewModel));
+					await Device.InvokeOnMainThreadAsync(() => LoadData(searchViewModel));
 					return true;
 				}
 				catch(OperationCanceledException)
