@@ -50,9 +50,9 @@ namespace Jaldazo.XamarinApp.Droid.Renderers
 				{
                     foreach (HyperlinkLabelLink link in links)
                     {
-                        // The link text is compiled as a regex, so special characters in it act as
-                        // pattern syntax.
-                        var regex = Pattern.Compile(link.Text);
+                        // The link text is quoted before it is compiled, so special characters in it
+                        // match literally.
+                        var regex = Pattern.Compile(Pattern.Quote(link.Text));
                         // The match filter keeps only the match at the link's own start, so
                         // repeated words are linked once; the transform filter sets the target
                         // URL.

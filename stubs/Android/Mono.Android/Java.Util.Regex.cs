@@ -9,6 +9,8 @@ namespace Java.Util.Regex
 
 		public static Pattern Compile (string regex) => new Pattern (regex);
 
+		public static string Quote (string s) => System.Text.RegularExpressions.Regex.Escape (s);
+
 		public Matcher Matcher (string input) => new Matcher (Regex.Match (input ?? ""));
 	}
 
