@@ -28,7 +28,10 @@ namespace Jaldazo.XamarinApp.Droid.Renderers
 			var x = rateX * Element.Width;
 			var y = rateY * Element.Height;
 
-			_boxView.OnTapped(x, y);
+			if (e.Action == MotionEventActions.Up)
+			{
+				_boxView.OnTapped(x, y);
+			}
 
 			// Consumes every touch, so nothing beneath the box view sees it.
 			return true;
