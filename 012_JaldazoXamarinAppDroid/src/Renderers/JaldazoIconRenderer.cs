@@ -61,7 +61,8 @@ namespace Jaldazo.XamarinApp.Droid.Renderers
 				return;
 			}
 
-			if (e?.PropertyName == nameof(Image.Source))
+			if ((e?.PropertyName == nameof(Image.Source) || e?.PropertyName == nameof(Image.IsLoading))
+				&& !Element.IsLoading && Control.Drawable != _tintImage)
 			{
 				// A new source replaces the drawable, so the base and its tinted copy are both
 				// rebuilt.
