@@ -1,6 +1,8 @@
+using Jaldazo.Shop.ViewModels;
 using Jaldazo.XamarinApp.Core;
 using Jaldazo.XamarinApp.Extensions;
 using Jaldazo.XamarinApp.ViewModels;
+using Rg.Plugins.Popup.Services;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -16,16 +18,14 @@ namespace Jaldazo.XamarinApp.Views
         }
 
         /// <summary>
-        /// Handler for a card's more-info tap. It assumes the page's BindingContext is a
-        /// CartPageModel; any other context makes the cast throw.
+        /// Handler for a card's more-info tap. It opens the same popup as the cart's command, as
+        /// the page's BindingContext is a CheckoutPageModel, not a CartPageModel.
         /// </summary>
-        private void JaldazoProductCard_OnMoreInfoTapped(object sender, EventArgs e)
+        private async void JaldazoProductCard_OnMoreInfoTapped(object sender, EventArgs e)
         {
-            // If the sender is not a product card, this is null and the command receives a null
-            // parameter instead of throwing.
             var productCard = sender as Controls.JaldazoProductCard;
 
-            ((CartPageModel)BindingContext).ProductMoreInfoTappedCommand.ExecuteIfPossible(productCard?.BindingContext);
+            await PopupNavigation.Instance.PushAsync(new ProductCardMoreInfoPopup((ApiOrderPositionRowViewModel)productCard?.BindingContext));
         }
 
         /// <summary>
