@@ -271,9 +271,9 @@ namespace Jaldazo.XamarinApp.ViewModels
         /// </summary>
         private void SetupReliableLoadData(SearchNavigationViewModel searchViewModel, HeaderPageViewModel headerPageModel = null)
         {
-            // Each attempt runs on a thread-pool task and checks the skip flag afresh, so a flag
-            // set between retries takes effect.
-            Task<bool> productListTask() => Task.Run(async () =>
+            // Each attempt runs on the main thread, as it changes bound rows, and checks the skip
+            // flag afresh, so a flag set between retries takes effect.
+            Task<bool> productListTask() => Device.InvokeOnMainThreadAsync(async () =>
             {
                 // The retry task reports success without loading once another path has loaded
                 // data, which ends the repeat loop in Connectivity.RepeatableDataLoad.

@@ -301,7 +301,7 @@ namespace Jaldazo.XamarinApp.ViewModels
                 {
                     return await Connectivity.RepeatableDataLoad<bool>(this, () =>
                     {
-                        return Task.Run(async () =>
+                        return Device.InvokeOnMainThreadAsync(async () =>
                         {
                             // Once a direct load has run, a retry reports success without
                             // fetching, so it cannot overwrite newer data.
