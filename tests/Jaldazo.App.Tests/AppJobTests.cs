@@ -152,6 +152,11 @@ namespace Jaldazo.App.Tests
 				app.Type ("entry: ." + field, text);
 			app.Tap ("button: Save address");
 			app.WaitFor ("=== CheckoutPage(.|\\n)*Add address\\n.*Hauptstr 1, 10115 Berlin");
+			// The product card's "more" (the last one, after the shipping row's) opens the cart's popup on the checkout too.
+			var more = Regex.Matches (app.Screen, @"\[(\d+)\] image: more").Last ().Groups [1].Value;
+			app.Tap ("\\[" + more + "\\] image: more");
+			app.WaitFor ("=== ProductCardMoreInfoPopup(.|\\n)*Move to wishlist");
+			app.Tap ("button: Cancel");
 			app.Tap ("(?m)^  Payment method");
 			app.WaitFor ("=== ChoosePaymentMethodPage");
 			app.Tap ("(?m)^  PayPal");

@@ -42,6 +42,10 @@ namespace Jaldazo.Utils.Tests
             ListHelper.SyncList(target, source, (x, y) => x.Id == y.Id);
 
             Assert.Equal(source, target);
+            // The same items in another order: the inserted ones push the old ones past the end.
+            var reordered = new List<(int Id, string Name)> { (4, "d"), (2, "B"), (3, "c") };
+            ListHelper.SyncList(target, reordered, (x, y) => x.Id == y.Id);
+            Assert.Equal(reordered, target);
             ListHelper.SyncList(target, null, (x, y) => true);
             Assert.Empty(target);
         }
