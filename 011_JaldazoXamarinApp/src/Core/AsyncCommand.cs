@@ -16,7 +16,7 @@ namespace Jaldazo.XamarinApp.Core
     {
         private int _executing;
 
-        private readonly SxWeakEventManager _weakEventManager = new SxWeakEventManager();
+        private readonly WeakEventManager _weakEventManager = new WeakEventManager();
 
         private readonly bool _singleExecution;
         private readonly Func<Task> _execute;
@@ -99,7 +99,7 @@ namespace Jaldazo.XamarinApp.Core
     {
         private int _executing;
 
-        private readonly SxWeakEventManager _weakEventManager = new SxWeakEventManager();
+        private readonly WeakEventManager _weakEventManager = new WeakEventManager();
 
         private readonly bool _singleExecution;
         private readonly Func<T, Task> _execute;
