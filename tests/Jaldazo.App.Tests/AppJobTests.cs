@@ -19,7 +19,7 @@ namespace Jaldazo.App.Tests
 
 		public AppJobTests (AppFixture app) => this.app = app;
 
-		/// <summary>Issue 6: after the placeholder splash the app shows its splash page with the server's
+		/// <summary>After the placeholder splash the app shows its splash page with the server's
 		/// start data loaded: login, register and guest.</summary>
 		[Fact]
 		public void The_start_shows_the_splash_page_with_login_register_and_guest ()
@@ -31,7 +31,7 @@ namespace Jaldazo.App.Tests
 			Assert.Matches ("button: Log in\\n.*button: Create new account\\n.*button: Continue without account", splash);
 		}
 
-		/// <summary>Issue 8: the app's ApiDataService, built as StartupWorkflow builds it, reaches the
+		/// <summary>The app's ApiDataService, built as StartupWorkflow builds it, reaches the
 		/// replacement at https://api.shop.example/ and gets the shop data.</summary>
 		[Fact]
 		public async Task The_api_service_gets_the_shop_data_from_the_shop_domain ()
@@ -44,7 +44,7 @@ namespace Jaldazo.App.Tests
 			Assert.Null (await api.CheckVersion (5));
 		}
 
-		/// <summary>Issue 7: logging in sets the SDK contact and logging out clears it; a search and a
+		/// <summary>Logging in sets the SDK contact and logging out clears it; a search and a
 		/// product view reach the predict API, as the stand-in's Java side sees them.</summary>
 		[Fact]
 		public void Login_search_product_view_and_logout_reach_the_marketing_sdk ()
@@ -117,7 +117,7 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== ProductListHeaderPage(.|\\n)*Chance Eau Tendre");
 		}
 
-		/// <summary>Issue 15: a second size chosen from the product's "+2 more" goes into the cart; a rating with no
+		/// <summary>A second size chosen from the product's "+2 more" goes into the cart; a rating with no
 		/// stars shows why the server refused it.</summary>
 		[Fact]
 		public void A_second_size_goes_into_the_cart_and_a_rating_without_stars_shows_the_refusal ()
@@ -169,7 +169,7 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== CartPage(.|\\n)*Your cart is empty");
 		}
 
-		/// <summary>Issue 12: the country chooser, pushed onto the new-address form's modal page, returns to the form
+		/// <summary>The country chooser, pushed onto the new-address form's modal page, returns to the form
 		/// with the country chosen (it closed the whole form).</summary>
 		[Fact]
 		public void The_address_forms_country_chooser_returns_to_the_form ()
@@ -184,7 +184,7 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== AddAddressPage(.|\n)*entry: \"Max\"(.|\n)*Country\n  AT\n");
 		}
 
-		/// <summary>Issue 12: deleting the account, pushed onto personal data's modal page, closes both pages and ends
+		/// <summary>Deleting the account, pushed onto personal data's modal page, closes both pages and ends
 		/// on the splash page (the second close popped an empty modal stack and showed an error).</summary>
 		[Fact]
 		public void Deleting_the_account_ends_on_the_splash_page ()
@@ -206,7 +206,7 @@ namespace Jaldazo.App.Tests
 			app.WaitFor ("=== SplashPage");
 		}
 
-		/// <summary>Issue 19: a sent contact request's confirmation takes the form's place, so its Back goes to the
+		/// <summary>A sent contact request's confirmation takes the form's place, so its Back goes to the
 		/// contact page, not back to the filled form, which would send the request again.</summary>
 		[Fact]
 		public void A_sent_contact_request_goes_back_to_the_contact_page ()
