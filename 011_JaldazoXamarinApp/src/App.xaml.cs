@@ -27,7 +27,7 @@ namespace Jaldazo.XamarinApp
         public static int Version { get; } = 5;
         public static int ProductLoadingLimit = 40;
         public static int ProductRemainingItemsThreshold = 6;
-        public static int ProductVieMoldeDummiesCount = 6;
+        public static int ProductViewModelDummiesCount = 6;
         public static int RequestTimeoutInSeconds = 45;
         public static int ResourceTimeoutInSeconds = 90;
     }
@@ -482,11 +482,11 @@ namespace Jaldazo.XamarinApp
                 page = ((AzNavigationContainer)MainPage).CurrentPage;
             }
 
-            BasePageModel basePageModel1 = page?.BindingContext as BasePageModel;
+            BasePageModel currentPageModel = page?.BindingContext as BasePageModel;
 
-            if (basePageModel1 != null)
+            if (currentPageModel != null)
             {
-                return basePageModel1;
+                return currentPageModel;
             }
 
             if (page is NavigationPage navigationPage)

@@ -54,14 +54,14 @@ namespace Jaldazo.Utils.Enums
          return UserScoreInvoiceInfo.Nicht_gesetzt;
       }
 
-      public static UserScoreAddressInfo RcsAdressString2USerScoreAdressInfo(string momo)
+      public static UserScoreAddressInfo RcsAdressString2USerScoreAdressInfo(string memo)
       {
-         momo = momo.ToLower();
-         if (momo.LastIndexOf("person unbekannt/anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt_Adresse_bekannt;
-         if (momo.LastIndexOf("person unbekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt;
-         if (momo.LastIndexOf("person und anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_bekannt_Adresse_bekannt;
-         if (momo.LastIndexOf("person/anschrift abweichend") >= 0) return UserScoreAddressInfo.Person_Anschrift_abweichend;
-         if (momo.LastIndexOf("mehrere personen bekannt") >= 0) return UserScoreAddressInfo.Mehrere_Personen_bekannt;
+         memo = memo.ToLower();
+         if (memo.LastIndexOf("person unbekannt/anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt_Adresse_bekannt;
+         if (memo.LastIndexOf("person unbekannt") >= 0) return UserScoreAddressInfo.Person_unbekannt;
+         if (memo.LastIndexOf("person und anschrift bekannt") >= 0) return UserScoreAddressInfo.Person_bekannt_Adresse_bekannt;
+         if (memo.LastIndexOf("person/anschrift abweichend") >= 0) return UserScoreAddressInfo.Person_Anschrift_abweichend;
+         if (memo.LastIndexOf("mehrere personen bekannt") >= 0) return UserScoreAddressInfo.Mehrere_Personen_bekannt;
 
          return UserScoreAddressInfo.Nicht_gesetzt;
       }

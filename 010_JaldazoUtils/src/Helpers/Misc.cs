@@ -244,9 +244,9 @@ namespace Jaldazo.Utils.Helpers
             }
 
             var cleaned = value;
-            foreach (var remove1 in removal)
+            foreach (var toRemove in removal)
             {
-                cleaned = cleaned.Replace(remove1, string.Empty);
+                cleaned = cleaned.Replace(toRemove, string.Empty);
             }
 
             return cleaned;

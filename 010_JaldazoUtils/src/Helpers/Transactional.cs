@@ -159,18 +159,18 @@ namespace Jaldazo.Utils.Helpers
         public void OnAction(T args, bool throwIfNotCalledWithinTransaction)
         {
             // True when a transaction is open and args is queued instead of run at once.
-            bool callsite;
+            bool inTransaction;
             lock (_changes)
             {
                 // Decided under the same lock that Dispose uses, so an argument is either queued
                 // before the flush or handled immediately, never both.
-                callsite = _transactionCount != 0;
-                if (!callsite && throwIfNotCalledWithinTransaction)
+                inTransaction = _transactionCount != 0;
+                if (!inTransaction && throwIfNotCalledWithinTransaction)
                 {
                     throw new InvalidOperationException
                         ("You called this function although the transaction isn't started. Make sure BeginTransaction() is called before.");
                 }
-                if (callsite)
+                if (inTransaction)
                 {
                     // Duplicates are kept. Each call adds one entry, so the action can receive the
                     // same value several times.
@@ -179,7 +179,7 @@ namespace Jaldazo.Utils.Helpers
             }
             // Outside a transaction the whole begin, action, close sequence runs right away with a
             // one-element array, outside the lock.
-            if (!callsite)
+            if (!inTransaction)
             {
                 if (_onBeginTransaction != null)
                 {

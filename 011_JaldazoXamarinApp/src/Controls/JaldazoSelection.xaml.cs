@@ -95,12 +95,12 @@ namespace Jaldazo.XamarinApp.Controls
             {
                 // Rows wrap each item, so the match is on Entity by reference equality; an item
                 // not in the current rows is ignored and the list selection stays as it was.
-                var tmp = SelectableCollection?.FirstOrDefault(x => x.Entity == SelectedItem);
-                if (tmp != null)
+                var matchingRow = SelectableCollection?.FirstOrDefault(x => x.Entity == SelectedItem);
+                if (matchingRow != null)
                 {
-                    if (collectionView.SelectedItem != tmp)
+                    if (collectionView.SelectedItem != matchingRow)
                     {
-                        collectionView.SelectedItem = tmp;
+                        collectionView.SelectedItem = matchingRow;
                     }
                 }
             }
@@ -123,10 +123,10 @@ namespace Jaldazo.XamarinApp.Controls
             {
                 return;
             }
-            var e2 =(collectionView.ItemsSource as SelectableEntityCollection<object>);
+            var rows =(collectionView.ItemsSource as SelectableEntityCollection<object>);
             // Marks the chosen row on the collection so the radio icons bound to Selected switch
             // over.
-            e2.SelectedItem = collectionView.SelectedItem as SelectableEntity<object>;
+            rows.SelectedItem = collectionView.SelectedItem as SelectableEntity<object>;
             SelectedItem = (collectionView.SelectedItem as SelectableEntity<object>)?.Entity;
         }
     }

@@ -37,12 +37,12 @@ namespace Jaldazo.XamarinApp.Core
             }
             else
             {
-                System.Reflection.PropertyInfo prop2 = props.FirstOrDefault(w => w.Name == nameof(Layout<View>.Children));
-                if(prop2 != null)
+                System.Reflection.PropertyInfo childrenProperty = props.FirstOrDefault(w => w.Name == nameof(Layout<View>.Children));
+                if(childrenProperty != null)
                 {
                     // A Children property that is not an IEnumerable gives null here, and the
                     // foreach then throws.
-                    System.Collections.IEnumerable elements = prop2.GetValue(element) as System.Collections.IEnumerable;
+                    System.Collections.IEnumerable elements = childrenProperty.GetValue(element) as System.Collections.IEnumerable;
                     foreach (object item in elements)
                     {
                         Element content = item as Element;

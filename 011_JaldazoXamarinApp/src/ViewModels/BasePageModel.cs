@@ -267,11 +267,11 @@ namespace Jaldazo.XamarinApp.ViewModels
         /// Default tap routing. Derived pages get the first chance through OnItemTapped, and
         /// unknown item types are ignored.
         /// </summary>
-        protected async Task<VoidType> ItemTapped(object item2)
+        protected async Task<VoidType> ItemTapped(object tappedItem)
         {
             Exception exc = null;
             var ctx = FreshIOC.Container.Resolve<IApplicationContext>();
-            var item = item2;
+            var item = tappedItem;
             if (await OnItemTapped(item))
             {
                 return VoidType.Instance;
@@ -279,7 +279,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 
             // Text typed in the search bar is turned into a storable product-text suggestion, so
             // it follows the same search path as a tapped suggestion.
-            if (item2 is SearchBarViewModel sbvn)
+            if (tappedItem is SearchBarViewModel sbvn)
             {
                 if (sbvn.SearchNavigation == null)
                 {
@@ -708,7 +708,7 @@ namespace Jaldazo.XamarinApp.ViewModels
             // alignment come from the first hint of the group. The toast auto-closes only if every
             // hint in the group does, so a group of two hints where one has AutoClose false stays
             // open.
-            var hints2 = hints.GroupBy(hint => hint.HintType)
+            var groupedHints = hints.GroupBy(hint => hint.HintType)
                 .Select(byType => new {byType = byType, firstHint = byType.First()})
                 .Select(b => new {b, aggregatedText = string.Join(Environment.NewLine, b.byType.Select(hint => hint.Text))})
                 .Select(b => new {b, autoClose = b.b.byType.All(hint => hint.AutoClose)})
@@ -716,7 +716,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 
             // A new collection is assigned instead of filling the old one, so bindings are
             // notified through the PageHints property.
-            PageHints = new SafeObservableCollection<ApiToastViewModel>(hints2);
+            PageHints = new SafeObservableCollection<ApiToastViewModel>(groupedHints);
         }
 
         protected async Task<bool> Close()

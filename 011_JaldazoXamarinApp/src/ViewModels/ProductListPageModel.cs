@@ -262,7 +262,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 		/// Paging stops by setting ItemThreasholdCount to 0 before the call, and a throw leaves it
 		/// at 0.
 		/// </summary>
-		private async Task LoadData(SearchNavigationViewModel nav, ProductListViewModel mx =  null)
+		private async Task LoadData(SearchNavigationViewModel nav, ProductListViewModel preloadedList =  null)
 		{
 			ItemThreasholdCount = 0;
 			bool firstLoad = nav.Offset == 0;
@@ -271,18 +271,18 @@ namespace Jaldazo.XamarinApp.ViewModels
 			int count = nav.AttributeGroups.Sum(item => item.SelectedCount);
 			TotalFiltersCount = count > 0 ? count.ToString() : null;
 
-			ProductListViewModel mx2 = null;
-			if (mx != null)
+			ProductListViewModel list = null;
+			if (preloadedList != null)
 			{
-				mx2 = mx;
+				list = preloadedList;
 				ItemThreasholdCount = 8;
 			}
 			else
 			{
-				mx2 = await _dataService.GetProducts(nav, CancellationWhenPageDisappears);
+				list = await _dataService.GetProducts(nav, CancellationWhenPageDisappears);
 				// A page shorter than the limit is taken as the last page, so scrolling will not
 				// request more; e.g. 13 products with limit 20 disable paging.
-				if (mx2.Products.Count < mx2.SearchNavigation.Limit)
+				if (list.Products.Count < list.SearchNavigation.Limit)
 				{
 					ItemThreasholdCount = 0;
 				}
@@ -292,11 +292,11 @@ namespace Jaldazo.XamarinApp.ViewModels
 				}
 			}
 
-			if (mx2 != null)
+			if (list != null)
 			{
 				if (count > 0)
 				{
-					FiltersText = string.Format(App.LanguageService.Translations["ProductListModel_LoadData_FiltersText"], mx2.Products.Count,
+					FiltersText = string.Format(App.LanguageService.Translations["ProductListModel_LoadData_FiltersText"], list.Products.Count,
 	selecteds.Join(','));
 				}
 				else
@@ -306,20 +306,20 @@ namespace Jaldazo.XamarinApp.ViewModels
 
 				if (firstLoad)
 				{
-					if (mx2.HeaderBarImage != null)
+					if (list.HeaderBarImage != null)
 					{
-						HeaderImage = mx2.HeaderBarImage;
+						HeaderImage = list.HeaderBarImage;
 					}
-					else if (mx2.HeaderBarText != null)
+					else if (list.HeaderBarText != null)
 					{
-						HeaderTitle = mx2.HeaderBarText;
+						HeaderTitle = list.HeaderBarText;
 					}
 				}
 
 				// first transform products into TwoProductViewModels
 				var twoList = new List<TwoProductViewModel>(); ;
 				TwoProductViewModel item = null;
-				foreach (var prod in mx2.Products)
+				foreach (var prod in list.Products)
 				{
 					if (item == null)
 					{
@@ -350,8 +350,8 @@ namespace Jaldazo.XamarinApp.ViewModels
 				}
 				// The returned navigation is kept and its offset advanced by the products
 				// received, e.g. offset 20 plus 20 gives 40 for the next request.
-				_searchNavigationModel = mx2.SearchNavigation;
-				_searchNavigationModel.Offset += mx2.Products.Count;
+				_searchNavigationModel = list.SearchNavigation;
+				_searchNavigationModel.Offset += list.Products.Count;
 			}
 		}
 

@@ -62,8 +62,8 @@ namespace Jaldazo.XamarinApp.Views.Account.LanguageCountry
                     await context.DataService.ChangeLanguage((int)language);
                     // Refetches the current order after the server switch and makes the result the
                     // current order.
-                    ApiOrderResponse retOrder1 = await context.DataService.OrderGetViewModel(applicationContext.CurrentOrder);
-                    applicationContext.SetCurrentOrder(retOrder1);
+                    ApiOrderResponse refetchedOrder = await context.DataService.OrderGetViewModel(applicationContext.CurrentOrder);
+                    applicationContext.SetCurrentOrder(refetchedOrder);
 
                     // Pops the top popup only when the stack is not empty.
                     if (PopupNavigation.Instance.PopupStack.Any())
