@@ -6,7 +6,7 @@ namespace Jaldazo.XamarinApp.Controls
 {
 	public partial class ShippingInformationCard : ContentView
 	{
-		private sealed partial class xd
+		private sealed partial class ReadyStepsTemplate
 		{
 			/// <summary>
 			/// Builds the timeline view for one order. Bindings without a source read OrderedDate,

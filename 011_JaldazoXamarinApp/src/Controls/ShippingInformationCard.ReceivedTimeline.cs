@@ -5,7 +5,7 @@ namespace Jaldazo.XamarinApp.Controls
 {
     public partial class ShippingInformationCard : ContentView
     {
-        private sealed partial class xe
+        private sealed partial class ReceivedStepsTemplate
         {
             internal object LoadDataTemplate()
             {
