@@ -52,109 +52,109 @@ namespace Jaldazo.XamarinApp.Controls
 				lineView.SetValue (View.HorizontalOptionsProperty, LayoutOptions.Center);
 				view.Children.Add (lineView);
 
-				var frameview = new Frame ();
-				frameview.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
-				frameview.Style = GetResource<Style> ("IconStyle");
-				frameview.Content = CreateIcon ("document_white");
-				view.Children.Add (frameview);
+				var orderedFrame = new Frame ();
+				orderedFrame.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
+				orderedFrame.Style = GetResource<Style> ("IconStyle");
+				orderedFrame.Content = CreateIcon ("document_white");
+				view.Children.Add (orderedFrame);
 
-				var pTextStrongsent = new Frame ();
-				pTextStrongsent.SetValue (Grid.RowProperty, 2);
-				pTextStrongsent.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
-				pTextStrongsent.SetValue (Frame.BorderColorProperty, new Color (0.886274516582489, 0.886274516582489, 0.886274516582489, 1));
-				pTextStrongsent.Style = GetResource<Style> ("IconStyle");
+				var paidFrame = new Frame ();
+				paidFrame.SetValue (Grid.RowProperty, 2);
+				paidFrame.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
+				paidFrame.SetValue (Frame.BorderColorProperty, new Color (0.886274516582489, 0.886274516582489, 0.886274516582489, 1));
+				paidFrame.Style = GetResource<Style> ("IconStyle");
 				// The paid icon and its label both bind to IsPaidItemVisible and must stay in
 				// step. If only one of them is hidden, the row shows an icon without text or text
 				// without an icon.
-				pTextStrongsent.SetBinding (VisualElement.IsVisibleProperty, new Binding ("IsPaidItemVisible"));
-				pTextStrongsent.Content = CreateIcon ("payment_white");
-				view.Children.Add (pTextStrongsent);
+				paidFrame.SetBinding (VisualElement.IsVisibleProperty, new Binding ("IsPaidItemVisible"));
+				paidFrame.Content = CreateIcon ("payment_white");
+				view.Children.Add (paidFrame);
 
-				var pTextStrongim = new Frame ();
-				pTextStrongim.SetValue (Grid.RowProperty, 4);
-				pTextStrongim.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
-				pTextStrongim.Style = GetResource<Style> ("IconStyle");
-				pTextStrongim.Content = CreateIcon ("transport_white");
-				view.Children.Add (pTextStrongim);
+				var shippedFrame = new Frame ();
+				shippedFrame.SetValue (Grid.RowProperty, 4);
+				shippedFrame.BackgroundColor = GetResource<Color> ("ColorBlackGrey");
+				shippedFrame.Style = GetResource<Style> ("IconStyle");
+				shippedFrame.Content = CreateIcon ("transport_white");
+				view.Children.Add (shippedFrame);
 
-				var pTextStrongzubehoer = new Frame ();
-				pTextStrongzubehoer.SetValue (Grid.RowProperty, 6);
+				var readyFrame = new Frame ();
+				readyFrame.SetValue (Grid.RowProperty, 6);
 				// Only the ready step uses the solid black background, which sets it apart from
 				// the grey steps before it and the white delivered step after it.
-				pTextStrongzubehoer.BackgroundColor = GetResource<Color> ("ColorBlack");
-				pTextStrongzubehoer.Style = GetResource<Style> ("IconStyle");
-				pTextStrongzubehoer.Content = CreateIcon ("transport_white");
-				view.Children.Add (pTextStrongzubehoer);
+				readyFrame.BackgroundColor = GetResource<Color> ("ColorBlack");
+				readyFrame.Style = GetResource<Style> ("IconStyle");
+				readyFrame.Content = CreateIcon ("transport_white");
+				view.Children.Add (readyFrame);
 
-				var pTextStrongbill = new Frame ();
-				pTextStrongbill.SetValue (Grid.RowProperty, 8);
+				var deliveredFrame = new Frame ();
+				deliveredFrame.SetValue (Grid.RowProperty, 8);
 				// A white fill would vanish on a white card, so this icon gets the grey border to
 				// stay outlined.
-				pTextStrongbill.BackgroundColor = GetResource<Color> ("ColorWhite");
-				pTextStrongbill.SetValue (Frame.BorderColorProperty, new Color (0.886274516582489, 0.886274516582489, 0.886274516582489, 1));
-				pTextStrongbill.Style = GetResource<Style> ("IconStyle");
-				pTextStrongbill.Content = CreateIcon ("delivered");
-				view.Children.Add (pTextStrongbill);
+				deliveredFrame.BackgroundColor = GetResource<Color> ("ColorWhite");
+				deliveredFrame.SetValue (Frame.BorderColorProperty, new Color (0.886274516582489, 0.886274516582489, 0.886274516582489, 1));
+				deliveredFrame.Style = GetResource<Style> ("IconStyle");
+				deliveredFrame.Content = CreateIcon ("delivered");
+				view.Children.Add (deliveredFrame);
 
-				var divView = new JaldazoStackLayout ();
-				divView.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
-				divView.SetValue (Grid.ColumnProperty, 1);
-				var spanView = new Label ();
+				var orderedStack = new JaldazoStackLayout ();
+				orderedStack.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
+				orderedStack.SetValue (Grid.ColumnProperty, 1);
+				var orderedTitleLabel = new Label ();
 				// The step titles bind to the language service as their source, not to the order,
 				// so they follow the current language independently of the item.
-				spanView.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Order]", source: App.LanguageService));
-				spanView.Style = GetResource<Style> ("Netto18LeftRegularBlack");
-				divView.Children.Add (spanView);
+				orderedTitleLabel.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Order]", source: App.LanguageService));
+				orderedTitleLabel.Style = GetResource<Style> ("Netto18LeftRegularBlack");
+				orderedStack.Children.Add (orderedTitleLabel);
 				var orderedDateLabel = new Label ();
 				orderedDateLabel.SetBinding (Label.TextProperty, new Binding ("OrderedDate"));
 				orderedDateLabel.Style = GetResource<Style> ("Netto10LeftRegularGrey");
-				divView.Children.Add (orderedDateLabel);
-				view.Children.Add (divView);
+				orderedStack.Children.Add (orderedDateLabel);
+				view.Children.Add (orderedStack);
 
-				var divIsPaidItemVisible = new JaldazoStackLayout ();
-				divIsPaidItemVisible.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
-				divIsPaidItemVisible.SetValue (Grid.RowProperty, 2);
-				divIsPaidItemVisible.SetValue (Grid.ColumnProperty, 1);
-				divIsPaidItemVisible.SetBinding (VisualElement.IsVisibleProperty, new Binding ("IsPaidItemVisible"));
-				var spanSentDate = new Label ();
-				spanSentDate.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Pay]", source: App.LanguageService));
-				spanSentDate.Style = GetResource<Style> ("Netto18LeftRegularGrey");
-				divIsPaidItemVisible.Children.Add (spanSentDate);
-				view.Children.Add (divIsPaidItemVisible);
+				var paidStack = new JaldazoStackLayout ();
+				paidStack.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
+				paidStack.SetValue (Grid.RowProperty, 2);
+				paidStack.SetValue (Grid.ColumnProperty, 1);
+				paidStack.SetBinding (VisualElement.IsVisibleProperty, new Binding ("IsPaidItemVisible"));
+				var paidTitleLabel = new Label ();
+				paidTitleLabel.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Pay]", source: App.LanguageService));
+				paidTitleLabel.Style = GetResource<Style> ("Netto18LeftRegularGrey");
+				paidStack.Children.Add (paidTitleLabel);
+				view.Children.Add (paidStack);
 
-				var divDatum = new JaldazoStackLayout ();
-				divDatum.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
-				divDatum.SetValue (Grid.RowProperty, 4);
-				divDatum.SetValue (Grid.ColumnProperty, 1);
-				var spanSendMethodTitle = new Label ();
-				spanSendMethodTitle.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Ship]", source: App.LanguageService));
-				spanSendMethodTitle.Style = GetResource<Style> ("Netto18LeftRegularBlack");
-				divDatum.Children.Add (spanSendMethodTitle);
+				var shippedStack = new JaldazoStackLayout ();
+				shippedStack.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
+				shippedStack.SetValue (Grid.RowProperty, 4);
+				shippedStack.SetValue (Grid.ColumnProperty, 1);
+				var shippedTitleLabel = new Label ();
+				shippedTitleLabel.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Ship]", source: App.LanguageService));
+				shippedTitleLabel.Style = GetResource<Style> ("Netto18LeftRegularBlack");
+				shippedStack.Children.Add (shippedTitleLabel);
 				var sentDateLabel = new Label ();
 				sentDateLabel.SetBinding (Label.TextProperty, new Binding ("SentDate"));
 				sentDateLabel.Style = GetResource<Style> ("Netto10LeftRegularGrey");
-				divDatum.Children.Add (sentDateLabel);
-				view.Children.Add (divDatum);
+				shippedStack.Children.Add (sentDateLabel);
+				view.Children.Add (shippedStack);
 
-				var divtextProduct = new JaldazoStackLayout ();
-				divtextProduct.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
-				divtextProduct.SetValue (Grid.RowProperty, 6);
-				divtextProduct.SetValue (Grid.ColumnProperty, 1);
-				var spansendMethodName = new Label ();
-				spansendMethodName.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Ready]", source: App.LanguageService));
-				spansendMethodName.Style = GetResource<Style> ("Netto18LeftBoldBlack");
-				divtextProduct.Children.Add (spansendMethodName);
-				view.Children.Add (divtextProduct);
+				var readyStack = new JaldazoStackLayout ();
+				readyStack.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
+				readyStack.SetValue (Grid.RowProperty, 6);
+				readyStack.SetValue (Grid.ColumnProperty, 1);
+				var readyTitleLabel = new Label ();
+				readyTitleLabel.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Ready]", source: App.LanguageService));
+				readyTitleLabel.Style = GetResource<Style> ("Netto18LeftBoldBlack");
+				readyStack.Children.Add (readyTitleLabel);
+				view.Children.Add (readyStack);
 
-				var divDate = new JaldazoStackLayout ();
-				divDate.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
-				divDate.SetValue (Grid.RowProperty, 8);
-				divDate.SetValue (Grid.ColumnProperty, 1);
+				var deliveredStack = new JaldazoStackLayout ();
+				deliveredStack.SetValue (View.VerticalOptionsProperty, LayoutOptions.Center);
+				deliveredStack.SetValue (Grid.RowProperty, 8);
+				deliveredStack.SetValue (Grid.ColumnProperty, 1);
 				var deliveryLabel = new Label ();
 				deliveryLabel.SetBinding (Label.TextProperty, new Binding ("Translations[ShippingInformationCard_Delivery]", source: App.LanguageService));
 				deliveryLabel.Style = GetResource<Style> ("Netto18LeftRegularGrey");
-				divDate.Children.Add (deliveryLabel);
-				view.Children.Add (divDate);
+				deliveredStack.Children.Add (deliveryLabel);
+				view.Children.Add (deliveredStack);
 
 				return view;
 			}
