@@ -30,17 +30,8 @@ namespace FreshMvvm
             Type pageType = Type.GetType(pageTypeName)
                 ?? throw new InvalidOperationException($"No page type {pageTypeName} for {pageModel.GetType().FullName}.");
             var page = (Page)Activator.CreateInstance(pageType);
-            BindingPageModel(data, page, pageModel);
+            pageModel.Bind(page, data);
             return page;
-        }
-
-        /// <summary>Binds the page and its model: CurrentPage, CoreMethods, Appearing/Disappearing hooks, Init(data), BindingContext. A pair already bound stays as it is.</summary>
-        public static void BindingPageModel(object data, Page page, FreshBasePageModel pageModel)
-        {
-            if (pageModel.CurrentPage != page)
-            {
-                pageModel.Bind(page, data);
-            }
         }
     }
 }
