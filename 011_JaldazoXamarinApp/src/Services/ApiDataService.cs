@@ -39,8 +39,7 @@ namespace Jaldazo.XamarinApp.Services
 		{
 			// infoOnly is interpolated as "True" or "False" from bool.ToString().
 			var url = $"Product/Search?infoonly={infoOnly}";
-			var products = await PostObject<ProductListViewModel>(url, model, cancellationToken);
-			return products;
+			return await PostObject<ProductListViewModel>(url, model, cancellationToken);
 		}
 
 		public async Task<HeaderPageViewModel> GetProductListImageHeaderPageViewModel(SearchNavigationViewModel model, CancellationToken cancellationToken)
@@ -172,8 +171,7 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ApiPlaceOrderResponse> PlaceOrder(ApiPlaceOrderData apiPaymentData)
 		{
 			var url = "Order/PlaceOrder";
-			var res = await PostObject<ApiPlaceOrderResponse>(url, apiPaymentData);
-			return res;
+			return await PostObject<ApiPlaceOrderResponse>(url, apiPaymentData);
 		}
 
 		#endregion
@@ -222,42 +220,36 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ApiUser> UpdatePersonalData(PersonalDataViewModel input)
 		{
 			var url = "account/update-personal-data";
-			var result = await PostObject<ApiUser>(url, input);
-			return result;
+			return await PostObject<ApiUser>(url, input);
 		}
 
 		public async Task<ResponseModelBase> CreateReturn(ApiCreateReturn input)
 		{
 			var url = "account/create-return";
-			var result = await PostObject<ResponseModelBase>(url, input);
-			return result;
+			return await PostObject<ResponseModelBase>(url, input);
 		}
 
 		public async Task<TextInfoViewModel> GetAboutUsText(CancellationToken cancellationToken)
 		{
 			var url = "account/aboutus-text";
-			var result = await GetObject<TextInfoViewModel>(url, cancellationToken);
-			return result;
+			return await GetObject<TextInfoViewModel>(url, cancellationToken);
 		}
 
 		public async Task<LoginViewModel> RegisterUser(RegisterUserViewModel input)
 		{
-			var result = await PostObject<LoginViewModel>("auth/register", input);
-			return result;
+			return await PostObject<LoginViewModel>("auth/register", input);
 		}
 
 		public async Task<string> GetUserRefferalDiscount()
 		{
 			var url = "account/GetUserRefferalDiscount";
-			var result = await GetObject<string>(url);
-			return result;
+			return await GetObject<string>(url);
 		}
 
 		public async Task<string> GetUserRefferalCode()
 		{
 			var url = "account/GetUserRefferalCode";
-			var result = await GetObject<string>(url);
-			return result;
+			return await GetObject<string>(url);
 		}
 
 		#endregion
@@ -267,27 +259,23 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<WishlistViewModel> AddToWishlist(int idVariation)
 		{
 			var url = $"wishlist/add?idVariation={idVariation}";
-			var wishlist = await Post<WishlistViewModel>(url);
-			return wishlist;
+			return await Post<WishlistViewModel>(url);
 		}
 
 		public async Task<WishlistViewModel> GetWishlist()
 		{
-			var wishlist = await GetObject<WishlistViewModel>("wishlist");
-			return wishlist;
+			return await GetObject<WishlistViewModel>("wishlist");
 		}
 
 		public async Task<WishlistViewModel> ClearWishlist()
 		{
-			var wishlist = await Post<WishlistViewModel>("wishlist/clear");
-			return wishlist;
+			return await Post<WishlistViewModel>("wishlist/clear");
 		}
 
 		public async Task<WishlistViewModel> RemoveFromWishlist(int idVariation)
 		{
 			var url = $"wishlist/remove?idVariation={idVariation}";
-			var wishlist = await Post<WishlistViewModel>(url);
-			return wishlist;
+			return await Post<WishlistViewModel>(url);
 		}
 
 		#endregion
@@ -296,58 +284,49 @@ namespace Jaldazo.XamarinApp.Services
 
 		public async Task<List<AddressBaseViewModel>> GetAllAddresses(CancellationToken cancellationToken)
 		{
-			var list = await GetObject<List<AddressBaseViewModel>>("address/all", cancellationToken);
-			return list;
+			return await GetObject<List<AddressBaseViewModel>>("address/all", cancellationToken);
 		}
 
 		public async Task<ApiOrderResponse> RemoveAddress(RemoveAddressViewModel input)
 		{
-			var result = await PostObject<ApiOrderResponse>("address/remove", input);
-			return result;
+			return await PostObject<ApiOrderResponse>("address/remove", input);
 		}
 
 		public async Task<AustrianPackingStationAddressResponseViewModel> SearchAddress(AustrianPackingStationAddressViewModel input)
 		{
-			var result = await PostObject<AustrianPackingStationAddressResponseViewModel>("address/search", input);
-			return result;
+			return await PostObject<AustrianPackingStationAddressResponseViewModel>("address/search", input);
 		}
 
 		public async Task<AustrianPostOfficeAddressResponseViewModel> SearchPostOfficeAddress(AustrianPostOfficeAddressViewModel input)
 		{
-			var result = await PostObject<AustrianPostOfficeAddressResponseViewModel>("address/search-atpostoffice", input);
-			return result;
+			return await PostObject<AustrianPostOfficeAddressResponseViewModel>("address/search-atpostoffice", input);
 		}
 
 		public async Task<PostNordServicePointResponseViewModel> SearchPostNordAddress(PostNordServicePointAddressViewModel input)
 		{
-			var result = await PostObject<PostNordServicePointResponseViewModel>("address/search-postnord", input);
-			return result;
+			return await PostObject<PostNordServicePointResponseViewModel>("address/search-postnord", input);
 		}
 
 		public async Task<ApiOrderResponse> UpdateAddress(UpdateAddressViewModel input)
 		{
-			var result = await PostObject<ApiOrderResponse>("address/update", input);
-			return result;
+			return await PostObject<ApiOrderResponse>("address/update", input);
 		}
 
 		public async Task<ApiOrderResponse> RegisterAddress(RegisterAddressViewModel input)
 		{
-			var result = await PostObject<ApiOrderResponse>("address", input);
-			return result;
+			return await PostObject<ApiOrderResponse>("address", input);
 		}
 
 		public async Task<ApiOrderResponse> ChangeDefaultAddresses(DefaultAddressesViewModel input)
 		{
-			var result = await PostObject<ApiOrderResponse>("address/change-default-addresses", input);
-			return result;
+			return await PostObject<ApiOrderResponse>("address/change-default-addresses", input);
 		}
 
 		public async Task<List<AddressTypeViewModel>> GetAddressTypes(string country, CancellationToken cancellationToken)
 		{
 			// A null country is sent as an empty value, so the request still goes out.
 			var url = "address/address-types?country=" + Uri.EscapeDataString(country ?? string.Empty);
-			var list = await GetObject<List<AddressTypeViewModel>>(url, cancellationToken);
-			return list;
+			return await GetObject<List<AddressTypeViewModel>>(url, cancellationToken);
 		}
 
 		#endregion
@@ -357,15 +336,13 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ApiUserOrdersResponse> GetUserOrders(CancellationToken cancellationToken)
 		{
 			var url = "order/userorders";
-			var result = await GetObject<ApiUserOrdersResponse>(url, cancellationToken);
-			return result;
+			return await GetObject<ApiUserOrdersResponse>(url, cancellationToken);
 		}
 
 		public async Task<OrderDetailsViewModel> GetUserOrder(int orderId, CancellationToken cancellationToken)
 		{
 			var url = $"order/userorder?orderId={orderId}";
-			var result = await GetObject<OrderDetailsViewModel>(url, cancellationToken);
-			return result;
+			return await GetObject<OrderDetailsViewModel>(url, cancellationToken);
 		}
 		#endregion
 
@@ -373,8 +350,7 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ContactFormViewModel> SendContactForm(ContactFormViewModel input)
 		{
 			var url = "account/contact";
-			var result = await PostObject<ContactFormViewModel>(url, input);
-			return result;
+			return await PostObject<ContactFormViewModel>(url, input);
 		}
 
 		#endregion
@@ -384,15 +360,13 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<List<RowControlBaseViewModel>> GetDashBoard(bool postOrder, CancellationToken cancellationToken)
 		{
 			var url = $"page/dashboard?postOrder={postOrder}";
-			var list = await GetObject<List<RowControlBaseViewModel>>(url, cancellationToken);
-			return list;
+			return await GetObject<List<RowControlBaseViewModel>>(url, cancellationToken);
 		}
 
 		public async Task<LandingPageViewModel> GetLandingPage(NavigationBase nav, CancellationToken cancellationToken)
 		{
 			var url = "page/landing";
-			var result = await PostObject<LandingPageViewModel>(url, nav, cancellationToken);
-			return result;
+			return await PostObject<LandingPageViewModel>(url, nav, cancellationToken);
 		}
 
 		#endregion
@@ -402,37 +376,32 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<CreateRatingViewModel> AddRating(CreateRatingViewModel input)
 		{
 			var url = "ratings/add";
-			var result = await PostObject<CreateRatingViewModel>(url, input);
-			return result;
+			return await PostObject<CreateRatingViewModel>(url, input);
 		}
 		#endregion
 
 		public async Task<VoidType> DeleteAccount(DeleteUserViewModel input)
 		{
 			var url = "account/deleteaccount";
-			var result = await PostObject<VoidType>(url, input);
-			return result;
+			return await PostObject<VoidType>(url, input);
 		}
 
 		public async Task<VoidType> UpdatePassword(UpdatePasswordViewModel input)
 		{
 			var url = "account/update-password";
-			var result = await PostObject<VoidType>(url, input);
-			return result;
+			return await PostObject<VoidType>(url, input);
 		}
 
 		public async Task<VoidType> StartResetPassword(PasswordForgottenViewModel input)
 		{
 			var url = "account/start-reset-password";
-			var result = await PostObject<VoidType>(url, input);
-			return result;
+			return await PostObject<VoidType>(url, input);
 		}
 
 		public async Task<VoidType> FinishResetPassword(ApiFinishResetPassword input)
 		{
 			var url = "account/finish-reset-password";
-			var result = await PostObject<VoidType>(url, input);
-			return result;
+			return await PostObject<VoidType>(url, input);
 		}
 
 		/// <summary>
@@ -447,23 +416,20 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<List<ShippingProviderViewModel>> GetShippingProviders(ApiOrder apiOrder, CancellationToken cancellationToken)
 		{
 			var url = "Order/GetShippingProviders";
-			var result = await PostObject<List<ShippingProviderViewModel>>(url, apiOrder, cancellationToken);
-			return result;
+			return await PostObject<List<ShippingProviderViewModel>>(url, apiOrder, cancellationToken);
 		}
 
 		public async Task<UserSettingsViewModel> GetUserSettings(CancellationToken cancellationToken)
 		{
 			// GET and POST share this path; SaveUserSettings posts to the same URL.
 			var url = "Account/settings";
-			var result = await GetObject<UserSettingsViewModel>(url, cancellationToken);
-			return result;
+			return await GetObject<UserSettingsViewModel>(url, cancellationToken);
 		}
 
 		public async Task<ApiSaveUserSettingsResponse> SaveUserSettings(ApiSaveUserSettings input)
 		{
 			var url = "Account/settings";
-			var result = await PostObject<ApiSaveUserSettingsResponse>(url, input);
-			return result;
+			return await PostObject<ApiSaveUserSettingsResponse>(url, input);
 		}
 
 		/// <summary>
@@ -473,15 +439,13 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ApiOrderResponse> ValidateOrderBeforeBuy(ApiPlaceOrderData input)
 		{
 			var url = "Order/ValidateOrderBeforeBuy";
-			var result = await PostObject<ApiOrderResponse>(url, input);
-			return result;
+			return await PostObject<ApiOrderResponse>(url, input);
 		}
 
 		public async Task<AssetsInfoViewModel> GetUserAssets(CancellationToken cancellationToken)
 		{
 			var url = "Account/UserAssets";
-			var result = await GetObject<AssetsInfoViewModel>(url, cancellationToken);
-			return result;
+			return await GetObject<AssetsInfoViewModel>(url, cancellationToken);
 		}
 
 		/// <summary>
@@ -518,15 +482,13 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<string> NewsletterSubscribe()
 		{
 			var url = $"Account/NewsletterSubscribe";
-			var result = await GetObject<string>(url);
-			return result;
+			return await GetObject<string>(url);
 		}
 
 		public async Task<string> NewsletterUnsubscribe()
 		{
 			var url = $"Account/NewsletterUnsubscribe";
-			var result = await GetObject<string>(url);
-			return result;
+			return await GetObject<string>(url);
 		}
 
 		public async Task<VoidType> NewsletterResendEmail()
@@ -545,8 +507,7 @@ namespace Jaldazo.XamarinApp.Services
 			try
 			{
 				var url = $"Order/SubmitZenloopRating?mark={mark}";
-				var result = await PostObject<bool>(url, model);
-				return result;
+				return await PostObject<bool>(url, model);
 			}
 			catch (Exception)
 			{
@@ -557,8 +518,7 @@ namespace Jaldazo.XamarinApp.Services
 		public async Task<ImageTextSliderLargeViewModel> GetOrderConfirmServices()
 		{
 			var url = $"Page/OrderConfirmServices";
-			var result = await GetObject<ImageTextSliderLargeViewModel>(url);
-			return result;
+			return await GetObject<ImageTextSliderLargeViewModel>(url);
 		}
 	}
 }
