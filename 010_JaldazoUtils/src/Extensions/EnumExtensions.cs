@@ -170,8 +170,7 @@ namespace Jaldazo.Utils.Extensions
 					dictionary = StringToEnumDictionary[type];
 				}
 
-				var res = (T)dictionary[value];
-				return res;
+				return (T)dictionary[value];
 			}
 		}
 
@@ -273,8 +272,7 @@ namespace Jaldazo.Utils.Extensions
 			}
 
 			// The cast requires the provider to return an array typed as T[], not object[].
-			IEnumerable<T> enumerable = (T[])attributes;
-			return enumerable;
+			return (T[])attributes;
 		}
 
 		/// <summary>

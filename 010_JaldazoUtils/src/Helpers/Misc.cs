@@ -277,8 +277,7 @@ namespace Jaldazo.Utils.Helpers
             // Collapses runs of the delimiter and strips it from both ends. Example: "--a---b-"
             // with "-" gives "a-b".
             var splitted = source.Split(new[] { characterToTrim }, StringSplitOptions.RemoveEmptyEntries);
-            var joined = string.Join(characterToTrim, splitted);
-            return joined;
+            return string.Join(characterToTrim, splitted);
         }
 
         #endregion

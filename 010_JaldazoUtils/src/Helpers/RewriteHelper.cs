@@ -30,9 +30,7 @@ namespace Jaldazo.Utils.Helpers
         private static string CleanFilename(string filename)
         {
             string cleanFilename = CleanDescription(filename, false, true, 0);
-            string validFilename = FileHelper.GetValidFilname(cleanFilename, "A");
-
-            return validFilename;
+            return FileHelper.GetValidFilname(cleanFilename, "A");
         }
 
         public static string CleanDescription(string text, int idLanguage)

@@ -106,9 +106,7 @@ namespace Jaldazo.Utils.Helpers
 
                 var compressImageResult = imageTinyPng.GetImageByteData();
                 Console.Out.WriteLine("GetByteData fin = {0} [{1}]", DateTime.Now, compressImageResult.Result.Length);
-                var compressedData = await compressImageResult;
-
-                return compressedData;
+                return await compressImageResult;
             }
         }
 
@@ -132,8 +130,7 @@ namespace Jaldazo.Utils.Helpers
                 throw new ArgumentException("Path does not exist [" + path + "]");
             }
 
-            var resultPath = Path.Combine(path, filename);
-            return resultPath;
+            return Path.Combine(path, filename);
         }
 
         private static bool FileExists(string filename)

@@ -150,8 +150,7 @@ namespace Jaldazo.Utils.Money
             var cultureToUse = GetCachedCultureWithOverriddenCurrencySymbol(culture, currencyCode, currencySymbolRenderType);
             var amount = decimal.Parse(value, NumberStyles.Any, cultureToUse);
 
-            Money result = new Money(amount, currencyCode);
-            return result;
+            return new Money(amount, currencyCode);
         }
 
         private CultureInfo GetCachedCultureWithOverriddenCurrencySymbol(CultureInfo culture, CurrencyCode currencyCode, CurrencySymbolRenderType currencySymbolRenderType)

@@ -42,8 +42,7 @@ namespace Jaldazo.Utils.Reflection
             var call = Expression.Call(item, method);
             var convert = Expression.Convert(call, typeof(object));
             var lambda = Expression.Lambda(convert, item);
-            var result = (Func<T, object>)lambda.Compile();
-            return result;
+            return (Func<T, object>)lambda.Compile();
         }
     }
 }

@@ -21,8 +21,7 @@ namespace Jaldazo.Utils.Reflection
         public static PropertyInfo GetPropertyInfo<T>(this T instance, string name)
         {
             var type = instance.GetType();
-            var property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
-            return property;
+            return type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
         }
 
         public static void SetPropertyValue<T>(this T instance, string name, object value)

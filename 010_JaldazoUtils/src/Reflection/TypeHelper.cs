@@ -71,8 +71,7 @@ namespace Jaldazo.Utils.Reflection
                 throw new ArgumentException("type");
             }
 
-            Type result = type.GetGenericArguments()[0];
-            return result;
+            return type.GetGenericArguments()[0];
         }
 
         public static bool IsInteger(object value)

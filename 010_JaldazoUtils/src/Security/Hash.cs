@@ -178,10 +178,7 @@ namespace Jaldazo.Utils.Security
             }
 
             // Convert size from bits to bytes.
-            int hashSizeInBytes = hashSize / 8;
-
-            
-            return hashSizeInBytes;
+            return hashSize / 8;
         }
 
         public static byte[] ExtractSaltFromPasswordField(string hashValue, HashAlgorithms hashAlgorithm)

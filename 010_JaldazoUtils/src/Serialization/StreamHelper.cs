@@ -454,8 +454,7 @@ namespace Jaldazo.Utils.Serialization {
         /// </summary>
         public static float ReadFloat(this Stream stream) {
             var data = stream.ReadByteArray(sizeof(float));
-            var result = BitConverter.ToSingle(data, 0);
-            return result;
+            return BitConverter.ToSingle(data, 0);
         }
 
         /// <summary>
@@ -493,8 +492,7 @@ namespace Jaldazo.Utils.Serialization {
         /// </summary>
         public static double ReadDouble(this Stream stream) {
             var data = stream.ReadByteArray(sizeof(double));
-            var result = BitConverter.ToDouble(data, 0);
-            return result;
+            return BitConverter.ToDouble(data, 0);
         }
 
         /// <summary>

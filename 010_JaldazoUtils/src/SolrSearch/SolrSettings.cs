@@ -26,8 +26,7 @@ namespace Jaldazo.Utils.SolrSearch
         {
             get
             {
-                var x = this.EndPointsString.Split(',').ToArray();
-                return x;
+                return this.EndPointsString.Split(',').ToArray();
             }
         } 
         public float? TopScoreFactor { get; set; }
