@@ -17,8 +17,7 @@ namespace Jaldazo.XamarinApp.Core
             // The page model comes from the IoC container before the page is resolved, so both are
             // bound to the same instance.
             var pageModel = FreshIOC.Container.Resolve<T>();
-            var page = FreshPageModelResolver.ResolvePageModel<T>(data, pageModel);
-            return page;
+            return FreshPageModelResolver.ResolvePageModel<T>(data, pageModel);
         }
 
         /// <summary>

@@ -63,14 +63,12 @@ namespace Jaldazo.XamarinApp.Droid.Effects
                 return 0;
             }
 
-            var displayDensity = displayMetrics.Density;
-            return displayDensity;
+            return displayMetrics.Density;
         }
 
         private Double GetFormsScreenValue(int androidScreenValue, float displayDensity)
         {
-            Double screenValue = (androidScreenValue * displayDensity);
-            return screenValue;
+            return androidScreenValue * displayDensity;
         }
 
         protected override void OnDetached()

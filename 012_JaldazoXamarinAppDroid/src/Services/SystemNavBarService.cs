@@ -30,9 +30,7 @@ namespace Jaldazo.XamarinApp.Droid.Services
 			}
 
 			var height = GetHeight();
-			var formsScreenValue = GetFormsScreenValue(height, displayDensity);
-
-			return formsScreenValue;
+			return GetFormsScreenValue(height, displayDensity);
 		}
 
 		int GetHeight()
@@ -46,9 +44,7 @@ namespace Jaldazo.XamarinApp.Droid.Services
 			// A zero id makes GetDimensionPixelSize throw, so this depends on the platform
 			// dimension existing.
 			var id = resources.GetIdentifier("navigation_bar_height", "dimen", "android");
-			var navBarHeight = resources.GetDimensionPixelSize(id);
-
-			return navBarHeight;
+			return resources.GetDimensionPixelSize(id);
 		}
 
 		float GetDisplayDensity()
@@ -59,9 +55,7 @@ namespace Jaldazo.XamarinApp.Droid.Services
 				return 0;
 			}
 
-			var displayDensity = displayMetrics.Density;
-
-			return displayDensity;
+			return displayMetrics.Density;
 		}
 
 		/// <summary>
