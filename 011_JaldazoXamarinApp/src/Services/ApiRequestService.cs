@@ -517,7 +517,6 @@ namespace Jaldazo.XamarinApp.Services
 
 					ResponseReceived?.Invoke(response);
 
-					var str = stream.ToString();
 					return DeserializeJsonFromStream<TResponse>(stream);
 				}
 
