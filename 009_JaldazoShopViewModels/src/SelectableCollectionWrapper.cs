@@ -90,7 +90,7 @@ namespace Jaldazo.Shop.ViewModels
                 {
                     // Matching uses Equals on the entity; a value not in the list leaves the
                     // selection unchanged.
-                    SelectableEntity<T> found = this.FirstOrDefault(x => x.Entity != null && x.Entity.Equals((object)value));
+                    SelectableEntity<T> found = this.FirstOrDefault(x => x.Entity != null && x.Entity.Equals(value));
                     if (found != null)
                     {
                         if (!found.Selected)

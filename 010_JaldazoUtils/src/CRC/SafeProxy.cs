@@ -43,12 +43,12 @@ namespace Jaldazo.Utils.CRC
 					table1[(14 * 256) + ((Int32)(((crc2 >> 8) ^ input[offset++]) & 0xff))] ^
 					table1[(13 * 256) + ((Int32)(((crc2 >> 16) ^ input[offset++]) & 0xff))] ^
 					table1[(12 * 256) + ((Int32)(((crc2 >> 24) ^ input[offset++]) & 0xff))] ^
-					table1[(11 * 256) + ((Int32)input[offset++])] ^ table1[(10 * 256) + ((Int32)input[offset++])] ^
-					table1[(9 * 256) + ((Int32)input[offset++])] ^ table1[(8 * 256) + ((Int32)input[offset++])] ^
-					table1[(7 * 256) + ((Int32)input[offset++])] ^ table1[(6 * 256) + ((Int32)input[offset++])] ^
-					table1[(5 * 256) + ((Int32)input[offset++])] ^ table1[(4 * 256) + ((Int32)input[offset++])] ^
-					table1[(3 * 256) + ((Int32)input[offset++])] ^ table1[(2 * 256) + ((Int32)input[offset++])] ^
-					table1[(1 * 256) + ((Int32)input[offset++])] ^ table1[(0 * 256) + ((Int32)input[offset++])];
+					table1[(11 * 256) + input[offset++]] ^ table1[(10 * 256) + input[offset++]] ^
+					table1[(9 * 256) + input[offset++]] ^ table1[(8 * 256) + input[offset++]] ^
+					table1[(7 * 256) + input[offset++]] ^ table1[(6 * 256) + input[offset++]] ^
+					table1[(5 * 256) + input[offset++]] ^ table1[(4 * 256) + input[offset++]] ^
+					table1[(3 * 256) + input[offset++]] ^ table1[(2 * 256) + input[offset++]] ^
+					table1[(1 * 256) + input[offset++]] ^ table1[(0 * 256) + input[offset++]];
 					length -= 16;
 				}
 				while (--length >= 0)

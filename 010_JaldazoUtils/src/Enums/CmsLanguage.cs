@@ -60,7 +60,7 @@ namespace Jaldazo.Utils.Enums
 
 		public static bool IsUniqueLanguage(CmsLanguageType value)
 		{
-			return (int)value == 0 ||
+			return value == 0 ||
 				((int)value - 1 & (int)value) == 0;
 		}
 

@@ -1094,7 +1094,7 @@ namespace Jaldazo.Utils.Extensions
         public static bool IsEmptyOrWhiteSpace(this string value)
         {
             // Null is treated as empty, so null gives true.
-            return (value.IsEmpty() || ((IEnumerable<char>)value).All((t) => char.IsWhiteSpace(t)));
+            return (value.IsEmpty() || value.All((t) => char.IsWhiteSpace(t)));
         }
 
         public static bool IsEmpty(this string value)

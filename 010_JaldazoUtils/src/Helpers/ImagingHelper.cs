@@ -81,7 +81,7 @@ namespace Jaldazo.Utils.Helpers
         /// </summary>
         public static Image ResizeByWidth(Image Img, int NewWidth)
         {
-            float N = (float)Img.Width / (float)NewWidth;
+            float N = (float)Img.Width / NewWidth;
             Bitmap Imagen = new Bitmap(NewWidth, (int)(Img.Height / N));
             Graphics Graph = Graphics.FromImage(Imagen);
             Graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -95,7 +95,7 @@ namespace Jaldazo.Utils.Helpers
         /// </summary>
         public static Image ResizeByHeight(Image Img, int NewHeight)
         {
-            float N = (float)Img.Height / (float)NewHeight;
+            float N = (float)Img.Height / NewHeight;
             Bitmap Imagen = new Bitmap((int)(Img.Width / N), NewHeight);
             Graphics Graph = Graphics.FromImage(Imagen);
             Graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;

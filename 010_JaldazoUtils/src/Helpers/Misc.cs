@@ -344,7 +344,7 @@ namespace Jaldazo.Utils.Helpers
             }
 
 		    for (int i = 0; i < str.Length; i++) {
-			    int character = (int)str[i];
+			    int character = str[i];
 			    hash = ((hash<<5)-hash)+character;
 			    hash = hash & hash;
 		    }

@@ -32,7 +32,7 @@ namespace Jaldazo.Utils.Serialization {
         /// </summary>
         /// <param name="serializationString">String to deserialize.</param>
         public static object DeserializeFromBase64(string serializationString) {
-            return DeserializeFromBase64(serializationString, (SerializationBinder) null);
+            return DeserializeFromBase64(serializationString, null);
         }
 
         /// <summary>

@@ -873,7 +873,7 @@ namespace Jaldazo.Utils.Settings
                 // case-sensitive unless the dictionary's comparer says otherwise.
                 if (!prop.Name.StartsWith(LanguageSettings.Prefix) && values.Keys.Contains(prop.Name))
                 {
-                    string val = (string)values[prop.Name];
+                    string val = values[prop.Name];
 
                     object converted;
 
