@@ -212,7 +212,7 @@ namespace Jaldazo.XamarinApp.Controls
             var dotsWidth = IndicatorWidth;
             // This is the ratio of indicator movement to carousel movement. With a width of 400 it
             // is 40/400 = 0.1.
-            var positionProzent = (double)dotsWidth / width;
+            var positionProzent = dotsWidth / width;
 
             var horizontalPos = e.HorizontalDelta + e.HorizontalOffset;
             // Indicator scrolling starts only after three item widths. With a width of 400 and an

@@ -87,7 +87,7 @@ namespace Jaldazo.XamarinApp.Controls
                 _input.Unfocused -= Input_Unfocused;
                 _input.RemoveBinding(InputView.TextProperty);
             }
-            _input = IsMultiLine ? (InputView)new JaldazoEditor { AutoSize = EditorAutoSizeOption.TextChanges } : new Entry();
+            _input = IsMultiLine ? new JaldazoEditor { AutoSize = EditorAutoSizeOption.TextChanges } : new Entry();
             _input.SetBinding(InputView.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
             _input.Focused += Input_Focused;
             _input.Unfocused += Input_Unfocused;

@@ -17,7 +17,7 @@ namespace Jaldazo.XamarinApp.Controls
         public ICommand TappedCommand
         {
             get { return (ICommand)GetValue(TappedCommandProperty); }
-            set { SetValue(TappedCommandProperty, (ICommand)value); }
+            set { SetValue(TappedCommandProperty, value); }
         }
         public event EventHandler<EventArgs> Tapped;
 

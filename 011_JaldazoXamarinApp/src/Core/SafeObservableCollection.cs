@@ -42,7 +42,7 @@ namespace Jaldazo.XamarinApp.Core
 
         public override string ToString()
         {
-            return string.Format("{0} items", (object)this.Count);
+            return string.Format("{0} items", this.Count);
         }
     }
 }

@@ -1194,9 +1194,9 @@ namespace Jaldazo.XamarinApp.Resources
                 var nameScope = new Xamarin.Forms.Internals.NameScope();
                 // The name scope goes on the root element so named lookups inside the template
                 // resolve against it.
-                global::Xamarin.Forms.Internals.NameScope.SetNameScope((global::Xamarin.Forms.BindableObject)template, nameScope);
+                global::Xamarin.Forms.Internals.NameScope.SetNameScope(template, nameScope);
 
-                template.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, (double)(0.0));
+                template.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, 0.0);
                 return template;
             }
 
@@ -1217,20 +1217,20 @@ namespace Jaldazo.XamarinApp.Resources
                 var logoImage = new Xamarin.Forms.Image();
                 var stackLayout = new Xamarin.Forms.StackLayout();
                 var nameScope = new Xamarin.Forms.Internals.NameScope();
-                global::Xamarin.Forms.Internals.NameScope.SetNameScope((global::Xamarin.Forms.BindableObject)stackLayout, nameScope);
+                global::Xamarin.Forms.Internals.NameScope.SetNameScope(stackLayout, nameScope);
 
-                stackLayout.SetValue(global::Xamarin.Forms.VisualElement.BackgroundColorProperty, (object)(global::Xamarin.Forms.Color.White));
+                stackLayout.SetValue(global::Xamarin.Forms.VisualElement.BackgroundColorProperty, global::Xamarin.Forms.Color.White);
                 // Zero spacing keeps the black bar flush against the logo's top margin.
-                stackLayout.SetValue(global::Xamarin.Forms.StackLayout.SpacingProperty, (double)(0.0));
-                template.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, (double)(6.0));
+                stackLayout.SetValue(global::Xamarin.Forms.StackLayout.SpacingProperty, 0.0);
+                template.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, 6.0);
                 // A negative horizontal margin of 2 makes the bar reach 2 units past each side of
                 // the layout.
                 template.SetValue(global::Xamarin.Forms.View.MarginProperty, new global::Xamarin.Forms.Thickness(-2.0, 0.0));
-                template.SetValue(global::Xamarin.Forms.VisualElement.BackgroundColorProperty, (object)(global::Xamarin.Forms.Color.Black));
+                template.SetValue(global::Xamarin.Forms.VisualElement.BackgroundColorProperty, global::Xamarin.Forms.Color.Black);
                 stackLayout.Children.Add(template);
 
                 logoImage.SetValue(global::Xamarin.Forms.View.MarginProperty, new global::Xamarin.Forms.Thickness(0.0, 8.0));
-                logoImage.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, (double)(110.0));
+                logoImage.SetValue(global::Xamarin.Forms.VisualElement.HeightRequestProperty, 110.0);
                 logoImage.SetValue(global::Xamarin.Forms.Image.SourceProperty, (new global::Xamarin.Forms.ImageSourceConverter()).ConvertFromInvariantString("chanel"));
                 logoImage.SetValue(global::Xamarin.Forms.View.HorizontalOptionsProperty, global::Xamarin.Forms.LayoutOptions.Center);
                 stackLayout.Children.Add(logoImage);

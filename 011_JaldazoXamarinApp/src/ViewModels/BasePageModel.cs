@@ -156,7 +156,7 @@ namespace Jaldazo.XamarinApp.ViewModels
 
                 if (modelRet.HeaderPageViewModel != null)
                 {
-                    ((LandingPageViewModel) modelRet.HeaderPageViewModel).HeaderText = snObj.HeaderBarText;
+                    modelRet.HeaderPageViewModel.HeaderText = snObj.HeaderBarText;
                     if (modelRet.HeaderPageViewModel.ContentHeaderImage != null)
                     {
                         await CoreMethods.PushPageModel<ProductListImageHeaderPageModel>(modelRet.HeaderPageViewModel);
