@@ -69,7 +69,7 @@ namespace Jaldazo.XamarinApp.Controls
             if (count > 0)
             {
                 // Caps the row at five bars: 5*32 + 4*8 = 192. For three items, 3*32 + 2*8 = 112.
-                var maxAmount = MaxIndicators * 32 + (MaxIndicators - 1) * 8; // 5 ist die maximale Anzah von "Dots". Mehr als 5 nicht unterstützt
+                var maxAmount = MaxIndicators * IndicatorBarWidth + (MaxIndicators - 1) * IndicatorPadding; // 5 ist die maximale Anzah von "Dots". Mehr als 5 nicht unterstützt
                 var amount = (count * IndicatorBarWidth) + ((count - 1) * IndicatorPadding);
                 control._scrollView.WidthRequest = Math.Min(amount, maxAmount); // darstellen von maximal 5 dots da sonst zu breit
             }
@@ -193,8 +193,8 @@ namespace Jaldazo.XamarinApp.Controls
             var count = control.IndicatorDatas?.Count ?? 0;
             if (count > 0)
             {
-                var maxAmount = 5 * 32 + (5 - 1) * 8; // 5 ist die maximale Anzah von "Dots". Mehr als 5 nicht unterstützt
-                var amount = (count * 32) + ((count - 1) * 8);
+                var maxAmount = MaxIndicators * IndicatorBarWidth + (MaxIndicators - 1) * IndicatorPadding; // 5 ist die maximale Anzah von "Dots". Mehr als 5 nicht unterstützt
+                var amount = (count * IndicatorBarWidth) + ((count - 1) * IndicatorPadding);
                 control._scrollView.WidthRequest = Math.Min(amount, maxAmount); // darstellen von maximal 5 dots da sonst zu breit
             }
             
