@@ -277,8 +277,7 @@ namespace Jaldazo.Utils.Helpers
             // Collapses runs of the delimiter and strips it from both ends. Example: "--a---b-"
             // with "-" gives "a-b".
             var splitted = source.Split(new[] { characterToTrim }, StringSplitOptions.RemoveEmptyEntries);
-            var joined = string.Join(characterToTrim, splitted);
-            return joined;
+            return string.Join(characterToTrim, splitted);
         }
 
         #endregion
@@ -345,7 +344,7 @@ namespace Jaldazo.Utils.Helpers
             }
 
 		    for (int i = 0; i < str.Length; i++) {
-			    int character = (int)str[i];
+			    int character = str[i];
 			    hash = ((hash<<5)-hash)+character;
 			    hash = hash & hash;
 		    }
