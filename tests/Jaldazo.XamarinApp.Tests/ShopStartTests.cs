@@ -30,15 +30,17 @@ namespace Jaldazo.XamarinApp.Tests
         }
 
         /// <summary>When the server asks for an update, the texts and shop data are loaded all the same: the
-        /// app shows the notice over its pages, which read them.</summary>
+        /// app shows the notice over its pages, which read them. A task taken before the load ends with it.</summary>
         [Fact]
         public async Task AnUpdateNoticeStillLoadsTheAppContext()
         {
             FreshIOC.Container.Register(DispatchProxy.Create<IApiDataService, UpdateNeeded>());
             FreshIOC.Container.Register(DispatchProxy.Create<IApplicationContext, UpdateNeeded>());
 
+            var takenBefore = StartupWorkflow.Instance.LoadInitialDataFinishedTask;
             await StartupWorkflow.Instance.LoadInitialData();
 
+            Assert.True(takenBefore.IsCompleted);
             Assert.NotNull((await StartupWorkflow.Instance.LoadInitialDataFinishedTask).VersionCheck);
             Assert.Contains("Init(" + StartupWorkflow.Instance.LanguageId + ")", UpdateNeeded.Calls);
         }

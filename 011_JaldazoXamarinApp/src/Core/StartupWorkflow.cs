@@ -175,10 +175,9 @@ namespace Jaldazo.XamarinApp.Core
 
             try
             {
-                // A fresh source is created on every call, so a second call replaces the task that
-                // earlier callers may already hold. Those callers keep waiting on the old task,
-                // which this method never completes.
-                _tcsStart = new TaskCompletionSource<StartupLoadDataResult>();
+                // A fresh source is created only once the last one has finished, so callers that
+                // already await the task are completed by this call.
+                if (_tcsStart.Task.IsCompleted) _tcsStart = new TaskCompletionSource<StartupLoadDataResult>();
                 var result = new StartupLoadDataResult();
 
                 result.VersionCheck = await CheckVersion();
