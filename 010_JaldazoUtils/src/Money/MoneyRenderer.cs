@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using Jaldazo.Utils.Types;
@@ -8,7 +9,7 @@ namespace Jaldazo.Utils.Money
     public class MoneyRenderer
     {
         private static object _cacheKeyLock = new object();
-        private static IDictionary<string, CultureInfo> _culturesCache = new Dictionary<string, CultureInfo>();
+        private static IDictionary<string, CultureInfo> _culturesCache = new ConcurrentDictionary<string, CultureInfo>();
 
         private CultureInfo _culture;
         private bool? _noZeroDecimalPlaces;
