@@ -16,8 +16,8 @@ namespace Jaldazo.XamarinApp.Core
     {
         /// <summary>
         /// Each property is applied only when the model sets it, so null leaves the view's own
-        /// default in place. Numbers parse with the current culture, while margins, options and
-        /// colors use invariant strings such as "10,5".
+        /// default in place. Numbers, margins, options and colors all use invariant strings, such
+        /// as "10.5" and "10,5".
         /// </summary>
         public void SetBaseProperties(BaseControlViewModel model, View view)
         {
@@ -38,12 +38,12 @@ namespace Jaldazo.XamarinApp.Core
 
             if (model.WidthRequest != null)
             {
-                view.WidthRequest = double.Parse(model.WidthRequest);
+                view.WidthRequest = double.Parse(model.WidthRequest, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (model.HeightRequest != null)
             {
-                view.HeightRequest = double.Parse(model.HeightRequest);
+                view.HeightRequest = double.Parse(model.HeightRequest, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (model.BackgroundColor != null)
@@ -75,7 +75,7 @@ namespace Jaldazo.XamarinApp.Core
 
             if (model.BorderWidth != null)
             {
-                result.BorderWidth = double.Parse(model.BorderWidth);
+                result.BorderWidth = double.Parse(model.BorderWidth, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
