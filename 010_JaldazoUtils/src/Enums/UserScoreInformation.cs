@@ -30,6 +30,7 @@ namespace Jaldazo.Utils.Enums
       public UserScoreInformation(string scoreString, string memo, bool error)
       {
          this.ScoreString = scoreString;
+         this.Memo = memo;
          this.Error = error;
 		 int scoreAsInt = 0;
 
