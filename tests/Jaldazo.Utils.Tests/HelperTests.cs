@@ -116,6 +116,19 @@ namespace Jaldazo.Utils.Tests
         }
 
         [Theory]
+        [InlineData("aab", "%ab", true)]
+        [InlineData("aaab", "%aab", true)]
+        [InlineData("Abc", "[ax]bc", true)]
+        [InlineData("ac", "%_c", true)]
+        [InlineData("bc", "%[ab]c", true)]
+        [InlineData("aa", "a", false)]
+        [InlineData("abd", "a%c", false)]
+        public void SqlLikeMatchesLikeSqlServer(string value, string pattern, bool expected)
+        {
+            Assert.Equal(expected, value.SqlLike(pattern));
+        }
+
+        [Theory]
         [InlineData(CmsLanguageType.DA, new[] { CmsLanguageType.German, CmsLanguageType.Austria })]
         [InlineData(CmsLanguageType.Dutch, new[] { CmsLanguageType.Netherlands, CmsLanguageType.Belgium })]
         public void CmsLanguageCombinationsSplitIntoCountries(CmsLanguageType combination, CmsLanguageType[] countries)

@@ -192,7 +192,7 @@ namespace Jaldazo.Utils.Extensions
 
             bool isMatch = true, isWildCardOn = false, isCharWildCardOn = false,
                 isCharSetOn = false, isNotCharSetOn = false, endOfPattern = false;
-            int len = str.Length, lastWildCard = -1;
+            int len = str.Length, lastWildCard = -1, wildCardMatch = -1;
             int p = 0;
             var set = new List<char>();
             char wildCard = '\0'; // init to zero value
@@ -200,7 +200,8 @@ namespace Jaldazo.Utils.Extensions
             for (int i = 0; i < len; i++)
             {
                 endOfPattern = (p >= pattern.Length);
-                if (!endOfPattern)
+                if (endOfPattern) { wildCard = '\0'; }
+                else
                 {
                     wildCard = pattern[p];
                     if (!isWildCardOn && wildCard == '%')
@@ -208,11 +209,13 @@ namespace Jaldazo.Utils.Extensions
                         lastWildCard = p;
                         isWildCardOn = true;
                         // Consecutive % signs act as one. wildCard becomes the literal that must
-                        // follow, or '\0' when % ends the pattern.
+                        // follow, or '\0' when % ends the pattern. A _ or a set after the % is
+                        // matched right here, at the character where the % starts.
                         while (p < pattern.Length && pattern[p] == '%') { p++; }
                         if (p >= pattern.Length) { wildCard = '\0'; } else { wildCard = pattern[p]; }
+                        if (wildCard == '_' || wildCard == '[') { isWildCardOn = false; wildCardMatch = i; }
                     }
-                    else if (wildCard == '_')
+                    if (wildCard == '_')
                     {
                         isCharWildCardOn = true;
                         p++;
@@ -243,12 +246,10 @@ namespace Jaldazo.Utils.Extensions
                             }
                             p++;
                         }
-                        // Set characters outside a range are stored as written, not upper-cased,
-                        // so a lower-case letter in [abc] never matches, because the input
-                        // character is compared upper-cased.
+                        // Set characters outside a range are upper-cased too.
                         while (p < pattern.Length && pattern[p] != ']')
                         {
-                            set.Add(pattern[p]);
+                            set.Add(char.ToUpper(pattern[p]));
                             p++;
                         }
                         p++;
@@ -262,6 +263,7 @@ namespace Jaldazo.Utils.Extensions
                     if (char.ToUpper(str[i]) == char.ToUpper(wildCard))
                     {
                         isWildCardOn = false;
+                        wildCardMatch = i;
                         p++;
                     }
                 }
@@ -272,8 +274,9 @@ namespace Jaldazo.Utils.Extensions
                     if ((isNotCharSetOn && charMatch) || (isCharSetOn && !charMatch))
                     {
                         // On a mismatch after a %, matching goes back to that % and tries again
-                        // from the next input character; with no earlier % the whole match fails.
-                        if (lastWildCard >= 0) { p = lastWildCard; } else { isMatch = false; break; }
+                        // from the character after the one where the % last matched; with no
+                        // earlier % the whole match fails.
+                        if (lastWildCard >= 0) { p = lastWildCard; i = wildCardMatch; } else { isMatch = false; break; }
                     }
                     isNotCharSetOn = isCharSetOn = false;
                 }
@@ -282,7 +285,7 @@ namespace Jaldazo.Utils.Extensions
                     if (char.ToUpper(str[i]) == char.ToUpper(wildCard)) { p++; }
                     else
                     {
-                        if (lastWildCard >= 0) { p = lastWildCard; } else { isMatch = false; break; }
+                        if (lastWildCard >= 0) { p = lastWildCard; i = wildCardMatch; } else { isMatch = false; break; }
                     }
                 }
             }
@@ -834,9 +837,7 @@ namespace Jaldazo.Utils.Extensions
         /// </summary>
         public static string QuoteEmpty(this string value, char quote = '"')
         {
-            // Only null or empty values are quoted; a null value goes into Quote and throws
-            // NullReferenceException.
-            return string.IsNullOrEmpty(value) ? value.Quote(quote) : value;
+            return value == string.Empty ? value.Quote(quote) : value;
         }
 
 
