@@ -1,5 +1,6 @@
 using System;
 using System.Security.Cryptography;
+using Jaldazo.Utils.Api;
 using Jaldazo.Utils.Security;
 using Xunit;
 
@@ -41,6 +42,15 @@ namespace Jaldazo.Utils.Tests
         {
             Assert.Equal(valid, Password.IsValid(password));
             Assert.True(Password.IsValid(Password.Generate()));
+        }
+
+        [Fact]
+        public void ServiceTokenMatchesOnlyInItsOwnCase()
+        {
+            var token = ApiTokenManager.CreateServiceToken("1.0");
+
+            Assert.True(new ApiTokenManager().ValidateServiceToken("1.0", token));
+            Assert.False(new ApiTokenManager().ValidateServiceToken("1.0", token.Split('|')[0].ToLowerInvariant() + "|" + token.Split('|')[1]));
         }
 
         [Fact]

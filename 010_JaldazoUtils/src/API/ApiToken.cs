@@ -35,7 +35,7 @@ namespace Jaldazo.Utils.Api
 		public bool ValidateServiceToken(string appVersion, string serviceToken)
 		{
 			var apiToken = GetApiToken(appVersion);
-			return String.Compare(ParseServiceToken(serviceToken).Item1, apiToken, true) == 0;
+			return String.CompareOrdinal(ParseServiceToken(serviceToken).Item1, apiToken) == 0;
 		}
 
 		internal static Tuple<string, DateTime> ParseServiceToken(string serviceToken)
