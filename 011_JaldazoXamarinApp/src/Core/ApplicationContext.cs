@@ -323,12 +323,12 @@ namespace Jaldazo.XamarinApp.Core
             var shopData = await DataService.GetShopData(CurrentOrder);
             ShopData = shopData;
 
-            JaldazoMessaging.SendDataLoaded(ShopData);
-            JaldazoMessaging.SendLanguageChanged();
-
             // Missing texts become an empty dictionary, so text lookups never meet a null
             // dictionary.
             LocalizationTexts.Texts = shopData.Texts ?? new Dictionary<string, string>();
+
+            JaldazoMessaging.SendDataLoaded(ShopData);
+            JaldazoMessaging.SendLanguageChanged();
 
             // Device settings from the server replace the local ones and are saved only when the
             // server sends them.
