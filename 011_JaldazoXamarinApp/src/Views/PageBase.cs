@@ -176,6 +176,7 @@ namespace Jaldazo.XamarinApp.Views
                 {
                     Model.PageIsModal = this.PageIsModal;
                     IsSearchBarVisible = Model.IsSearchBarVisible;
+                    RaiseHeaderPropertyChanged();
                 }
                 // An icon set via SetNavigationImage overrides the detected one, even if it was
                 // set before the template existed.
