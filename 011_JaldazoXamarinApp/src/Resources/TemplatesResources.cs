@@ -153,7 +153,7 @@ namespace Jaldazo.XamarinApp.Resources
             // translations indexer.
             searchBar.SetBinding(JaldazoSearchBar.PlaceHolderTextProperty, new Binding("Translations[JaldazoSearchBar_ProductPlaceholder]", source: App.LanguageService));
             searchBar.SetBinding(JaldazoSearchBar.SearchCommandProperty, PageModelBinding("SearchCommand"));
-            searchBar.SetValue(JaldazoSearchBar.TextProperty, "A");
+            searchBar.SetValue(JaldazoSearchBar.TextProperty, string.Empty);
             searchBar.SetBinding(JaldazoSearchBar.TextChangedCommandProperty, PageModelBinding("SearchTextChangedCommand"));
             grid.Children.Add(searchBar);
 
@@ -923,7 +923,7 @@ namespace Jaldazo.XamarinApp.Resources
                 // updates when the translations change.
                 searchBar.SetBinding(JaldazoSearchBar.PlaceHolderTextProperty, new Binding("Translations[JaldazoSearchBar_ProductPlaceholder]", source: languageService));
                 searchBar.SetBinding(JaldazoSearchBar.SearchCommandProperty, new TemplateBinding("SearchCommand"));
-                searchBar.SetValue(JaldazoSearchBar.TextProperty, "A");
+                searchBar.SetValue(JaldazoSearchBar.TextProperty, string.Empty);
                 searchBar.SetBinding(JaldazoSearchBar.TextChangedCommandProperty, new TemplateBinding("SearchTextChangedCommand"));
                 headerGrid.Children.Add(searchBar);
 
